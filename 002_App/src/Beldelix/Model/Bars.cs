@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+namespace Beldelix.Model
+{
+    public class Bars : Dictionary<DateTime, Bar>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace Beldelix.Model
+{
+    public class Candles : List<Candle>
+    {
+    }
+}

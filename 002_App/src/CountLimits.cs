@@ -1,0 +1,13 @@
+namespace App
+{
+        public sealed class CountLimits
+        {
+                public static int FirstLimit;
+                public static int SecondLimit;
+                public static int ThirdLimit;
+                public CountLimits()
+              : base()
+                {
+                }
+        }
+}

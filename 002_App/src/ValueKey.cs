@@ -1,0 +1,43 @@
+namespace App
+{
+    /// <summary>
+    /// Integer value with value-based equality
+    /// </summary>
+    public class ValueKey
+    {
+        private int _value;
+
+        /// <summary>
+        /// ValueKey constructor
+        /// </summary>
+        /// <param name="value">Initial value</param>
+        public ValueKey(int value)
+        {
+            this.Value = value;
+        }
+
+        /// <summary>
+        /// Stored value
+        /// </summary>
+        public int Value
+        {
+            get { return this._value; }
+            // Only this class and derived types can change the value after construction.
+            protected set { this._value = value; }
+        }
+
+        /// <summary>
+        /// Tells if the value is equal to another value key
+        /// </summary>
+        /// <param name="obj">ValueKey object to base the comparison on</param>
+        /// <returns>true if equal, otherwise false</returns>
+        public override bool Equals(object obj)
+        {
+            // The exact type check means a derived instance never equals a ValueKey, even with the
+            // same value, and Equals is not symmetric across subclasses.
+            if (obj == null || !(obj.GetType() == typeof(ValueKey))) return false;
+            ValueKey other = (ValueKey)obj;
+            return (this.Value == other.Value);
+        }
+    }
+}
