@@ -1,0 +1,13 @@
+using Xunit;
+
+namespace App.Tests
+{
+    public class ModelTests
+    {
+        [Fact]
+        public void Placeholder()
+        {
+            Assert.True(true);
+        }
+    }
+}
