@@ -23,6 +23,11 @@ namespace App
         {
         }
 
+        internal static string Lookup(int index)
+        {
+            return ReadString(index);
+        }
+
         /// <summary>
         /// Uses the same variable-length prefix as BinaryResource.CopyPrefixedBlock. The prefix
         /// gives the byte count, not the character count.

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class TimeInMinsReader
+	{
+		internal static int ReadMinutes(Timeframe2 timeframe)
+		{
+			return timeframe.TimeInMins;
+		}
+	}
+}
