@@ -43,10 +43,17 @@ public sealed partial class AboutForm : System.Windows.Forms.Form {
     
         private void detailLabel7_Click(object sender, System.EventArgs e) {}
         private void detailLabel3_Click(object sender, System.EventArgs e) {}
+
+        /// <summary>
+        /// Both link labels show their address as text; a click opens it.
+        /// </summary>
+        private void OnLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) {
+            System.Diagnostics.Process.Start(((System.Windows.Forms.LinkLabel)sender).Text);
+        }
     
         protected override void Dispose(bool disposing) {
             if (disposing ? components != StaticHolder25.Container : BinaryResource.ReadInt(4) == 0) SingletonHolder004.Call(components);
-            BaseFormDisposer.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
     
         private void InitializeComponent() {

@@ -97,7 +97,7 @@ namespace App
         /// <summary>
         /// True if the key carries an edition.
         /// </summary>
-        public bool HasEdition
+        public bool HasEditionType
         {
             get
             {
@@ -153,17 +153,17 @@ namespace App
             get
             {
                 var _ = EnsureLoaded();
-                return ExpiresAt;
+                return ExpirationDate;
             }
 
             set
             {
                 if (!IsInitialized)
                     throw new InvalidOperationException(StringTable.ReadString(47710));
-                ExpiresAt = value;
+                ExpirationDate = value;
                 // MaxValue stands for no expiry and clears Delete2. Any earlier value sets
                 // Delete2, which is what HasExpiration reads.
-                if (ExpiresAt < DateTime.MaxValue)
+                if (ExpirationDate < DateTime.MaxValue)
                     Flags |= KeyFlags.Delete2;
                 else
                     Flags &= (KeyFlags.Empty2 | KeyFlags.Read | KeyFlags.Write |

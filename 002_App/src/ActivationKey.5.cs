@@ -131,7 +131,7 @@ namespace App {
 				if (!IsMachineMatch())
 				Availability |= AccessFlags.Append;
 				if ((Flags & KeyFlags.Delete2) != 0)
-				if (DateTime.Now > ExpiresAt)
+				if (DateTime.Now > ExpirationDate)
 				Availability |= AccessFlags.Create;
 				if ((Flags & KeyFlags.UsageMode) != 0)
 				{
@@ -171,7 +171,7 @@ namespace App {
 						// The name includes LicenseKey, so every process using the same key shares
 						// one counter. A zero timeout means the call does not wait, and a refusal
 						// is reported as Temporary.
-						cacheStream = new NamedSemaphore(MinLifetimeValue, MinLifetimeValue, StringTable.ReadString(0xBD77)+LicenseKey);
+						cacheStream = new Semaphore(MinLifetimeValue, MinLifetimeValue, StringTable.ReadString(0xBD77)+LicenseKey);
 						if (!cacheStream.WaitOne(0, true))
 						{
 							CloseStream(false);

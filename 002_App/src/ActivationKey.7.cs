@@ -139,7 +139,7 @@ namespace App
       FeatureBits = StringUtil.CloneBytes(other.FeatureBits);
 
       CreatedAt = other.CreatedAt;
-      ExpiresAt = other.ExpiresAt;
+      ExpirationDate = other.ExpirationDate;
 
       DataBytes = other.DataBytes;
       KeyMaterial = other.KeyMaterial;

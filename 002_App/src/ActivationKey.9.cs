@@ -4,9 +4,9 @@ namespace App
 {
     public sealed partial class ActivationKey
     {
-        public bool IsExpired2 { set { if (!IsInitialized) throw new InvalidOperationException(StringTable.ReadString(47710)); if (value) { Flags |= KeyFlags.Tracked; } else { Flags &= ~KeyFlags.Tracked; } } }
+        public bool IsExpired2 { get { EnsureLoaded(); return (Flags & KeyFlags.Tracked) != 0; } set { if (!IsInitialized) throw new InvalidOperationException(StringTable.ReadString(47710)); if (value) { Flags |= KeyFlags.Tracked; } else { Flags &= ~KeyFlags.Tracked; } } }
         public bool IsValidated { get { EnsureLoaded(); return !((Flags & KeyFlags.Validated) == 0); } set { if (!IsInitialized) throw new InvalidOperationException(StringTable.ReadString(47710)); if (value) { Flags |= KeyFlags.Validated; } else { Flags &= ~KeyFlags.Validated; } } }
-        [System.Runtime.InteropServices.ComVisible(false)] public bool Pinned { get { EnsureLoaded(); return !((Flags & KeyFlags.Signed) == 0); } set { if (!IsInitialized) throw new InvalidOperationException(StringTable.ReadString(47710)); if (!value) { Flags &= ~KeyFlags.Signed; } else { Flags |= KeyFlags.Signed; } } }
+        [System.Runtime.InteropServices.ComVisible(false)] public bool Signed { get { EnsureLoaded(); return !((Flags & KeyFlags.Signed) == 0); } set { if (!IsInitialized) throw new InvalidOperationException(StringTable.ReadString(47710)); if (!value) { Flags &= ~KeyFlags.Signed; } else { Flags |= KeyFlags.Signed; } } }
         /// <summary>
         /// Every change to the hints invalidates the signature.
         /// </summary>

@@ -60,6 +60,14 @@ namespace App {
             PercentComplete = percentComplete;
         }
 
+        /// <summary>
+        /// The report that ends a run: ProcessEndDate is the time it ended.
+        /// </summary>
+        public ProgressReport(TickDataCache source, Beldelix.Model.Symbol symbol, System.DateTime processEndDate, int percentComplete)
+            : this(source, symbol, Constants.COMPLETE_MESSAGE, percentComplete) {
+            ProcessEndDate = processEndDate;
+        }
+
         private Beldelix.Model.Symbol _symbol;
         public Beldelix.Model.Symbol Symbol { get { return _symbol; } set { _symbol = value; } }
         private System.DateTime _processStartDate;

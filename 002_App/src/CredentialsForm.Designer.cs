@@ -48,7 +48,7 @@ namespace App
             {
                 SingletonHolder004.Invoke(components);
             }
-            BaseFormDisposer.Call(this, disposing);
+            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code

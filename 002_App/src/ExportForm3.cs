@@ -26,7 +26,7 @@ namespace App
 		#endregion
 		#region Properties
 		
-		public AppConfig Settings
+		public AppConfig ConfigRecord
 		{
 			get { return settings; }
 			set
@@ -43,26 +43,26 @@ namespace App
 		{
 			if( settings != null )
 			{
-				txtOutputDirectory.Text =   e.General.OutputDirectory;
-				chkUseProxy.Checked =       e.General.UseProxy;
-				txtProxyHost.Text =         e.General.ProxyHost;
+				txtOutputDirectory.Text =   e.DukascopyConfig.StoreLocation;
+				chkUseProxy.Checked =       e.DukascopyConfig.UseProxy;
+				txtProxyHost.Text =         e.DukascopyConfig.ProxyServer;
 				
-				int port = e.General.ProxyPort;
+				int port = e.DukascopyConfig.ProxyPort;
 				// A stored port of 0 is shown as "0".
 				txtProxyPort.Text =         port.ToString();
 				
-				txtProxyUsername.Text =     e.General.ProxyUsername;
-				txtProxyDomain.Text =       e.General.ProxyDomain;
-				txtProxyPassword.Text =     e.General.ProxyPassword;
+				txtProxyUsername.Text =     e.DukascopyConfig.ProxyUsername;
+				txtProxyDomain.Text =       e.DukascopyConfig.ProxyDomain;
+				txtProxyPassword.Text =     e.DukascopyConfig.ProxyPassword;
 				
-				if( settings.Mt4 != null )
+				if( settings.Mt4Config != null )
 				{
 					terminal = new Mt4Terminal(
-						settings.Mt4.TerminalExePath,
-						settings.Mt4.TerminalProfilesPath,
-						settings.Mt4.InstallationDirectory,
-						settings.Mt4.HistoryCenterDirectory );
-					terminal.HistoryCenterDirectory = settings.Mt4.HistoryCenterDirectory;
+						settings.Mt4Config.InstallDir,
+						settings.Mt4Config.BaseDataDir,
+						settings.Mt4Config.ServerName,
+						settings.Mt4Config.LaunchCmdLineArgs );
+					terminal.LaunchCmdLineArgs = settings.Mt4Config.LaunchCmdLineArgs;
 					
 					SetFormFromTerminal( terminal );
 				}
@@ -75,18 +75,18 @@ namespace App
 			// saves act on it.
 			terminal = e;
 			
-			// Both the exe path and the installation directory must be non-empty to show the
+			// Both the install directory and the server name must be non-empty to show the
 			// terminal. Otherwise the placeholder text is shown and the other fields are blanked.
-			if( e != null && !string.IsNullOrEmpty( e.TerminalExePath ) && !string.IsNullOrEmpty( e.InstallationDirectory ) )
+			if( e != null && !string.IsNullOrEmpty( e.InstallDir ) && !string.IsNullOrEmpty( e.ServerName ) )
 			{
-				lblMt4Exe.Text = e.TerminalExePath;
-				lblMt4ExpertDir.Text = e.TerminalProfilesPath;
-				lblMt4Dir.Text = e.InstallationDirectory;
-				txtHistoryCenterDirectory.Text = e.HistoryCenterDirectory;
+				lblMt4Exe.Text = e.InstallDir;
+				lblMt4ExpertDir.Text = e.BaseDataDir;
+				lblMt4Dir.Text = e.ServerName;
+				txtHistoryCenterDirectory.Text = e.LaunchCmdLineArgs;
 			}
 			else
 			{
-				lblMt4Exe.Text = Properties.Resources.Mt4TerminalNotSelected;
+				lblMt4Exe.Text = LocalizedStrings.ServerNotSelected;
 				lblMt4Dir.Text = string.Empty;
 				lblMt4ExpertDir.Text = string.Empty;
 				txtHistoryCenterDirectory.Text = string.Empty;
@@ -102,7 +102,7 @@ namespace App
 			{
 				// Settings are written before DialogResult is set, because setting DialogResult
 				// closes the modal form.
-				UploadSettingsFromForm( Settings );
+				UploadSettingsFromForm( ConfigRecord );
 				
 				DialogResult = DialogResult.OK;
 			}
@@ -117,24 +117,24 @@ namespace App
 		{
 			if( settings != null )
 			{
-				e.General.OutputDirectory =  txtOutputDirectory.Text;
-				e.General.UseProxy =         chkUseProxy.Checked;
-				e.General.ProxyHost =        txtProxyHost.Text;
+				e.DukascopyConfig.StoreLocation =  txtOutputDirectory.Text;
+				e.DukascopyConfig.UseProxy =         chkUseProxy.Checked;
+				e.DukascopyConfig.ProxyServer =        txtProxyHost.Text;
 				
 				try
 				{
 					// An empty, non-numeric or out-of-range port is stored as 0 instead of
 					// stopping the save.
-					e.General.ProxyPort = int.Parse( txtProxyPort.Text );
+					e.DukascopyConfig.ProxyPort = int.Parse( txtProxyPort.Text );
 				}
 				catch( Exception )
 				{
-					e.General.ProxyPort = 0;
+					e.DukascopyConfig.ProxyPort = 0;
 				}
 				
-				e.General.ProxyUsername =    txtProxyUsername.Text;
-				e.General.ProxyDomain =      txtProxyDomain.Text;
-				e.General.ProxyPassword =    txtProxyPassword.Text;
+				e.DukascopyConfig.ProxyUsername =    txtProxyUsername.Text;
+				e.DukascopyConfig.ProxyDomain =      txtProxyDomain.Text;
+				e.DukascopyConfig.ProxyPassword =    txtProxyPassword.Text;
 				
 				// Keeps the terminal paths only when the chosen terminal is valid. Otherwise all
 				// four Mt4 paths are cleared together, so a partial terminal is never saved.
@@ -142,17 +142,17 @@ namespace App
 				{
 					// Reads from the labels and text box, which SetFormFromTerminal filled from
 					// the same terminal.
-					e.Mt4.TerminalExePath =         lblMt4Exe.Text;
-					e.Mt4.TerminalProfilesPath =    lblMt4ExpertDir.Text;
-					e.Mt4.InstallationDirectory =   lblMt4Dir.Text;
-					e.Mt4.HistoryCenterDirectory =  txtHistoryCenterDirectory.Text;
+					e.Mt4Config.InstallDir =         lblMt4Exe.Text;
+					e.Mt4Config.BaseDataDir =    lblMt4ExpertDir.Text;
+					e.Mt4Config.ServerName =   lblMt4Dir.Text;
+					e.Mt4Config.LaunchCmdLineArgs =  txtHistoryCenterDirectory.Text;
 				}
 				else
 				{
-					e.Mt4.TerminalExePath =         string.Empty;
-					e.Mt4.TerminalProfilesPath =    string.Empty;
-					e.Mt4.InstallationDirectory =   string.Empty;
-					e.Mt4.HistoryCenterDirectory =  string.Empty;
+					e.Mt4Config.InstallDir =         string.Empty;
+					e.Mt4Config.BaseDataDir =    string.Empty;
+					e.Mt4Config.ServerName =   string.Empty;
+					e.Mt4Config.LaunchCmdLineArgs =  string.Empty;
 				}
 			}
 		}
@@ -211,10 +211,10 @@ namespace App
 			{
 				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 
-				if (testSettings.General.UseProxy)
+				if (testSettings.DukascopyConfig.UseProxy)
 				{
-					request.Proxy = new WebProxy(testSettings.General.ProxyHost, testSettings.General.ProxyPort);
-					request.Proxy.Credentials = new NetworkCredential(testSettings.General.ProxyUsername, testSettings.General.ProxyPassword, testSettings.General.ProxyDomain);
+					request.Proxy = new WebProxy(testSettings.DukascopyConfig.ProxyServer, testSettings.DukascopyConfig.ProxyPort);
+					request.Proxy.Credentials = new NetworkCredential(testSettings.DukascopyConfig.ProxyUsername, testSettings.DukascopyConfig.ProxyPassword, testSettings.DukascopyConfig.ProxyDomain);
 				}
 
 				// A failed request, including a proxy or credential error, raises an exception and
@@ -222,17 +222,17 @@ namespace App
 				HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 
 				if (response.StatusCode == HttpStatusCode.OK)
-					message = Properties.Resources.ProxyTestSucceeded;
+					message = LocalizedStrings.Successful;
 
 				response.Close();
 			}
 			catch (Exception ex)
 			{
 				succeeded = false;
-				message = string.Format(Properties.Resources.ProxyTestFailed, StringTable.ReadString(38949), ex.Message);
+				message = string.Format(LocalizedStrings.ErrorOccurred, StringTable.ReadString(38949), ex.Message);
 			}
 
-			MessageBox.Show(this, message, Properties.Resources.ProxyTestCaption, MessageBoxButtons.OK, succeeded ? MessageBoxIcon.Information : MessageBoxIcon.Error);
+			MessageBox.Show(this, message, LocalizedStrings.TestConnection, MessageBoxButtons.OK, succeeded ? MessageBoxIcon.Information : MessageBoxIcon.Error);
 		}
 
 		private void BtnMt4SelectClick(object sender, EventArgs e)
@@ -247,6 +247,21 @@ namespace App
 				dialog.ExportSelected(terminal);
 				SetFormFromTerminal(terminal);
 			}
+		}
+
+		/// <summary>
+		/// A chosen folder replaces the terminal only if it holds a valid MT4 install.
+		/// </summary>
+		private void BtnMt4BrowseClick(object sender, EventArgs e)
+		{
+			FolderBrowserDialog dialog = new FolderBrowserDialog { ShowNewFolderButton = true, SelectedPath = terminal.InstallDir };
+			if (dialog.ShowDialog() != DialogResult.OK)
+				return;
+			Mt4Terminal selected = new Mt4Terminal(dialog.SelectedPath);
+			if (selected.IsValid)
+				SetFormFromTerminal(selected);
+			else
+				MessageBox.Show(this, LocalizedStrings.InvalidMetatraderFolder, LocalizedStrings.InvalidLocation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 
 		private void BtnMt4EditClick(object sender, EventArgs e)

@@ -45,6 +45,15 @@ namespace App
 		}
 
 		/// <summary>
+		/// Inflates the body that ReadArchive read.
+		/// </summary>
+		private static byte[] ca3cf0dbb44a5a0c4f2517ef30d44be59(ref EntryHeader header, ref byte[] data)
+		{
+			MemoryStream memoryStream = new MemoryStream(data);
+			return DecompressPayload(ref memoryStream);
+		}
+
+		/// <summary>
 		/// Reads the section offset first, seeks using it, reads three 64-bit header fields, then
 		/// copies the body byte by byte.
 		/// </summary>

@@ -173,19 +173,19 @@ namespace App {
 				if (GeoInfo != null) {
 					// The order details are checked before their fields go into the query.
 					GeoInfo.Validate();
-					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41090), HttpUtility.UrlEncode(GeoInfo.OrderId)));
-					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41103), HttpUtility.UrlEncode(GeoInfo.StoreName)));
+					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41090), HttpUtility.UrlEncode(GeoInfo.OrderID)));
+					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41103), HttpUtility.UrlEncode(GeoInfo.Affiliation)));
 					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41116), HttpUtility.UrlEncode(GeoInfo.ProductName)));
 					// Money values share one format string, so price, tax, shipping and total use
 					// the same layout.
-					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41129), GeoInfo.Price.ToString(StringTable.ReadString(41142))));
+					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41129), GeoInfo.UnitPrice.ToString(StringTable.ReadString(41142))));
 					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41151), GeoInfo.Quantity.ToString()));
 					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41164), HttpUtility.UrlEncode(GeoInfo.City)));
-					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41177), HttpUtility.UrlEncode(GeoInfo.Region)));
+					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41177), HttpUtility.UrlEncode(GeoInfo.State)));
 					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41190), GeoInfo.Country));
-					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41203), GeoInfo.Tax.ToString(StringTable.ReadString(41142))));
-					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41216), GeoInfo.Shipping.ToString(StringTable.ReadString(41142))));
-					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41229), GeoInfo.Total.ToString(StringTable.ReadString(41142))));
+					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41203), GeoInfo.TaxCost.ToString(StringTable.ReadString(41142))));
+					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41216), GeoInfo.ShippingCost.ToString(StringTable.ReadString(41142))));
+					parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41229), GeoInfo.TotalCost.ToString(StringTable.ReadString(41142))));
 				}
 				StringBuilder builder = new StringBuilder();
 				foreach (var kv in parameters) {

@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Windows.Forms;
-using App.Properties;
 
 namespace App
 {
@@ -11,39 +10,39 @@ namespace App
         /// </summary>
         private void PopulateFields(ConfigItem config, string name)
         {
-            SymbolInfo symbol = config.Symbols[name];
+            SymbolInfo symbol = config.MarketInfos[name];
             // When the name is not found the fields keep whatever they showed before. Nothing is
             // cleared.
             if (symbol != null)
             {
-                NameTextBox.Text = symbol.Name;
-                LevelComboBox.Text = symbol.Level;
+                NameTextBox.Text = symbol.Symbol;
+                LevelComboBox.Text = symbol.BaseCurrency;
                 // Numbers are written with the invariant culture, so the text reads the same on
                 // every machine locale.
-                IndexTextBox.Text = symbol.Index.ToString(CultureInfo.InvariantCulture);
-                MinSizeTextBox.Text = symbol.MinSize.ToString(CultureInfo.InvariantCulture);
-                AverageTextBox.Text = symbol.Average.ToString(CultureInfo.InvariantCulture);
-                // Format, Label and Stamp go through a shared format string from the string table
+                IndexTextBox.Text = symbol.Digits.ToString(CultureInfo.InvariantCulture);
+                MinSizeTextBox.Text = symbol.FreezeLevel.ToString(CultureInfo.InvariantCulture);
+                AverageTextBox.Text = symbol.LotSize.ToString(CultureInfo.InvariantCulture);
+                // Lot step, point and tick size go through a shared format string from the string table
                 // rather than a plain ToString. The three fields therefore share one layout.
-                FormatTextBox.Text = string.Format(CultureInfo.InvariantCulture, StringTable.ReadString(1909), symbol.Format);
-                ViewsTextBox.Text = symbol.Views.ToString(CultureInfo.InvariantCulture);
-                MaxSizeTextBox.Text = symbol.MaxSize.ToString(CultureInfo.InvariantCulture);
-                HeightTextBox.Text = symbol.Height.ToString(CultureInfo.InvariantCulture);
-                OffsetTextBox.Text = symbol.Offset.ToString(CultureInfo.InvariantCulture);
-                WidthTextBox.Text = symbol.Width.ToString(CultureInfo.InvariantCulture);
-                DepthTextBox.Text = symbol.Depth.ToString(CultureInfo.InvariantCulture);
-                ScaleTextBox.Text = symbol.Scale.ToString();
-                LabelTextBox.Text = string.Format(CultureInfo.InvariantCulture, StringTable.ReadString(1909), symbol.Label);
-                OrderTextBox.Text = symbol.Order.ToString(CultureInfo.InvariantCulture);
-                TotalTextBox.Text = symbol.Total.ToString(CultureInfo.InvariantCulture);
-                ScoreTextBox.Text = symbol.Score.ToString(CultureInfo.InvariantCulture);
-                RankTextBox.Text = symbol.Rank.ToString(CultureInfo.InvariantCulture);
-                RatioTextBox.Text = symbol.Ratio.ToString(CultureInfo.InvariantCulture);
-                MarginTextBox.Text = symbol.Margin.ToString(CultureInfo.InvariantCulture);
-                LimitTextBox.Text = symbol.Limit.ToString(CultureInfo.InvariantCulture);
-                HitsTextBox.Text = symbol.Hits.ToString(CultureInfo.InvariantCulture);
-                StampTextBox.Text = string.Format(CultureInfo.InvariantCulture, StringTable.ReadString(1909), symbol.Stamp);
-                WeightTextBox.Text = symbol.Weight.ToString(CultureInfo.InvariantCulture);
+                FormatTextBox.Text = string.Format(CultureInfo.InvariantCulture, StringTable.ReadString(1909), symbol.LotStep);
+                ViewsTextBox.Text = symbol.MarginCalcMode.ToString(CultureInfo.InvariantCulture);
+                MaxSizeTextBox.Text = symbol.MarginHedged.ToString(CultureInfo.InvariantCulture);
+                HeightTextBox.Text = symbol.MarginInit.ToString(CultureInfo.InvariantCulture);
+                OffsetTextBox.Text = symbol.MarginMaintenance.ToString(CultureInfo.InvariantCulture);
+                WidthTextBox.Text = symbol.MarginDivider.ToString(CultureInfo.InvariantCulture);
+                DepthTextBox.Text = symbol.MaxLot.ToString(CultureInfo.InvariantCulture);
+                ScaleTextBox.Text = symbol.MinLot.ToString();
+                LabelTextBox.Text = string.Format(CultureInfo.InvariantCulture, StringTable.ReadString(1909), symbol.Point);
+                OrderTextBox.Text = symbol.ProfitCalcMode.ToString(CultureInfo.InvariantCulture);
+                TotalTextBox.Text = symbol.Spread.ToString(CultureInfo.InvariantCulture);
+                ScoreTextBox.Text = symbol.StopLevel.ToString(CultureInfo.InvariantCulture);
+                RankTextBox.Text = symbol.SwapEnable.ToString(CultureInfo.InvariantCulture);
+                RatioTextBox.Text = symbol.SwapLong.ToString(CultureInfo.InvariantCulture);
+                MarginTextBox.Text = symbol.SwapShort.ToString(CultureInfo.InvariantCulture);
+                LimitTextBox.Text = symbol.SwapType.ToString(CultureInfo.InvariantCulture);
+                HitsTextBox.Text = symbol.SwapRolloverDays.ToString(CultureInfo.InvariantCulture);
+                StampTextBox.Text = string.Format(CultureInfo.InvariantCulture, StringTable.ReadString(1909), symbol.TickSize);
+                WeightTextBox.Text = symbol.TickValue.ToString(CultureInfo.InvariantCulture);
             }
         }
 
@@ -52,19 +51,19 @@ namespace App
         /// </summary>
         protected void OnLoad(ModelFile model)
         {
-            model.StartOffset = Settings.StartOffset;
-            model.Multiplier = Settings.Multiplier;
-            model.OutputPath = Settings.OutputPath;
-            model.DataPath = Settings.DataPath;
-            model.StartTime = Settings.StartTime;
-            model.Options = Settings.Options;
-            model.EndTime = Settings.EndTime;
-            // The display name is taken from the file name, so anything set earlier is replaced on
+            model.FromBar = Record.FromBar;
+            model.ToBar = Record.ToBar;
+            model.Copyright = Record.Copyright;
+            model.StartPeriod = Record.StartPeriod;
+            model.From = Record.From;
+            model.Reserved = Record.Reserved;
+            model.To = Record.To;
+            // The model type is taken from the model, so anything set earlier is replaced on
             // every load.
-            model.DisplayName = model.FileName;
+            model.ModelType = model.Model;
             // The settings are copied first, so the field write-back and save that follow run on a
             // model that already holds them.
-            BindFields(model.Config);
+            BindFields(model.Info);
         }
 
         /// <summary>
@@ -72,19 +71,19 @@ namespace App
         /// </summary>
         private void BindFields(ConfigItem config)
         {
-            SymbolRow row = config.CurrentSymbol;
-            row.Type = TypeComboBox.Text;
-            row.Path = PathTextBox.Text;
-            row.Key = ParseInt(KeyTextBox.Text);
-            row.Value = ParseInt(ValueTextBox.Text);
-            row.Count = ParseDouble(CountTextBox.Text);
-            row.Title = ParseInt(TitleTextBox.Text);
-            row.Start = new SymbolKey(ParseInt(StartTextBox.Text));
-            row.Note = ParseInt(NoteTextBox.Text);
-            row.Enabled = EnabledCheckBox.Checked;
-            row.Description = ParseInt(DescriptionTextBox.Text);
-            row.Key = ParseInt(KeyTextBox.Text);
-            row.Value = ParseInt(ValueTextBox.Text);
+            SymbolRow row = config.AccountInfo;
+            row.MarginCurrency = TypeComboBox.Text;
+            row.AccountServer = PathTextBox.Text;
+            row.MarginStopoutLevel = ParseInt(KeyTextBox.Text);
+            row.MarginStopoutMode = ParseInt(ValueTextBox.Text);
+            row.BaseCommission = ParseDouble(CountTextBox.Text);
+            row.CommissionChargeType = ParseInt(TitleTextBox.Text);
+            row.CommissionType = new SymbolKey(ParseInt(StartTextBox.Text));
+            row.FreeMarginMode = ParseInt(NoteTextBox.Text);
+            row.GtcPendings = EnabledCheckBox.Checked;
+            row.Leverage = ParseInt(DescriptionTextBox.Text);
+            row.MarginStopoutLevel = ParseInt(KeyTextBox.Text);
+            row.MarginStopoutMode = ParseInt(ValueTextBox.Text);
             SaveItem(config);
         }
 
@@ -95,9 +94,6 @@ namespace App
         private void SaveItem(ConfigItem config)
         {
             string name = NameTextBox.Text;
-            // The symbol collection is refreshed before the entry is saved under the name
-            // currently typed in the edit field.
-            config.Symbols.Refresh();
             SaveEntry(config, name);
         }
 
@@ -106,37 +102,37 @@ namespace App
         /// </summary>
         private void ValidateName(ConfigItem config, string name)
         {
-            // Warnings are appended in a fixed order: index, average, label, stamp, weight. The
+            // Warnings are appended in a fixed order: digits, lot size, point, tick size, tick value. The
             // message lists them in that order.
             string warnings = string.Empty;
             // A null or empty name skips the lookup and every warning.
             if (!string.IsNullOrEmpty(name))
             {
-                SymbolInfo symbol = config.Symbols[name];
+                SymbolInfo symbol = config.MarketInfos[name];
                 if (symbol != null)
                 {
                     // Each required value is compared with a sentinel read from the binary
                     // resource, and equality counts as "not set". The comparison is exact, so a
                     // value that differs even slightly from the sentinel raises no warning.
-                    if (symbol.Index == BinaryResource.ReadInt(7476))
+                    if (symbol.Digits == BinaryResource.ReadInt(7476))
                     {
-                        warnings = string.Concat(warnings, Resources.IndexWarning);
+                        warnings = string.Concat(warnings, LocalizedStrings.DigitsZero);
                     }
-                    if (symbol.Average == BinaryResource.ReadDouble(7484))
+                    if (symbol.LotSize == BinaryResource.ReadDouble(7484))
                     {
-                        warnings = string.Concat(warnings, Resources.AverageWarning);
+                        warnings = string.Concat(warnings, LocalizedStrings.LotSizeZero);
                     }
-                    if (symbol.Label == BinaryResource.ReadDouble(7496))
+                    if (symbol.Point == BinaryResource.ReadDouble(7496))
                     {
-                        warnings = string.Concat(warnings, Resources.LabelWarning);
+                        warnings = string.Concat(warnings, LocalizedStrings.PointZero);
                     }
-                    if (symbol.Stamp == BinaryResource.ReadDouble(7508))
+                    if (symbol.TickSize == BinaryResource.ReadDouble(7508))
                     {
-                        warnings = string.Concat(warnings, Resources.StampWarning);
+                        warnings = string.Concat(warnings, LocalizedStrings.TickSizeZero);
                     }
-                    if (symbol.Weight == BinaryResource.ReadDouble(7520))
+                    if (symbol.TickValue == BinaryResource.ReadDouble(7520))
                     {
-                        warnings = string.Concat(warnings, Resources.WeightWarning);
+                        warnings = string.Concat(warnings, LocalizedStrings.TickValueZero);
                     }
                 }
                 // The dialog appears only when at least one check matched. An unknown symbol
@@ -145,10 +141,64 @@ namespace App
                 {
                     // The symbol name and the joined warnings are passed as the two format
                     // arguments to the resource format string.
-                    string message = string.Format(Resources.SymbolWarningFormat, name, warnings);
-                    MessageBox.Show(this, message, Resources.SymbolWarningCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    string message = string.Format(LocalizedStrings.IncorrectFieldInfoMessage, name, warnings);
+                    MessageBox.Show(this, message, LocalizedStrings.IncorrectFieldInfo, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
+        }
+
+        /// <summary>
+        ///   Writes the symbol edit fields back into the named symbol entry: the reverse of
+        ///   PopulateFields.
+        /// </summary>
+        private void SaveEntry(ConfigItem config, string name)
+        {
+            if (string.IsNullOrEmpty(name))
+            {
+                return;
+            }
+            SymbolInfo symbol = config.MarketInfos[name];
+            symbol.BaseCurrency = LevelComboBox.Text;
+            symbol.Digits = ParseInt(IndexTextBox.Text);
+            symbol.FreezeLevel = ParseDouble(MinSizeTextBox.Text);
+            symbol.LotSize = ParseDouble(AverageTextBox.Text);
+            symbol.LotStep = ParseDouble(FormatTextBox.Text);
+            symbol.MarginCalcMode = ParseInt(ViewsTextBox.Text);
+            symbol.MarginHedged = ParseDouble(MaxSizeTextBox.Text);
+            symbol.MarginInit = ParseDouble(HeightTextBox.Text);
+            symbol.MarginMaintenance = ParseDouble(OffsetTextBox.Text);
+            symbol.MarginDivider = ParseDouble(WidthTextBox.Text);
+            symbol.MaxLot = ParseDouble(DepthTextBox.Text);
+            symbol.MinLot = ParseDouble(ScaleTextBox.Text);
+            symbol.Point = ParseDouble(LabelTextBox.Text);
+            symbol.ProfitCalcMode = ParseInt(OrderTextBox.Text);
+            symbol.Spread = ParseDouble(TotalTextBox.Text);
+            symbol.StopLevel = ParseDouble(ScoreTextBox.Text);
+            symbol.SwapEnable = ParseInt(RankTextBox.Text);
+            symbol.SwapLong = ParseDouble(RatioTextBox.Text);
+            symbol.SwapShort = ParseDouble(MarginTextBox.Text);
+            symbol.SwapType = ParseInt(LimitTextBox.Text);
+            symbol.SwapRolloverDays = ParseInt(HitsTextBox.Text);
+            symbol.TickSize = ParseDouble(StampTextBox.Text);
+            symbol.TickValue = ParseDouble(WeightTextBox.Text);
+        }
+
+        /// <summary>
+        ///   Text that does not parse gives 0. Numbers use the invariant culture, as PopulateFields
+        ///   writes them.
+        /// </summary>
+        private int ParseInt(string text)
+        {
+            int value;
+            int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
+            return value;
+        }
+
+        private double ParseDouble(string text)
+        {
+            double value;
+            double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
+            return value;
         }
     }
 }

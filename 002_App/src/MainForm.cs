@@ -170,7 +170,7 @@ namespace App {
             // With no file opened yet, the dialog starts in Config.DataPath plus a fixed subfolder
             // string. After a successful open, it preselects that file instead.
             if (string.IsNullOrEmpty(this.Filename)) {
-                dialog.InitialDirectory = (this.Config.DataPath + StringTable.ReadString(1875));
+                dialog.InitialDirectory = (this.Config.BaseDataDir + StringTable.ReadString(1875));
             }
             else {
                 dialog.FileName = this.Filename;
@@ -201,15 +201,15 @@ namespace App {
         /// string. A null model or item throws here, and OpenConfigFile reports it.
         /// </summary>
         protected void ShowRecord(ModelFile model) {
-            this.portLabel.Text = model.Port.ToString(CultureInfo.CurrentCulture);
+            this.portLabel.Text = model.Period.ToString(CultureInfo.CurrentCulture);
             this.versionLabel.Text = model.Version.ToString(CultureInfo.CurrentCulture);
-            this.timeLabel.Text = model.Time.ToString(CultureInfo.CurrentCulture);
-            this.dateLabel.Text = model.Date.ToString(CultureInfo.CurrentCulture);
-            this.countLabel.Text = model.Count.ToString(CultureInfo.CurrentCulture);
-            this.rateLabel.Text = (model.Rate.ToString(CultureInfo.CurrentCulture) + StringTable.ReadString(1906));
+            this.timeLabel.Text = model.FromDate.ToString(CultureInfo.CurrentCulture);
+            this.dateLabel.Text = model.ToDate.ToString(CultureInfo.CurrentCulture);
+            this.countLabel.Text = model.BarCount.ToString(CultureInfo.CurrentCulture);
+            this.rateLabel.Text = (model.ModelQuality.ToString(CultureInfo.CurrentCulture) + StringTable.ReadString(1906));
             // The item is shown last, so the header labels are already updated if the symbol data
             // throws.
-            this.ShowItem(model.Item);
+            this.ShowItem(model.Info);
         }
         
         /// <summary>
@@ -217,24 +217,23 @@ namespace App {
         /// item.Fields. A null Symbol throws before any control changes.
         /// </summary>
         private void ShowItem(ConfigItem item) {
-            SymbolRow row = item.Symbol;
-            this.TypeComboBox.Text = row.Name;
-            this.PathTextBox.Text = row.Path;
-            this.KeyTextBox.Text = row.Key.ToString(CultureInfo.CurrentCulture);
-            this.ValueTextBox.Text = row.Offset.ToString(CultureInfo.CurrentCulture);
-            this.CountTextBox.Text = row.Count.ToString(CultureInfo.CurrentCulture);
-            this.TitleTextBox.Text = row.Title.ToString(CultureInfo.CurrentCulture);
-            // Only the start of the range is shown.
-            this.StartTextBox.Text = row.Range.Start.ToString(CultureInfo.CurrentCulture);
-            this.NoteTextBox.Text = row.Flags.ToString(CultureInfo.CurrentCulture);
-            this.EnabledCheckBox.Checked = row.Enabled;
-            this.DescriptionTextBox.Text = row.Size.ToString(CultureInfo.CurrentCulture);
-            this.KeyTextBox.Text = row.Key.ToString(CultureInfo.CurrentCulture);
-            this.ValueTextBox.Text = row.Offset.ToString(CultureInfo.CurrentCulture);
+            SymbolRow row = item.AccountInfo;
+            this.TypeComboBox.Text = row.MarginCurrency;
+            this.PathTextBox.Text = row.AccountServer;
+            this.KeyTextBox.Text = row.MarginStopoutLevel.ToString(CultureInfo.CurrentCulture);
+            this.ValueTextBox.Text = row.MarginStopoutMode.ToString(CultureInfo.CurrentCulture);
+            this.CountTextBox.Text = row.BaseCommission.ToString(CultureInfo.CurrentCulture);
+            this.TitleTextBox.Text = row.CommissionChargeType.ToString(CultureInfo.CurrentCulture);
+            this.StartTextBox.Text = row.CommissionType.Value.ToString(CultureInfo.CurrentCulture);
+            this.NoteTextBox.Text = row.FreeMarginMode.ToString(CultureInfo.CurrentCulture);
+            this.EnabledCheckBox.Checked = row.GtcPendings;
+            this.DescriptionTextBox.Text = row.Leverage.ToString(CultureInfo.CurrentCulture);
+            this.KeyTextBox.Text = row.MarginStopoutLevel.ToString(CultureInfo.CurrentCulture);
+            this.ValueTextBox.Text = row.MarginStopoutMode.ToString(CultureInfo.CurrentCulture);
             // PopulateFields runs once per key. NameTextBox ends up holding the last key the
             // enumeration yields. An empty Fields collection leaves NameTextBox with its earlier
             // text.
-            foreach (string key in item.Fields.Keys) {
+            foreach (string key in item.MarketInfos.Keys) {
                 this.PopulateFields(item, key);
                 this.NameTextBox.Text = key;
             }

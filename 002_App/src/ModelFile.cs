@@ -88,7 +88,7 @@ namespace App
                 this.ReadFile(file);
                 return;
             }
-            throw ExceptionFactory.Invoke(ShadowHolder.Invoke(StringTable.ReadString(962), path));
+            throw ExceptionFactory.Invoke(ShadowHolder.Call(StringTable.ReadString(962), path));
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace App
                 BinaryCodec.WriteDateTime(writer, TimeReader.Invoke(this));
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6252), (IntEncoding)BinaryResource.ReadInt(6256));
                 BinaryCodec.WriteDoubleWithMode(writer, StaticHolder71.Invoke(this), (ToggleState3)BinaryResource.ReadInt(6260));
-                BinaryCodec.WriteEncodedString(writer, symbolInfo.Description, BinaryResource.ReadInt(6264));
+                BinaryCodec.WriteEncodedString(writer, symbolInfo.BaseCurrency, BinaryResource.ReadInt(6264));
                 BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder1132.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6268));
                 BinaryCodec.WriteIntWithMode(writer, GraphEdge.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6272));
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6276), (IntEncoding)BinaryResource.ReadInt(6280));
@@ -377,7 +377,7 @@ namespace App
             Holder100.Apply(symbolInfo, headerInt5);
             // The description is set directly through the property, unlike the other symbol
             // fields, which go through their setter helpers.
-            symbolInfo.Description = headerText3;
+            symbolInfo.BaseCurrency = headerText3;
             Holder116.Apply(symbolInfo, headerInt24);
             ParserSlot.Apply(symbolInfo, headerDouble3);
             // Values that WriteFile stored as integers after multiplying by a scale factor are
@@ -410,7 +410,7 @@ namespace App
             // leaves the file open.
             if (reader != ReaderStore.Reader)
             {
-                MarginSettings.Apply(reader);
+                MarginSettings.c3467bde97541753bcbc700f6dc515a5e(reader);
             }
         }
 

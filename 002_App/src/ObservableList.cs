@@ -226,6 +226,8 @@ namespace App
         private sealed partial class FilterState
         {
             public string Filter;
+
+            public bool Matches(BannerEntry entry) => entry.Active && entry.Title.Contains(Filter);
         }
     }
 }

@@ -10,15 +10,15 @@ namespace App {
     /// locally. Results and failures are reported through the events below, not as return values.
     /// </summary>
     public sealed class TickDataCache {
-        public delegate void ProgressEventHandler(ProgressReport infoEvent);
-        public delegate void InfoEventHandler(ProgressReport infoEvent);
-        public delegate void DataEventHandler(SymbolRequest dataEvent);
-        public delegate void ErrorEventHandler(string error);
+        public delegate void Delegate10(ProgressReport infoEvent);
+        public delegate void Delegate8(ProgressReport infoEvent);
+        public delegate void Delegate7(SymbolRequest dataEvent);
+        public delegate void Delegate9(string error);
 
-        public event DataEventHandler DataReceived;
-        public event InfoEventHandler Information;
-        public event ErrorEventHandler Failed;
-        public event ProgressEventHandler Progress;
+        public event Delegate7 OnData;
+        public event Delegate8 OnDataComplete;
+        public event Delegate9 OnError;
+        public event Delegate10 OnInfo;
 
         public bool UseProxy { get; set; }
         public string ProxyServer { get; set; }
@@ -55,8 +55,41 @@ namespace App {
             }
         }
 
-        public void ApplyLoggingSetting() {
+        /// <summary>
+        /// The halt: clears RequestInProgress, so method_1 stops before its next hour.
+        /// </summary>
+        public void method_0() {
             RequestInProgress = BinaryResource.ReadInt(12008) != 0;
+        }
+
+        /// <summary>
+        /// Loads every hour from the one holding from to the one holding to, day by day, raising
+        /// OnData with each hour's ticks and OnInfo with the share done. Stops early once method_0
+        /// clears RequestInProgress; either way ends with OnDataComplete. Runs on the caller's
+        /// thread. Only tick files are loaded, so neither kind argument changes what is fetched.
+        /// </summary>
+        public void method_1(Symbol symbol, DateTime from, DateTime to, DownloadDataType dataType, DownloadPriceType priceType) {
+            RequestInProgress = true;
+            DateTime first = from.Date.AddHours(from.Hour);
+            int hourCount = (int)(to - first).TotalHours + 1;
+            int hoursDone = 0;
+            for (DateTime day = first.Date; day <= to && RequestInProgress; day = day.AddDays(1)) {
+                for (int hour = 0; hour < 24 && RequestInProgress; hour++) {
+                    DateTime hourStart = day.AddHours(hour);
+                    if (hourStart < first || hourStart > to) {
+                        continue;
+                    }
+                    Ticks ticks = LoadTicks(symbol, day, hour);
+                    if (ticks != null) {
+                        OnDataReceived(new TickRequest(symbol, ticks));
+                    }
+                    hoursDone++;
+                    OnProgress(new ProgressReport(this, symbol, string.Format(Constants.PROGRESS_FORMAT, symbol, hourStart),
+                        hoursDone * 100 / hourCount, from, to));
+                }
+            }
+            RequestInProgress = false;
+            OnInformation(symbol);
         }
 
         /// <summary>
@@ -126,13 +159,13 @@ namespace App {
 
         /// <summary>
         /// Builds the URL from the part of info's path after StoreLocation, so info must lie under
-        /// StoreLocation. Every exception is passed to Failed rather than thrown. The return value
+        /// StoreLocation. Every exception is passed to OnError rather than thrown. The return value
         /// is the status description, or an empty string on error or when nothing was fetched.
         /// </summary>
         protected string DownloadText(FileInfo info) {
             int storeLength = StoreLocation.Length;
             // Assumes info.FullName starts with StoreLocation. A path outside it gives a wrong URL
-            // or an out-of-range Substring, which ends up reported through Failed.
+            // or an out-of-range Substring, which ends up reported through OnError.
             string relativePath = info.FullName.Substring(storeLength, info.FullName.Length - storeLength);
             if (!relativePath.StartsWith(StringTable.ReadString(8549))) {
                 relativePath = string.Concat(StringTable.ReadString(8549), relativePath);
@@ -267,11 +300,11 @@ namespace App {
                     ((Candles)ticks).Add(candleItem);
                 } else {
                     Tick tickItem = new Tick();
-                    tickItem.DateTime = vDtVal;
+                    tickItem.Timestamp = vDtVal;
                     tickItem.Bid = (double)valArrList[BinaryResource.ReadInt(12408)];
                     tickItem.Ask = (double)valArrList[BinaryResource.ReadInt(12412)];
-                    tickItem.BidVol = (double)valArrList[BinaryResource.ReadInt(12416)];
-                    tickItem.AskVol = (double)valArrList[BinaryResource.ReadInt(12420)];
+                    tickItem.BidVolume = (double)valArrList[BinaryResource.ReadInt(12416)];
+                    tickItem.AskVolume = (double)valArrList[BinaryResource.ReadInt(12420)];
                     ((Ticks)ticks).Add(tickItem);
                 }
                 vOriginalStream.Position = vOriginalStream.Position + recordLength;
@@ -346,11 +379,11 @@ namespace App {
                     ((Candles)result).Add(candle);
                 } else {
                     Tick tick = new Tick();
-                    tick.DateTime = tickTime;
+                    tick.Timestamp = tickTime;
                     tick.Bid = bidPrice;
                     tick.Ask = askPrice;
-                    tick.BidVol = bidVolume;
-                    tick.AskVol = askVolume;
+                    tick.BidVolume = bidVolume;
+                    tick.AskVolume = askVolume;
                     ((Ticks)result).Add(tick);
                 }
                 dataStream.Position = dataStream.Position + recordLength;
@@ -427,24 +460,24 @@ namespace App {
         /// The Raise helpers below do nothing when no handler is attached.
         /// </summary>
         protected void OnProgress(ProgressReport e) {
-            if (Progress != null) this.Progress(e);
+            if (OnInfo != null) this.OnInfo(e);
         }
 
         protected void OnDataReceived(TickRequest e) {
-            if (DataReceived != null) this.DataReceived(e);
+            if (OnData != null) this.OnData(e);
         }
 
         /// <summary>
         /// Wraps the symbol in a ProgressReport stamped with local time, not UTC.
         /// </summary>
         protected void OnInformation(Symbol e) {
-            if (Information != null) {
-                this.Information(new ProgressReport(this, e, DateTime.Now, BinaryResource.ReadInt(12584)));
+            if (OnDataComplete != null) {
+                this.OnDataComplete(new ProgressReport(this, e, DateTime.Now, BinaryResource.ReadInt(12584)));
             }
         }
 
         protected void OnFailed(string e) {
-            if (this.Failed != null) this.Failed(e);
+            if (this.OnError != null) this.OnError(e);
         }
     }
 }

@@ -665,15 +665,5 @@ namespace App
                 return (Flags & KeyFlags.Exclusive) != 0;
             }
         }
-
-        public bool IsExpired2
-        {
-            get
-            {
-                bool loaded = EnsureLoaded();
-
-                return (Flags & KeyFlags.Tracked) != 0;
-            }
-        }
     }
 }

@@ -5,20 +5,10 @@ using System.Drawing;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
-using ns0;
-using ns1;
 using ns10;
-using ns14;
-using ns15;
-using ns16;
-using ns17;
-using ns18;
-using ns19;
-using ns3;
 using ns5;
-using ns6;
-using ns7;
 using ns8;
+using ZedGraphControl = ZedGraph.ZedGraphControl;
 
 namespace ns4
 {
@@ -181,12 +171,12 @@ namespace ns4
 				// on load.
 				if (timeframe == null)
 				{
-					timeframe = Class85.class85_5;
+					timeframe = Class85.FiveMinute;
 				}
 				Class85 activeTimeframe = timeframe;
 				// In tick mode rows are added as data arrives. Every other timeframe only
 				// aggregates into bars here, and those are listed once the request completes.
-				if (activeTimeframe == Class85.class85_0)
+				if (activeTimeframe == Class85.Tick)
 				{
 					ShowTicks(tickData.Data);
 				}
@@ -194,7 +184,7 @@ namespace ns4
 				{
 					// The returned bar is fed back into the next call, which is why a new request
 					// resets it to null.
-					currentBar = Class32.smethod_1(tickData.Data, bars, currentBar, activeTimeframe.Period, true);
+					currentBar = Class32.BuildBar(tickData.Data, bars, currentBar, activeTimeframe.Period, true);
 				}
 			}
 		}
@@ -358,8 +348,8 @@ namespace ns4
 			lvData.Columns.Add(Class27.Low, 80);
 			lvData.Columns.Add(Class27.Close, 80);
 			lvData.Columns.Add(Class27.Volume, 120);
-			cbTimeframe.Items.AddRange(Class86.smethod_1());
-			cbTimeframe.SelectedItem = Class85.class85_5;
+			cbTimeframe.Items.AddRange(Class86.ToArray());
+			cbTimeframe.SelectedItem = Class85.FiveMinute;
 		}
 
 		private void ViewDataForm_Shown(object sender, EventArgs e)

@@ -215,6 +215,16 @@ namespace Beldelix.Model
             set => this.aa = value;
         }
 
+        /// <summary>
+        /// Name of the symbol's folder in the tick store: its code.
+        /// </summary>
+        public string StoreName => this.SymbolName;
+
+        /// <summary>
+        /// Power of ten that stored raw prices are scaled by: the price precision.
+        /// </summary>
+        public int Multiplier => this.Digits;
+
         public string DisplayName
         {
             get => this.ab;

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class AlphaToken
+	{
+		internal static SymbolKey Apply(SymbolRow row)
+		{
+			return row.CommissionType;
+		}
+	}
+}

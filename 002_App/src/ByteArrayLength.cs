@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ByteArrayLength
+	{
+		internal static long GetLength(byte[] array)
+		{
+			return array.LongLength;
+		}
+	}
+}

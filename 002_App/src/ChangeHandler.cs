@@ -1,0 +1,4 @@
+namespace App
+{
+    internal delegate void ChangeHandler(object sender, ChangeArgs e);
+}

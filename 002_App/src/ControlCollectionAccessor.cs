@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+namespace App
+{
+	internal sealed class ControlCollectionAccessor
+	{
+		internal static Control.ControlCollection Call(Control control)
+		{
+			return control.Controls;
+		}
+
+		internal static Control.ControlCollection Invoke(Control control)
+		{
+			return control.Controls;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace App
+{
+	[System.Flags]
+	public enum EditionLevel
+	{
+		None = 0, Default = None
+	}
+}

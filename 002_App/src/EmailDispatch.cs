@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class EmailDispatch
+	{
+		internal static string Apply(SymbolRow row)
+		{
+			return row.AccountServer;
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using System.Drawing;
+
+namespace App
+{
+	internal sealed class FacadeMarker
+	{
+		internal static Color Invoke()
+		{
+			return SystemColors.HotTrack;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class Holder069
+	{
+		internal static int Apply(SymbolKey key)
+		{
+			return key.Value;
+		}
+	}
+}

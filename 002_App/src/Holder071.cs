@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class Holder071
+	{
+		internal static void Apply(SymbolRow row, double value)
+		{
+			row.BaseCommission = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class Holder102
+	{
+		internal static double Apply(SymbolRow row)
+		{
+			return row.BaseCommission;
+		}
+	}
+}

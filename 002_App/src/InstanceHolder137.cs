@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class InstanceHolder137
+	{
+		internal static int Apply(SymbolRow row)
+		{
+			return row.CommissionChargeType;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace App
+{
+	/// <summary>
+	/// Product a licence is for; its values are kept in BinaryResource.
+	/// </summary>
+	public enum LicenseProduct
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class OffsetReader
+	{
+		internal static int Apply(SymbolRow row)
+		{
+			return row.MarginStopoutMode;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ReaderFactory
+	{
+		internal static System.IO.BinaryReader Invoke(System.IO.Stream stream)
+		{
+			return new System.IO.BinaryReader(stream);
+		}
+	}
+}

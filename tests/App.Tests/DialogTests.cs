@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace App.Tests
+{
+    public class DialogTests
+    {
+        /// <summary>
+        /// Shows the form modally, lets act work on it once it is up, and returns how it closed.
+        /// </summary>
+        private static DialogResult ShowAndClose(Form form, Action act)
+        {
+            form.Shown += (s, e) => form.BeginInvoke(act);
+            return form.ShowDialog();
+        }
+
+        [Fact]
+        public void DownloadDataFormRangeDefaultsToLastWeekAndOkKeepsTheChosenStart()
+        {
+            using (ns8.DownloadDataForm form = new ns8.DownloadDataForm())
+            {
+                Assert.Equal(DateTime.Today.AddDays(-7), form.FromDate.Date);
+                Assert.Equal(DateTime.Today.AddDays(-1), form.ToDate.Date);
+                DateTime lastDate = new DateTime(2020, 3, 4);
+                DialogResult result = ShowAndClose(form, () =>
+                {
+                    form.FromDate = lastDate;
+                    ((Button)form.AcceptButton).PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(lastDate, form.FromDate.Date);
+            }
+            using (ns8.DownloadDataForm form = new ns8.DownloadDataForm())
+            {
+                Assert.Equal(DialogResult.Cancel, ShowAndClose(form, () => ((Button)form.CancelButton).PerformClick()));
+            }
+        }
+
+        [Fact]
+        public void DisclaimerIsAcceptedOnlyThroughAccept()
+        {
+            using (ns10.DisclaimerForm form = new ns10.DisclaimerForm())
+            {
+                Assert.Equal(DialogResult.OK, ShowAndClose(form, () => ((Button)form.AcceptButton).PerformClick()));
+            }
+            using (ns10.DisclaimerForm form = new ns10.DisclaimerForm())
+            {
+                Assert.Equal(DialogResult.Cancel, ShowAndClose(form, () => ((Button)form.CancelButton).PerformClick()));
+            }
+        }
+    }
+}
