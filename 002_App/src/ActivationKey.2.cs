@@ -9,7 +9,7 @@ namespace App
             if (!IsInitialized) throw new System.InvalidOperationException(StringTable.ReadString(47710));
             firstLimit = e;
             // Zero, negatives and 32767 all mean "no first limit". The value is still stored
-            // above, so GetFirstLimit can return it even though HasFirstLimit is false. For a
+            // above, so FirstLimit can return it even though HasFirstLimit is false. For a
             // short, ">= 32767" matches only 32767.
             if (firstLimit <= 0 || firstLimit >= 32767)
             {
@@ -31,7 +31,7 @@ namespace App
             Validate();
             // Without UsageTracked the key keeps no counts, so usage reads as 0 and the remaining
             // amount equals the full limit.
-            if ((Flags & KeyFlags.UsageTracked) != 0) return (short)GetUsage().GetFirstCount();
+            if ((Flags & KeyFlags.UsageTracked) != 0) return (short)UsageTracker.FirstCount;
             return 0;
         }
 
@@ -40,7 +40,7 @@ namespace App
             Validate();
             // Writes are silently dropped when usage is not tracked. A later GetFirstUsed then
             // still returns 0.
-            if ((Flags & KeyFlags.UsageTracked) != 0) GetUsage().SetFirstCount(e);
+            if ((Flags & KeyFlags.UsageTracked) != 0) UsageTracker.FirstCount = e;
         }
 
         public short GetFirstRemaining()
@@ -48,7 +48,7 @@ namespace App
             // The difference is cast back to short and floored at zero, so an overdrawn quota
             // reports nothing left instead of a negative. For example, limit 100 with 130 used
             // gives -30, which becomes 0.
-            short remaining = (short)(GetFirstLimit() - GetFirstUsed());
+            short remaining = (short)(FirstLimit - GetFirstUsed());
             if (remaining < 0) remaining = 0;
             return remaining;
         }
@@ -119,7 +119,7 @@ namespace App
         {
             Validate();
             // The count is narrowed to short, matching the type of the limits.
-            if ((Flags & KeyFlags.UsageTracked) != 0) return (short)GetUsage().GetThirdCount();
+            if ((Flags & KeyFlags.UsageTracked) != 0) return (short)UsageTracker.ThirdCount;
             return 0;
         }
 
@@ -127,7 +127,7 @@ namespace App
         {
             Validate();
             // Ignored unless UsageTracked is set, as with the other counters.
-            if ((Flags & KeyFlags.UsageTracked) != 0) GetUsage().SetThirdCount(e);
+            if ((Flags & KeyFlags.UsageTracked) != 0) UsageTracker.ThirdCount = e;
         }
 
         public short GetThirdRemaining()
@@ -171,7 +171,7 @@ namespace App
         public short GetFourthUsed()
         {
             Validate();
-            if ((Flags & KeyFlags.UsageTracked) != 0) return (short)GetUsage().GetFourthCount();
+            if ((Flags & KeyFlags.UsageTracked) != 0) return (short)UsageTracker.FourthCount;
             return 0;
         }
 
@@ -179,7 +179,7 @@ namespace App
         {
             Validate();
             // Ignored unless UsageTracked is set, as with the other counters.
-            if ((Flags & KeyFlags.UsageTracked) != 0) GetUsage().SetFourthCount(e);
+            if ((Flags & KeyFlags.UsageTracked) != 0) UsageTracker.FourthCount = e;
         }
 
         public short GetFourthRemaining()
@@ -222,7 +222,7 @@ namespace App
         public short GetFifthUsed()
         {
             Validate();
-            if ((Flags & KeyFlags.UsageTracked) != 0) return (short)GetUsage().GetFifthCount();
+            if ((Flags & KeyFlags.UsageTracked) != 0) return (short)UsageTracker.FifthCount;
             return 0;
         }
 
@@ -230,7 +230,7 @@ namespace App
         {
             Validate();
             // Ignored unless UsageTracked is set, as with the other counters.
-            if ((Flags & KeyFlags.UsageTracked) != 0) GetUsage().SetFifthCount(e);
+            if ((Flags & KeyFlags.UsageTracked) != 0) UsageTracker.FifthCount = e;
         }
 
         public short GetFifthRemaining()

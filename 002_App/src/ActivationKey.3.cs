@@ -173,7 +173,7 @@ namespace App
         }
 
         /// <summary>
-        /// A missing license key is reported before culture or public key. KeyDerivation.Verify
+        /// A missing license key is reported before culture or public key. KeyDerivation.VerifyKey
         /// runs only when all three are non-empty, and its result is returned as is.
         /// </summary>
         internal bool TryValidate(ref string error)
@@ -190,7 +190,7 @@ namespace App
                 error = StringTable.ReadString(48091);
                 return false;
             }
-            return KeyDerivation.Verify(this, this.PublicKey);
+            return KeyDerivation.VerifyKey(this, this.PublicKey);
         }
 
         public void Dispose()

@@ -22,10 +22,10 @@ namespace App
                 if (value?.Length > 255)
                     throw new Exception(StringTable.ReadString(48303));
 
-                FeatureBits = StringUtil.CopyBytes(value);
+                FeatureBits = StringUtil.CloneBytes(value);
                 // The ReadOnly flag tracks whether feature bits are present. The AND mask leaves
                 // out ReadOnly, so clearing the mask drops that bit.
-                if (!StringUtil.IsEmpty(FeatureBits))
+                if (!StringUtil.IsNullOrEmpty(FeatureBits))
                     Flags |= KeyFlags.ReadOnly;
                 else
                     Flags &= (KeyFlags.Empty2 | KeyFlags.Read | KeyFlags.Write |
@@ -239,7 +239,7 @@ namespace App
                 var _ = EnsureLoaded();
                 // Reference is read only when the Inherited flag is set.
                 if ((Flags & KeyFlags.Inherited) != 0)
-                    return Reference.ReferenceDate;
+                    return Countdown.StartUsage;
                 return DateTime.MinValue;
             }
         }

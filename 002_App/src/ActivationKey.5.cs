@@ -57,7 +57,7 @@ namespace App {
 		    byte[] result = Encoding.UTF8.GetBytes(mSystemID);
 			// When EncodeMachineId is true the raw name bytes are replaced by derived bytes, so
 			// stored DataBytes only match if they were made with the same setting.
-			if (autoReset) result = KeyDerivation.Derive(result, 0x8003);
+			if (autoReset) result = KeyDerivation.ComputeHash(result, 0x8003);
 			return result;
 		}
 
@@ -71,7 +71,7 @@ namespace App {
 			string result = String.Empty;
 			byte[] mCurrentID = GetMachineIdBytes();
 			// An empty id gives an empty string instead of a Base64 value.
-			if (StringUtil.IsEmpty(mCurrentID)) return result;
+			if (StringUtil.IsNullOrEmpty(mCurrentID)) return result;
 			result = Convert.ToBase64String(mCurrentID);
 			return result;
 		}
@@ -96,7 +96,7 @@ namespace App {
 				}
 				if ((Flags & KeyFlags.Archived) != 0)
 				{
-					if (AllowTimerCheck() && CheckEnabled && !IsExpired())
+					if (AllowTimerCheck() && IsExpiresAtSet && !IsExpired())
 					{
 						stopSignal = new ManualResetEvent(false);
 						expiryWorker = new Thread(RunExpiryLoop);
@@ -107,14 +107,14 @@ namespace App {
 						// The server check runs only when the expiry loop was not started above,
 						// and that loop then starts only if the server did not set Modify.
 						ValidateWithServer();
-						if ((Availability & AccessFlags.Modify) == 0 && AllowTimerCheck() && CheckEnabled && !IsExpired())
+						if ((Availability & AccessFlags.Modify) == 0 && AllowTimerCheck() && IsExpiresAtSet && !IsExpired())
 						{
 							stopSignal = new ManualResetEvent(false);
 							expiryWorker = new Thread(RunExpiryLoop);
 							expiryWorker.Start();
 						}
 						if (AllowBackgroundCheck())
-							if (RefreshEnabled && Generation > 0)
+							if (IsRefreshIntervalSet && Generation > 0)
 						{
 							loadSignal = new ManualResetEvent(false);
 							worker = new Thread(RunRefreshLoop);
@@ -145,7 +145,7 @@ namespace App {
 				try
 				{
 					if ((Flags & KeyFlags.Synchronized) != 0)
-					Counters.Update();
+					UsageTracker.Update();
 				}
 				catch (Exception ex)
 				{
@@ -153,16 +153,16 @@ namespace App {
 					Availability |= AccessFlags.Cached;
 				}
 				if ((Flags & KeyFlags.Persistent) != 0)
-				if (Counters.IsLocked)
+				if (UsageTracker.IsLocked)
 				Availability |= AccessFlags.Flagged;
 				if ((Flags & KeyFlags.Compressed) != 0)
-				if (Counters.ThirdCount > thirdLimit)
+				if (UsageTracker.ThirdCount > thirdLimit)
 				Availability |= AccessFlags.Share;
 				if ((Flags & KeyFlags.Encrypted) != 0)
-				if (Counters.FourthCount > fourthLimit)
+				if (UsageTracker.FourthCount > fourthLimit)
 				Availability |= AccessFlags.Lock;
 				if ((Flags & KeyFlags.Temporary) != 0)
-				if (Counters.FifthCount > fifthLimit)
+				if (UsageTracker.FifthCount > fifthLimit)
 				Availability |= AccessFlags.Hidden;
 				if ((Flags & KeyFlags.Expiring) != 0)
 				{
@@ -206,7 +206,7 @@ namespace App {
 					{
 						// This is the number of uses left, for example firstLimit 10 with
 						// FirstCount 10 gives 0, which sets Compressed and starts no timer.
-						int n = firstLimit - Counters.FirstCount;
+						int n = firstLimit - UsageTracker.FirstCount;
 						if (n <= 0)
 						Availability |= AccessFlags.Compressed;
 						else
@@ -241,7 +241,7 @@ namespace App {
 				if (!IsRecentlyChecked()) Availability |= AccessFlags.Link;
 				if ((Debug & AccessMode.Read) != 0)
 				if (IsProcessFlagged()) Availability |= AccessFlags.Remote;
-				History.Update();
+				Countdown.RecordUsage();
 			}
 			catch (Exception ex)
 			{
@@ -446,7 +446,7 @@ namespace App {
 				}
 				byte[] MSPublic = LoadedAssembly.GetName().GetPublicKey();
 				// An assembly without a public key is rejected before its file is checked.
-				if (StringUtil.IsEmpty(MSPublic)) throw new Exception(StringTable.ReadString(0xC0A6));
+				if (StringUtil.IsNullOrEmpty(MSPublic)) throw new Exception(StringTable.ReadString(0xC0A6));
 				string Path = LoadedAssembly.Location;
 				return IsFileTrusted(Path);
 			}

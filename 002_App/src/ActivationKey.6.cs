@@ -48,7 +48,7 @@ namespace App
                 byte[] publicKeyToken = assemblyName.GetPublicKeyToken();
                 if (StringUtil.IsNullOrEmpty(publicKeyToken))
                     return false;
-                if (!StringUtil.ArraysEqual(publicKeyToken, 0,
+                if (!StringUtil.BytesEqual(publicKeyToken, 0,
                                             TrustedKeyToken, 0,
                                             TrustedKeyToken.Length))
                     return false;
@@ -88,9 +88,9 @@ namespace App
 
         internal void OnTimerTick(object sender, System.EventArgs args)
         {
-            Countdown.Elapsed = Countdown.Elapsed +
+            UsageTracker.FirstCount = UsageTracker.FirstCount +
                                 DefaultCount;
-            if (Countdown.Elapsed >= firstLimit)
+            if (UsageTracker.FirstCount >= firstLimit)
             {
                 StopExpiryTimer();
                 Availability |= AccessFlags.Compressed;
@@ -241,7 +241,7 @@ namespace App
                                     CopyAll(serverKey);
                                     isRegistering = false;
                                     Availability = AccessFlags.None;
-                                    if (IsShared)
+                                    if (Shared)
                                     {
                                         if (CanSave)
                                         {
@@ -385,7 +385,7 @@ namespace App
                 if (response != null)
                     if (response.Length > 0)
                     {
-                        KeyData = response;
+                        LicenseCode = response;
                         return DataState.None;
                     }
             }

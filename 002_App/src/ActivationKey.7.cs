@@ -208,7 +208,7 @@ namespace App
         {
           using (StreamReader reader = File.OpenText(FilePath))
 					{
-            SerializedKey = reader.ReadToEnd();
+            LicenseCode = reader.ReadToEnd();
 						done = true;
 					}
 
@@ -243,7 +243,7 @@ namespace App
 
                     // The value may be stored as UTF-8 bytes, as TrySave writes it, or as a
                     // string. Any other type leaves done false, so the next path is tried.
-                    SerializedKey = System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);
+                    LicenseCode = System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);
                     done = true;
 
                     Errors[AccessFlags.Read] = null;
@@ -251,7 +251,7 @@ namespace App
                   }
                   else if (value is string text)
                   {
-                    SerializedKey = text;
+                    LicenseCode = text;
 
                     done = true;
 
@@ -298,7 +298,7 @@ namespace App
 
             StreamReader reader = new StreamReader(stream, System.Text.Encoding.ASCII);
 
-            SerializedKey = reader.ReadToEnd();
+            LicenseCode = reader.ReadToEnd();
 
             reader.Close();
             stream.Close();
@@ -318,7 +318,7 @@ namespace App
 
             if (resource == null) throw new Exception(StringTable.ReadString(50320)); // Object not found?
 
-            SerializedKey = resource as string;
+            LicenseCode = resource as string;
 
             manager.ReleaseAllResources();
 

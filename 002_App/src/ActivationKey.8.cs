@@ -127,7 +127,7 @@ return request.Execute();
 
 [EditorBrowsableAttribute(EditorBrowsableState.Never)]
 public void ResetBackend() {
-Backend.Reset();
+Countdown.Reset();
 }
 
 
@@ -149,7 +149,7 @@ return((Flags&KeyFlags.Evaluation)==0)?false:true;
 public bool IsActivated() {
 
 if(!IsEvaluation()) return false;
-return((AccessStatus&AccessFlags.StandardSet)==0)?false:true; 
+return((Status&AccessFlags.StandardSet)==0)?false:true; 
 }
 
 
@@ -174,7 +174,7 @@ byte[] input=Encoding.UTF8.GetBytes(text);
 if(encryptionKind==Origin.Encrypted) {
 byte[] hash1= KeyDerivation.ComputeHash(input, 32771);
 byte[] hash2=SymmetricCipher.Encrypt(input, PublicKey);
-byte[] result=StringUtil.Combine(new byte[][] { hash1, hash2 });
+byte[] result=StringUtil.ConcatBytes(new byte[][] { hash1, hash2 });
 return(Convert.ToBase64String(result));
 }
 
@@ -525,14 +525,14 @@ return null;
 
 public void ResetTrial() {
 bool res=EnsureLoaded();
-if((Flags&KeyFlags.Evaluation)!=0) Backend.ResetTrial();
+if((Flags&KeyFlags.Evaluation)!=0) Countdown.Reset();
 }
 
 
 [Obsolete("Instead, validate the license using the CryptoLicense.Status property and check for a status code of LicenseStatus.EvaluationTampered")]
 public bool IsTampered() {
 bool res=EnsureLoaded();
-if((Flags&KeyFlags.Evaluation)!=0) return Backend.IsTampered;
+if((Flags&KeyFlags.Evaluation)!=0) return Countdown.isNag;
 return false;
 }
 

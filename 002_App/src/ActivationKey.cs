@@ -91,11 +91,11 @@ namespace App {
 		}
 
 		public ActivationKey(string e) : this() {
-			ProductId = e;
+			PublicKeyString = e;
 		}
 
 		/// <summary>
-		/// this(m) sets ProductId first, so validation in the LicenseCode setter already sees it.
+		/// this(m) sets PublicKeyString first, so validation in the LicenseCode setter already sees it.
 		/// </summary>
 		public ActivationKey(string e, string m) : this(m) {
 			LicenseCode = e;
@@ -107,10 +107,10 @@ namespace App {
 		public ActivationKey(LoadScope e, string m, string x) : this() {
 			StorageScope = e;
 			// Only the name matching the scope is set; the others keep their defaults.
-			if (e == LoadScope.Application2) ApplicationName = m;
-			if (e == LoadScope.Session) SessionName = m;
-			if (e == LoadScope.Page) PageName = m;
-			ProductId = x;
+			if (e == LoadScope.Application2) FilePath = m;
+			if (e == LoadScope.Session) RegistryPath = m;
+			if (e == LoadScope.Page) ResourcePath = m;
+			PublicKeyString = x;
 		}
 		#endregion Constructors
 		#region Methods
@@ -159,7 +159,7 @@ namespace App {
 			set {
 				// A value rejected here throws before any field changes, so the previous key and
 				// state remain intact.
-				if (ValidateKey(value)) throw new System.Exception(StringTable.ReadString(47522));
+				if (!ValidateKey(value)) throw new System.Exception(StringTable.ReadString(47522));
 				// Setting a key drops the cached validation, timers and errors, then validates
 				// straight away.
 				LicenseKey = StringUtil.Normalize(value);
@@ -182,7 +182,7 @@ namespace App {
 			set { LabelText = value; }
 		}
 
-		public bool TryInitialize() { return EnsureLoaded(); }
+		public bool Validate() { return EnsureLoaded(); }
 
 		internal bool EnsureLoaded() {
 			if (State == Priority.Low)

@@ -1,14 +1,15 @@
 using System;
 using System.Net;
 using System.Web;
+using App;
 
-namespace App
+namespace Beldelix.Tracking
 {
     /// <summary>
     /// All state is static and shared process-wide, with no locking, so proxy settings apply to
     /// every request from any thread.
     /// </summary>
-    public sealed class AppReporter
+    public sealed class GoogleTracking
     {
         static string proxyServer;
         static int _proxyPort;
@@ -61,7 +62,7 @@ namespace App
             IpInfoClient ga = TrackingFactory.Create(e);
             SendRequest(ga);
         }
-        public static void SendRequest(HttpContext e, ErrorReport m)
+        public static void SendRequest(HttpContext e, PageRequest m)
         {
 
             
@@ -76,11 +77,11 @@ namespace App
             try
             {
 
-                WebRequest http = WebRequest.Create(e.Url);
+                WebRequest http = WebRequest.Create(e.RequestUrl);
                 // Proxy settings are read at send time, so a change to the static properties
                 // applies from the next request on. When UseProxy is false, the request keeps its
                 // default proxy.
-                if (AppReporter.UseProxy == true)
+                if (GoogleTracking.UseProxy == true)
                 {
                     IWebProxy proxy = new WebProxy(proxyServer, _proxyPort);
                     http.Proxy = proxy;
@@ -131,7 +132,7 @@ namespace App
         /// </summary>
         public static void SendRequestReport(string src, string med)
         {
-            ErrorReport report = new ErrorReport(src, ReportUrl, med);
+            PageRequest report = new PageRequest(src, ReportUrl, med);
             IpInfoClient ga = TrackingFactory.Create(report);
 
             SendRequest(ga);
@@ -225,9 +226,9 @@ namespace App
             int ev = BinaryResource.ReadInt(19016);
             string os = Environment.OSVersion.ToString();
             string privacy;
-            // The privacy suffix is appended only after acceptance; otherwise the content is the
-            // OS version alone.
-            if (!MainForm2.Details.PrivacyAccepted)
+            // The suffix is appended only once the main window has marked the user a friend;
+            // otherwise the content is the OS version alone.
+            if (!ns8.MainForm.bool_2)
             {
                 privacy = "";
             }
@@ -251,9 +252,9 @@ namespace App
             SendRequestTrack((AppEvent)BinaryResource.ReadInt(19032), Environment.OSVersion.ToString(), BinaryResource.ReadInt(19036));
         }
 
-        public static void SendRequestExportFile()
+        public static void SendRequestExportFile(SymbolDownloadState state)
         {
-            SendRequestTrack((AppEvent)BinaryResource.ReadInt(19040), Environment.OSVersion.ToString(), BinaryResource.ReadInt(19044));
+            SendRequestTrack((AppEvent)BinaryResource.ReadInt(19040), state, BinaryResource.ReadInt(19044));
         }
 
         public static void SendRequestDownloadData(SymbolDownloadState state)
@@ -271,19 +272,19 @@ namespace App
             SendRequestTrack((AppEvent)BinaryResource.ReadInt(19064), state, BinaryResource.ReadInt(19068));
         }
 
-        public static void SendRequestShowData(string content)
+        public static void SendRequestShowData(SymbolDownloadState content)
         {
             SendRequestTrack((AppEvent)BinaryResource.ReadInt(19072), content, BinaryResource.ReadInt(19076));
         }
 
-        public static void SendRequestMt4DataEditor(SymbolDownloadState state)
+        public static void SendRequestMt4DataEditor()
         {
-            SendRequestTrack((AppEvent)BinaryResource.ReadInt(19080), state, BinaryResource.ReadInt(19084));
+            SendRequestTrack((AppEvent)BinaryResource.ReadInt(19080), Environment.OSVersion.ToString(), BinaryResource.ReadInt(19084));
         }
 
-        public static void SendRequestBanner(SymbolDownloadState state)
+        public static void SendRequestBanner(string url)
         {
-            SendRequestTrack((AppEvent)BinaryResource.ReadInt(19088), state, BinaryResource.ReadInt(19092));
+            SendRequestTrack((AppEvent)BinaryResource.ReadInt(19088), url, BinaryResource.ReadInt(19092));
         }
 
         public static void SendRequestDisclaimerRejected()

@@ -144,8 +144,8 @@ namespace App
     string RenderTemplate ( string expression, Object[] parameters )
 
     {
-      TemplateText text = new TemplateText(expression);
-      string source = text.Parse(new Tokenizer(), StringTable.ReadString(8748));
+      TemplateParser text = new TemplateParser(expression);
+      string source = text.Translate(new Tokenizer(), StringTable.ReadString(8748));
       System.Linq.Expressions.ParameterExpression tickParameter = ParameterFactory.Create(EncoderMarker.Create(TickTypeHandle.GetTickHandle()), StringTable.ReadString(7845));
       System.Linq.Expressions.ParameterExpression barParameter = ParameterFactory.Create(EncoderMarker.Create(BarTypeHandle.GetTypeHandle()), StringTable.ReadString(8751));
       System.Linq.Expressions.ParameterExpression symbolParameter = ParameterFactory.Create(EncoderMarker.Create(SymbolTypeHandle.GetTypeHandle()), StringTable.ReadString(7680));
@@ -162,7 +162,7 @@ namespace App
       lambdaParameters[BinaryResource.ReadInt(9032)] = symbolParameter;
       // Parse, build and compile errors are not caught here. The Try methods rely on catching
       // them.
-      lambda = LambdaBuilder.Build(lambdaParameters, (System.Type)null, source, ObjectArrayFactory.CreateObjectArray(BinaryResource.ReadInt(9036)));
+      lambda = DynamicQuery.ParseLambda(lambdaParameters, (System.Type)null, source, ObjectArrayFactory.CreateObjectArray(BinaryResource.ReadInt(9036)));
       compiled = CommitQueue.Invoke(lambda);
       rendered = StringCast2.ToString(SingletonHolder043.Invoke(compiled, parameters));
       return rendered;

@@ -1,9 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Beldelix;
 using Beldelix.Model;
-using Beldelix.Properties;
 
 namespace App
 {
@@ -14,14 +14,14 @@ namespace App
         /// </summary>
         private void SaveToConfig()
         {
-            FileExportConfigSection exportSettings = exportConfig.FileExport;
+            FileExportConfigSection exportSettings = exportConfig.FileExportConfig;
             exportSettings.FromDate = startDatePicker.Value;
             exportSettings.ToDate = endDatePicker.Value;
 
             if (timeframeComboBox.SelectedItem != null)
             {
                 Timeframe timeframe = (Timeframe)timeframeComboBox.SelectedItem;
-                exportSettings.TimeframeId = timeframe.Id;
+                exportSettings.TimeframeId = (int)timeframe.Period;
             }
             else
             {
@@ -74,7 +74,7 @@ namespace App
             {
                 result = BinaryResource.ReadInt(9232) != 0;
                 formatComboBox.Focus();
-                MessageBox.Show(this, message, Resources.ExportCaption, (MessageBoxButtons)BinaryResource.ReadInt(9236));
+                MessageBox.Show(this, message, LocalizedStrings.IncorrectFieldInfo, (MessageBoxButtons)BinaryResource.ReadInt(9236));
             }
             else
             {
@@ -89,13 +89,13 @@ namespace App
                 {
                     result = BinaryResource.ReadInt(9248) != 0;
                     fileNameTextBox.Focus();
-                    MessageBox.Show(this, Resources.FileNameRequiredMessage, Resources.ExportCaption, (MessageBoxButtons)BinaryResource.ReadInt(9252));
+                    MessageBox.Show(this, LocalizedStrings.ValidHeaderFormatRequired, LocalizedStrings.IncorrectFieldInfo, (MessageBoxButtons)BinaryResource.ReadInt(9252));
                 }
                 else if ((formatTextBox.Text.Trim() == string.Empty ? 1 : 0) != BinaryResource.ReadInt(9256))
                 {
                     result = BinaryResource.ReadInt(9260) != 0;
                     formatTextBox.Focus();
-                    MessageBox.Show(this, Resources.FormatRequiredMessage, Resources.ExportCaption, (MessageBoxButtons)BinaryResource.ReadInt(9264));
+                    MessageBox.Show(this, LocalizedStrings.ValidOutputFormatRequired, LocalizedStrings.IncorrectFieldInfo, (MessageBoxButtons)BinaryResource.ReadInt(9264));
                 }
                 else
                 {
@@ -115,13 +115,13 @@ namespace App
                     {
                         result = BinaryResource.ReadInt(9276) != 0;
                         filePathTextBox.Focus();
-                        MessageBox.Show(this, Resources.OutputPathInvalidMessage, Resources.OutputPathCaption, (MessageBoxButtons)BinaryResource.ReadInt(9280));
+                        MessageBox.Show(this, LocalizedStrings.ValidOutputFilenameRequired, LocalizedStrings.InvalidFilename, (MessageBoxButtons)BinaryResource.ReadInt(9280));
                     }
                     else if (!IsOutputPathValid(filePathTextBox.Text))
                     {
                         result = BinaryResource.ReadInt(9284) != 0;
                         filePathTextBox.Focus();
-                        MessageBox.Show(this, Resources.OutputPathNotWritableMessage, Resources.OutputPathNotWritableCaption, (MessageBoxButtons)BinaryResource.ReadInt(9288));
+                        MessageBox.Show(this, LocalizedStrings.ValidOutputFolderRequired, LocalizedStrings.FolderDoesNotExist, (MessageBoxButtons)BinaryResource.ReadInt(9288));
                     }
                 }
             }
@@ -158,7 +158,7 @@ namespace App
         /// <summary>
         /// Handles a change of bar size. The selection is remembered only when an item is selected
         /// and it is not Timeframe.Tick, so picking Tick leaves the previous bar size in
-        /// selectedTimeframe. UpdateControls runs in every case.
+        /// selectedTimeframe. The preview is refreshed in every case.
         /// </summary>
         private void OnTimeframeChanged(object sender, EventArgs e)
         {
@@ -171,7 +171,7 @@ namespace App
                 selectedTimeframe = (Timeframe)timeframeComboBox.SelectedItem;
             }
 
-            UpdateControls();
+            RefreshPreview();
         }
 
         private void UpdateTimeZoneLabel(object sender, EventArgs e)
@@ -181,8 +181,8 @@ namespace App
             if (symbolComboBox.SelectedItem != null)
             {
                 TimeZoneInfo timeZone = (TimeZoneInfo)symbolComboBox.SelectedItem;
-                string daylightText = string.Format(StringTable.ReadString(9731), Resources.TimeZoneDstLabel, Resources.TimeZoneDstHint);
-                previewLabel.Text = timeZone.SupportsDaylightSavingTime ? daylightText : Resources.TimeZoneNoDstLabel;
+                string daylightText = string.Format(StringTable.ReadString(9731), LocalizedStrings.Yes, LocalizedStrings.AutoTimeAdjustment);
+                previewLabel.Text = timeZone.SupportsDaylightSavingTime ? daylightText : LocalizedStrings.No;
             }
         }
 
@@ -194,10 +194,176 @@ namespace App
                 // The viewer is shown modally with this form as owner. It is not disposed here
                 // once it closes.
                 TimeZoneViewerForm viewer = new TimeZoneViewerForm();
-                viewer.TimeZone = timeZone;
+                viewer.SelectedTimeZone = timeZone;
                 viewer.ShowDialog(this);
             }
         }
+
+        /// <summary>
+        /// The OK button: the dialog closes, and the choices are kept, only once every option is
+        /// valid.
+        /// </summary>
+        private void OnRangeResetClick(object sender, EventArgs e)
+        {
+            if (ValidateInputs())
+            {
+                SaveToConfig();
+                DialogResult = DialogResult.OK;
+            }
+        }
+
+        /// <summary>
+        /// With the predefined layouts in use, one of them must be chosen.
+        /// </summary>
+        private bool ValidateFormat(ref string message)
+        {
+            if (!singleFileRadioButton.Checked || formatComboBox.SelectedItem is ExportFormat)
+                return true;
+            message = LocalizedStrings.InvalidFormat;
+            return false;
+        }
+
+        /// <summary>
+        /// Shows the header, when it is on, and the rows of both samples; a template that does
+        /// not render leaves its lines out.
+        /// </summary>
+        private void RefreshPreview()
+        {
+            List<string> lines = new List<string>();
+            if (includeHeaderCheckBox.Checked)
+                TryRenderTicks(fileNameTextBox.Text, lines);
+            TryRenderBoth(formatTextBox.Text, lines);
+            previewBox.Lines = lines.ToArray();
+        }
+
+        /// <summary>
+        /// Puts the range, timeframe, time zone and file name saved by the last export back on
+        /// screen; a range is restored only once one has been saved.
+        /// </summary>
+        private void ResetFieldOptions()
+        {
+            FileExportConfigSection saved = exportConfig.FileExportConfig;
+            if (saved.FromDate != DateTime.MinValue)
+            {
+                startDatePicker.Value = saved.FromDate;
+                endDatePicker.Value = saved.ToDate;
+            }
+            Timeframe timeframe = Timeframes.GetList().Find(t => t.Period == saved.TimeframeId);
+            if (timeframe != null)
+                timeframeComboBox.SelectedItem = timeframe;
+            if (saved.TimeZone != null)
+                symbolComboBox.SelectedItem = saved.TimeZone;
+            if (saved.OutputDirectory != string.Empty)
+                filePathTextBox.Text = saved.OutputDirectory;
+        }
+
+        /// <summary>
+        /// Puts the layout saved by the last export back on screen: the chosen predefined layout,
+        /// or the custom templates.
+        /// </summary>
+        private void ResetFormatOptions()
+        {
+            FileExportConfigSection saved = exportConfig.FileExportConfig;
+            foreach (ExportFormat format in formatComboBox.Items)
+            {
+                if (format.Name == saved.FormatName)
+                    formatComboBox.SelectedItem = format;
+            }
+            if (saved.IsCustomFormat)
+            {
+                commaRadio.Checked = true;
+                includeHeaderCheckBox.Checked = saved.IncludeHeader;
+                fileNameTextBox.Text = saved.FileNameTemplate;
+                formatTextBox.Text = saved.DataFormat;
+            }
+            else if (saved.IsTemplateFormat)
+            {
+                singleFileRadioButton.Checked = true;
+            }
+        }
+
+        private void OnFormatChanged(object sender, EventArgs e)
+        {
+            UpdateControlStates();
+        }
+
+        private void OnSingleFileRadioCheckedChanged(object sender, EventArgs e)
+        {
+            UpdateControlStates();
+            RestoreOptions();
+        }
+
+        private void OnCommaRadioCheckedChanged(object sender, EventArgs e)
+        {
+            RestoreOptions();
+        }
+
+        private void OnIncludeHeaderCheckedChanged(object sender, EventArgs e)
+        {
+            RefreshPreview();
+        }
+
+        private void OnOptionTextChanged(object sender, EventArgs e)
+        {
+            RefreshPreview();
+        }
+
+        /// <summary>
+        /// Shows the file name the template gives for the sample values, or nothing while it does
+        /// not render.
+        /// </summary>
+        private void OnFilePathTextChanged(object sender, EventArgs e)
+        {
+            List<string> names = new List<string>();
+            TryRenderTicks(filePathTextBox.Text, names);
+            folderLabel.Text = names.Count > 0 ? names[0] : string.Empty;
+        }
+
+        // Each field button sends the next chosen field to the box it belongs to.
+        private void OnDelimiterSelectionChanged(object sender, EventArgs e)
+        {
+            activeSeparator = formatTextBox;
+        }
+
+        private void OnHeaderSelectionChanged(object sender, EventArgs e)
+        {
+            activeSeparator = fileNameTextBox;
+        }
+
+        private void OnTimestampSelectionChanged(object sender, EventArgs e)
+        {
+            activeSeparator = filePathTextBox;
+        }
+
+        /// <summary>
+        /// Writes the chosen field, as its menu entry spells it, at the caret of the box whose
+        /// field button opened the menu.
+        /// </summary>
+        private void InsertField(object sender)
+        {
+            activeSeparator.SelectedText = ((ToolStripItem)sender).Text;
+            activeSeparator.Focus();
+        }
+
+        private void OnImportItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnHelpItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnAboutItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnUpdateItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnLogItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnResetItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnClearAllItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnOpenItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnSaveItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnOpenRecentItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnSaveAsItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnPrintItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnPasteItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnDeleteItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnRenameItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnMoveUpItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnCloseItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnRefreshItemClick(object sender, EventArgs e) => InsertField(sender);
+        private void OnExitItemClick(object sender, EventArgs e) => InsertField(sender);
 
         protected override void Dispose(bool disposing)
         {

@@ -97,7 +97,7 @@ namespace App
             exportConfig = e;
         }
 
-        protected System.Globalization.CultureInfo FormatCulture
+        internal System.Globalization.CultureInfo FormatCulture
         {
             get { return formatCulture; }
             set { formatCulture = value; }
@@ -264,7 +264,7 @@ namespace App
             endDatePicker.Value = end;
 
             filePathTextBox.Text = StringTable.ReadString(9047);
-            UpdatePreview();
+            RefreshPreview();
         }
 
         private void RestoreOptions()
@@ -273,7 +273,7 @@ namespace App
             includeHeaderCheckBox.Enabled = commaRadio.Checked;
             formatTextBox.Enabled = commaRadio.Checked;
             headerOption.Enabled = commaRadio.Checked;
-            UpdateSample();
+            RefreshPreview();
         }
 
         private void OnResetClick(object e, EventArgs m)
@@ -323,16 +323,16 @@ namespace App
 
         public void CopySettingsTo(ExportOptions e)
         {
-            e.TimeZone = TimeZoneCast.ToTimeZone(
+            e.AdjustTimeZone = TimeZoneCast.ToTimeZone(
                 symbolComboBox.SelectedItem);
             e.Timeframe = TimeframeCast2.ToTimeframe(
                 timeframeComboBox.SelectedItem);
-            e.OutputFolder = filePathTextBox.Text;
+            e.OutputFilename = filePathTextBox.Text;
             e.Format.IncludeHeader = includeHeaderCheckBox.Checked;
-            e.Format.FilePrefix = fileNameTextBox.Text;
-            e.Format.RowFormat = formatTextBox.Text;
-            e.StartDate = startDatePicker.Value;
-            e.EndDate = endDatePicker.Value;
+            e.Format.HeaderFormat = fileNameTextBox.Text;
+            e.Format.DataFormat = formatTextBox.Text;
+            e.FromDate = startDatePicker.Value;
+            e.ToDate = endDatePicker.Value;
         }
     }
 }

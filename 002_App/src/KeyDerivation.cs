@@ -55,7 +55,7 @@ namespace App
             {
                 if (keyLength == 0x40)
                 {
-                    salt = StringUtil.DecodeText(account.KeyText);
+                    salt = StringUtil.TextToBytes(account.KeyText);
                 }
                 else
                 {
@@ -143,8 +143,8 @@ namespace App
             byte[] destinationArray = new byte[e.Length + m.Length];
             e.CopyTo(destinationArray, 0);
             m.CopyTo(destinationArray, e.Length);
-            string s = StringUtil.EncodeBytes(destinationArray);
-            return StringUtil.InsertSeparators(s, StringTable.ReadString(0x4bda), x, y);
+            string s = StringUtil.BytesToText(destinationArray);
+            return StringUtil.FormatGroups(s, StringTable.ReadString(0x4bda), x, y);
         }
 
         private static byte[] ComputeShortHash(byte[] e)

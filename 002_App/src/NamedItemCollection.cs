@@ -30,7 +30,7 @@ namespace App
             else
             {
                 item = new SymbolInfo();
-                item.Name = key;
+                item.Symbol = key;
                 _items.Add(key, item);
             }
             return item;
@@ -41,7 +41,7 @@ namespace App
         /// <param name="element">The element.</param>
         public void Add(SymbolInfo element)
         {
-            _items.Add(element.Name, element);
+            _items.Add(element.Symbol, element);
         }
         /// <summary>
         /// Gets the enumerator.

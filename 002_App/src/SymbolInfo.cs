@@ -2,7 +2,7 @@ namespace App
 {
     /// <summary>
     /// One instrument's trading settings. Numeric settings are exposed as properties and also
-    /// through GetDouble, which selects one by code. BaseName is worked out from the symbol on
+    /// through GetDouble, which selects one by code. BaseCurrency is worked out from the symbol on
     /// demand.
     /// </summary>
     public sealed class SymbolInfo
@@ -79,7 +79,7 @@ namespace App
         /// The getter can write to the backing field. A read may replace the cached name, including
         /// a value that was assigned through the setter.
         /// </summary>
-        public string BaseName
+        public string BaseCurrency
         {
             get
             {
@@ -92,7 +92,7 @@ namespace App
                     // This is the second way out before any recomputation. When the helper's
                     // result for this instance falls below the resource threshold, the current
                     // baseName is kept, even if it is still the initial empty string.
-                    keepCurrent = SharedInstance18.Call(BufferSlot.Invoke(this)) < BinaryResource.ReadInt(15816);
+                    keepCurrent = SharedInstance18.Invoke(BufferSlot.Invoke(this)) < BinaryResource.ReadInt(15816);
                     if (!keepCurrent)
                     {
                         // The first table string is tested first. If it matches, the resource flag

@@ -25,7 +25,7 @@ namespace App
         {
             this.Settings = e;
             var tick = new Tick();
-            tick.Time = DateTime.Now;
+            tick.Timestamp = DateTime.Now;
             tick.Ask = BinaryResource.ReadDouble(8252);
             tick.Bid = BinaryResource.ReadDouble(8260);
             tick.AskVolume = BinaryResource.ReadDouble(8268);
@@ -79,8 +79,8 @@ namespace App
             {
                 _currentBar = null;
                 _bars = new Bars();
-                Delegate fileNameFormatter = CompileExpression(this.Settings.FileNameTemplate);
-                _rowFormatter = CompileExpression(this.Settings.Template.Row);
+                Delegate fileNameFormatter = CompileExpression(this.Settings.OutputFilename);
+                _rowFormatter = CompileExpression(this.Settings.Format.DataFormat);
                 // The file name is evaluated once, against the sample tick and sample bar, so a
                 // template can only vary by symbol, culture and the current time, not by real
                 // data.
@@ -89,9 +89,9 @@ namespace App
                 _writer = new StreamWriter(path);
                 // A header is written only when enabled and non-empty, and it is evaluated against
                 // the sample values.
-                if (this.Settings.Template.HasHeader && this.Settings.Template.Header != string.Empty)
+                if (this.Settings.Format.IncludeHeader && this.Settings.Format.HeaderFormat != string.Empty)
                 {
-                    Delegate headerFormatter = CompileExpression(this.Settings.Template.Header);
+                    Delegate headerFormatter = CompileExpression(this.Settings.Format.HeaderFormat);
                     _writer.WriteLine(headerFormatter.DynamicInvoke(this.Culture, _sampleTick, _sampleBar, this.Symbol));
                 }
             }
@@ -119,12 +119,12 @@ namespace App
             {
                 foreach (Tick tick in ticks)
                 {
-                    if (Settings.TimeZone != null)
+                    if (Settings.AdjustTimeZone != null)
                     {
                         // The tick's own Time is overwritten in place, so the caller's Ticks
                         // collection keeps the shifted time, and the value is read as UTC before
                         // conversion.
-                        tick.Time = TimeZoneInfo.ConvertTimeFromUtc(tick.Time, Settings.TimeZone);
+                        tick.Timestamp = TimeZoneInfo.ConvertTimeFromUtc(tick.Timestamp, Settings.AdjustTimeZone);
                     }
                     // The formatter always takes culture, tick, bar, symbol in this order,
                     // matching the parameter array built in CompileExpression; rows for ticks
@@ -136,7 +136,7 @@ namespace App
             {
                 // Ticks are folded into bars instead of being written; the last, possibly open bar
                 // is carried between calls in _currentBar, so batches must arrive in time order.
-                _currentBar = BarAggregator.BuildBar(ticks, _bars, _currentBar, Settings.Timeframe.Period, BinaryResource.ReadInt(8228) != 0, Settings.TimeZone);
+                _currentBar = BarAggregator.BuildBar(ticks, _bars, _currentBar, Settings.Timeframe.Period, BinaryResource.ReadInt(8228) != 0, Settings.AdjustTimeZone);
             }
         }
 
@@ -154,5 +154,11 @@ namespace App
             }
             _writer.Close();
         }
+
+        void ExportBase.imethod_0() => Run();
+
+        void ExportBase.imethod_1(Ticks ticks) => WriteTicks(ticks);
+
+        void ExportBase.imethod_2() => WriteBars();
     }
 }

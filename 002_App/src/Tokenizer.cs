@@ -7,6 +7,9 @@ namespace App
 {
     public sealed partial class Tokenizer
     {
+        public Tokenizer() : this(item => item.IsEnabled) {
+        }
+
         // Inicializa la lista de palabras reservadas.
         public Tokenizer(Func<FormattedMessage, bool> selector) {
             // Built fresh on each construction; entries the selector rejects never reach the map,
@@ -37,6 +40,12 @@ namespace App
             // Returned as a filled list, so Tokenize does its work immediately rather than on
             // enumeration.
             return result;
+        }
+
+        // A match that is no known token stands for its own text.
+        private FormattedMessage ToToken(Match m) {
+            FormattedMessage token;
+            return TokenMap.TryGetValue(m.Value, out token) ? token : new FormattedMessage(m.Value);
         }
 
         public static IEnumerable<FormattedMessage> CreateEntries() {

@@ -210,7 +210,7 @@ namespace App
         {
             byte[] data = getContent();
             if (data != null)
-                Host.save(data);
+                Host.SaveProtectedBlob(data);
 
             // Always returns false, even when data was saved.
             return false;
@@ -237,7 +237,7 @@ namespace App
             byte[] data = null;
             try
             {
-                data = Host.load();
+                data = Host.LoadProtectedBlob();
             }
             catch
             {
@@ -319,7 +319,7 @@ namespace App
         internal bool CheckExpired()
         {
             LoadStatistics();
-            if (!Host.IsEvaluation)
+            if (!Host.IsEvaluation())
                 return false;
 
             DateTime now = DateTime.Now;

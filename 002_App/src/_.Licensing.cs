@@ -158,7 +158,7 @@ namespace App
                 // shape that ImportEncryptedToken splits apart.
                 raw = StringUtil.ConcatBytes(gn9);
 
-                result = StringUtil.BytesToString(raw);
+                result = StringUtil.BytesToText(raw);
 
                 // Splits the text into groups of 5 characters joined by the separator string.
                 result = StringUtil.FormatGroups(result, StringTable.ReadString(19418), 5, false);
@@ -179,7 +179,7 @@ namespace App
                 byte[] u_salt = new byte[8];
                 byte[] message;
 
-                ba641 = StringUtil.StringToBytes(auk);
+                ba641 = StringUtil.TextToBytes(auk);
 
                 // An input shorter than 8 bytes makes this copy or the next allocation throw, and
                 // the catch turns that into false.
@@ -202,7 +202,7 @@ namespace App
 
                 // The payload is applied only after the prefix matches, so a rejected token leaves
                 // the current state untouched.
-                ApplyTokenData(message);
+                ApplyPayload(message);
 
                 // Clearing LicenseKey changes every registry name later derived from it, though a
                 // RegistryPath already cached keeps its old value.

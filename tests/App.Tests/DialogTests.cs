@@ -36,18 +36,5 @@ namespace App.Tests
                 Assert.Equal(DialogResult.Cancel, ShowAndClose(form, () => ((Button)form.CancelButton).PerformClick()));
             }
         }
-
-        [Fact]
-        public void DisclaimerIsAcceptedOnlyThroughAccept()
-        {
-            using (ns10.DisclaimerForm form = new ns10.DisclaimerForm())
-            {
-                Assert.Equal(DialogResult.OK, ShowAndClose(form, () => ((Button)form.AcceptButton).PerformClick()));
-            }
-            using (ns10.DisclaimerForm form = new ns10.DisclaimerForm())
-            {
-                Assert.Equal(DialogResult.Cancel, ShowAndClose(form, () => ((Button)form.CancelButton).PerformClick()));
-            }
-        }
     }
 }

@@ -10,24 +10,11 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using ns0;
-using ns1;
-using ns2;
 using Beldelix;
 using Beldelix.DataExport.Mt4;
 using ns4;
 using ns5;
-using ns6;
-using ns7;
-using ns9;
 using ns10;
-using ns11;
-using ns13;
-using ns16;
-using ns17;
-using ns18;
-using ns19;
-using ns20;
 using Beldelix.Tracking;
 
 namespace ns8
@@ -147,7 +134,7 @@ namespace ns8
 
         private void mnuExit_Click(object sender, EventArgs e)
         {
-            GoogleTracking.smethod_9();
+            GoogleTracking.SendRequestAppStop();
             base.Close();
         }
 
@@ -329,13 +316,13 @@ namespace ns8
         private void LoadAppInfo()
         {
             string url = string.Format("{0}/{1}", MainForm.WebsiteUrl, MainForm.AppInfoPage);
-            appInfo.ProxyDomain = configRecord.DukascopyConfig.ProxyDomain;
-            appInfo.ProxyPassword = configRecord.DukascopyConfig.ProxyPassword;
-            appInfo.ProxyPort = configRecord.DukascopyConfig.ProxyPort;
-            appInfo.ProxyServer = configRecord.DukascopyConfig.ProxyServer;
-            appInfo.ProxyUsername = configRecord.DukascopyConfig.ProxyUsername;
-            appInfo.UseProxy = configRecord.DukascopyConfig.UseProxy;
-            appInfo.method_0(url);
+            appInfo.Placement = configRecord.DukascopyConfig.ProxyDomain;
+            appInfo.Channel = configRecord.DukascopyConfig.ProxyPassword;
+            appInfo.RetryCount = configRecord.DukascopyConfig.ProxyPort;
+            appInfo.ResourcePath = configRecord.DukascopyConfig.ProxyServer;
+            appInfo.Zone = configRecord.DukascopyConfig.ProxyUsername;
+            appInfo.FallbackEnabled = configRecord.DukascopyConfig.UseProxy;
+            appInfo.Load(url);
         }
 
         private void ConfigureTracking()
@@ -355,7 +342,7 @@ namespace ns8
         /// </summary>
         private void PopulateSymbols()
         {
-            foreach (Class81 class2 in Class82.smethod_0())
+            foreach (Class81 class2 in Class82.GetAll())
             {
                 ListViewItem item;
                 if (this.lvSymbols.Items.ContainsKey(class2.SymbolName))
@@ -418,10 +405,10 @@ namespace ns8
             this.ConfigureFeatureVisibility();
             this.LoadAppInfo();
             this.ConfigureTracking();
-            this.bannerControl1.Items.method_0(MainForm.appInfo.Banners);
+            this.bannerControl1.Items.AppendItems(MainForm.appInfo.PrimaryBanners);
             this.bannerControl1.Enabled = true;
             this.bannerControl1.DefaultClickUrl = "http://www.beldelix.example";
-            GoogleTracking.smethod_7();
+            GoogleTracking.SendRequestAppStart();
             if (this.ConfirmDisclaimer())
             {
                 this.lvSymbols.Columns.Add("Symbol", Class27.Symbol, 100);
@@ -447,7 +434,7 @@ namespace ns8
             }
             else
             {
-                GoogleTracking.smethod_18();
+                GoogleTracking.SendRequestDisclaimerRejected();
                 base.Close();
             }
         }
@@ -523,7 +510,7 @@ namespace ns8
         /// </summary>
         private void ShowUnhandledException(Exception exception)
         {
-            GoogleTracking.smethod_10();
+            GoogleTracking.SendRequestUnhandledException();
             try
             {
                 new UnhandledExceptionForm(exception.Message + "\r\n" + exception.StackTrace.ToString()).ShowDialog(this);
@@ -598,11 +585,11 @@ namespace ns8
         {
             bool flag = false;
             Version version = Assembly.GetExecutingAssembly().GetName().Version;
-            if (version.CompareTo(appInfo.ExpireVersion) <= 0)
+            if (version.CompareTo(appInfo.MaxVersion) <= 0)
             {
                 MessageBox.Show(this, Class27.VersionExpiredMessage, Class27.VersionExpired, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 flag = true;
-                GoogleTracking.smethod_8();
+                GoogleTracking.SendRequestAppExpired();
             }
             return flag;
         }
@@ -615,14 +602,14 @@ namespace ns8
         {
             bool flag = true;
             Version version = Assembly.GetExecutingAssembly().GetName().Version;
-            if (version.CompareTo(appInfo.LatestVersion) < 0)
+            if (version.CompareTo(appInfo.MinVersion) < 0)
             {
                 flag = false;
                 string text = Class27.NewVersionAvailable;
-                string message = string.Format(Class27.NewVersionMessage, appInfo.LatestVersionDesc);
+                string message = string.Format(Class27.NewVersionMessage, appInfo.Label);
                 if (DialogResult.Yes == MessageBox.Show(this, message, text, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    MainForm.OpenWebAddress(appInfo.SoftwareUrl);
+                    MainForm.OpenWebAddress(appInfo.ImageUrl);
                 }
             }
             return flag;
@@ -701,7 +688,7 @@ namespace ns8
                     foreach (ListViewItem item2 in items)
                     {
                         ListViewItem selectedItem = item2;
-                        Beldelix.Tracking.GoogleTracking.smethod_11((Class73)selectedItem.Tag);
+                        Beldelix.Tracking.GoogleTracking.SendRequestDownloadData((Class73)selectedItem.Tag);
                         list2.Add(new Thread(delegate
                         {
                             Class73 tag = (Class73)selectedItem.Tag;
@@ -949,7 +936,7 @@ namespace ns8
         /// </summary>
         private void ExportToMt4()
         {
-            Class81 symbol = Class81.class81_0;
+            Class81 symbol = Class81.AUDCAD;
             Class73 tag;
             if (this.lvSymbols.SelectedItems.Count > 0)
             {
@@ -967,7 +954,7 @@ namespace ns8
                 foreach (ListViewItem item in this.lvSymbols.SelectedItems)
                 {
                     ListViewItem selectedItem = item;
-                    Beldelix.Tracking.GoogleTracking.smethod_13((Class73)selectedItem.Tag);
+                    Beldelix.Tracking.GoogleTracking.SendRequestExportMt4((Class73)selectedItem.Tag);
                     new Thread(delegate
                     {
                         Class73 class3 = (Class73)selectedItem.Tag;
@@ -1041,7 +1028,7 @@ namespace ns8
                 foreach (ListViewItem item in this.lvSymbols.SelectedItems)
                 {
                     ListViewItem selectedItem = item;
-                    Beldelix.Tracking.GoogleTracking.smethod_12((Class73)selectedItem.Tag);
+                    Beldelix.Tracking.GoogleTracking.SendRequestExportFile((Class73)selectedItem.Tag);
                     new Thread(delegate
                     {
                         Class73 class3 = (Class73)selectedItem.Tag;
@@ -1144,7 +1131,7 @@ namespace ns8
             {
                 if ((e.Error != null) && e.Error.Message.Contains("407"))
                 {
-                    WebRequest request = WebRequest.Create(appInfo.BannerImage);
+                    WebRequest request = WebRequest.Create(appInfo.Description);
                     DukascopyConfigSection dukascopyConfig = configRecord.DukascopyConfig;
                     if (dukascopyConfig.UseProxy)
                     {
@@ -1167,10 +1154,10 @@ namespace ns8
 
         private void Banner_Click(object sender, EventArgs e)
         {
-            GoogleTracking.smethod_14(appInfo.BannerUrl);
+            GoogleTracking.SendRequestBanner(appInfo.ClickUrl);
             try
             {
-                MainForm.OpenWebAddress(appInfo.BannerUrl);
+                MainForm.OpenWebAddress(appInfo.ClickUrl);
             }
             catch (Exception)
             {
@@ -1224,7 +1211,7 @@ namespace ns8
             {
                 ListViewItem item = this.lvSymbols.SelectedItems[0];
                 Class73 tag = (Class73)item.Tag;
-                Beldelix.Tracking.GoogleTracking.smethod_15((Class73)item.Tag);
+                Beldelix.Tracking.GoogleTracking.SendRequestShowChart((Class73)item.Tag);
                 Class81 symbol = tag.Symbol;
                 form.Symbol = symbol;
                 form.Show(this);
@@ -1248,7 +1235,7 @@ namespace ns8
             {
                 ListViewItem item = this.lvSymbols.SelectedItems[0];
                 Class73 tag = (Class73)item.Tag;
-                Beldelix.Tracking.GoogleTracking.smethod_16((Class73)item.Tag);
+                Beldelix.Tracking.GoogleTracking.SendRequestShowData((Class73)item.Tag);
                 Class81 symbol = tag.Symbol;
                 form.Symbol = symbol;
                 form.Show(this);
@@ -1438,7 +1425,7 @@ namespace ns8
         private void ShowMt4DataEditor()
         {
             Mt4DataEditor editor = new Mt4DataEditor(configRecord.Mt4Config);
-            GoogleTracking.smethod_17();
+            GoogleTracking.SendRequestMt4DataEditor();
             editor.Show(this);
         }
 
@@ -1495,7 +1482,7 @@ namespace ns8
         {
             if (!string.IsNullOrEmpty(Class29.LicenseCode))
             {
-                List<string> invalidKeys = appInfo.InvalidKeys;
+                List<string> invalidKeys = appInfo.Tags;
                 // The predicate reads Class29.LicenseCode each time it is called, so caching it in
                 // a static field does not keep an older code.
                 if (invalidKeyPredicate == null)
@@ -1519,7 +1506,7 @@ namespace ns8
                 // and grows by the gap. For example, banner top 30 and group box top 100 give num
                 // 70, so the group box gets top 30 and 70 more height. A second call finds a gap
                 // of 0 and changes nothing.
-                if (DateTime.Now <= appInfo.SuppressBannerUntil)
+                if (DateTime.Now <= appInfo.ExpiresOn)
                 {
                     this.bannerControl1.Visible = false;
                     int num = this.groupBox1.Top - this.bannerControl1.Top;

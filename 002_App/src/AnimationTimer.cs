@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class AnimationTimer
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.NeuroshellTraderFormat;
+		}
+	}
+}

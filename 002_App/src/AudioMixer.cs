@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class AudioMixer
+	{
+		internal static double Invoke(SymbolInfo info)
+		{
+			return info.MarginMaintenance;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class BlankToken
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.GenericTickFormatTabDelim;
+		}
+	}
+}

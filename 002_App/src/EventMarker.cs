@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class EventMarker
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.GenericBarFormatCommaDelim;
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using System.Drawing;
+
+namespace App
+{
+	internal sealed class FilterHolder
+	{
+		internal static Color GetColor()
+		{
+			return SystemColors.Window;
+		}
+	}
+}

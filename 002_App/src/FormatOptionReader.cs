@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class FormatOptionReader
+	{
+		internal static ExportFormat Invoke(ExportOptions options)
+		{
+			return options.Format;
+		}
+	}
+}

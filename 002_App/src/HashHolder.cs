@@ -1,0 +1,12 @@
+using Beldelix.Model;
+
+namespace App
+{
+	internal sealed class HashHolder
+	{
+		internal static Timeframe[] Invoke()
+		{
+			return Timeframes.ToArray();
+		}
+	}
+}

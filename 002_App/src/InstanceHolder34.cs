@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class InstanceHolder34
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.ForexTesterBarFormat;
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace App
+{
+	internal sealed class InstanceHolder60
+	{
+		internal static DateTime Invoke(ExportOptions options)
+		{
+			return options.FromDate;
+		}
+	}
+}

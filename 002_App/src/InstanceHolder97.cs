@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class InstanceHolder97
+	{
+		internal static bool Invoke(string value)
+		{
+			return string.IsNullOrEmpty(value);
+		}
+	}
+}

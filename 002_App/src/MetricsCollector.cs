@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class MetricsCollector
+	{
+		internal static void Invoke(FormattedMessage entry, string expression)
+		{
+			entry.Expression = expression;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class OutputTypeReader
+	{
+		internal static ExportFormat.OutputKind Invoke(ExportFormat format)
+		{
+			return format.OutputType;
+		}
+	}
+}

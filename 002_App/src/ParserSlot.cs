@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ParserSlot
+	{
+		internal static void Invoke(SymbolInfo info, double value)
+		{
+			info.LotSize = value;
+		}
+	}
+}

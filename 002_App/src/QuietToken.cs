@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class QuietToken
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.GenericTickFormatCommaDelim;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class RibbonState
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.NinjaTickFormat;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class SettingsHolder
+	{
+		internal static void Invoke(SymbolInfo info, double value)
+		{
+			info.TickValue = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class SettingsMigrator
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.ForexSbBarFormat;
+		}
+	}
+}

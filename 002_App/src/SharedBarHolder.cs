@@ -1,0 +1,9 @@
+using Beldelix.Model;
+
+namespace App
+{
+	internal sealed class SharedBarHolder
+	{
+		internal static Bar CurrentBar;
+	}
+}

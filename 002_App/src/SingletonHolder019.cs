@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class SingletonHolder019
+	{
+		internal static double Invoke(SymbolInfo info)
+		{
+			return info.SwapLong;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StaticHolder882
+	{
+		internal static double Invoke(SymbolInfo info)
+		{
+			return info.FreezeLevel;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ValueProxy05
+	{
+		internal static void Invoke(SymbolInfo info, int value)
+		{
+			info.SwapEnable = value;
+		}
+	}
+}

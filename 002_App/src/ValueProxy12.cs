@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ValueProxy12
+	{
+		internal static double Invoke(SymbolInfo info)
+		{
+			return info.MarginInit;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ValueProxy14
+	{
+		internal static double Invoke(SymbolInfo info)
+		{
+			return info.TickValue;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ZetaToken
+	{
+		internal static string Call(string value, int start, int length)
+		{
+			return value.Substring(start, length);
+		}
+	}
+}
