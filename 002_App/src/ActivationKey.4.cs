@@ -229,7 +229,7 @@ namespace App
         }
 
         /// <summary>
-        /// The reference date taken from the linked key, or <c>DateTime.MinValue</c>
+        /// The date the key's recorded use started, or <c>DateTime.MinValue</c>
         /// when there is none.
         /// </summary>
         public DateTime ReferenceDate
@@ -237,7 +237,7 @@ namespace App
             get
             {
                 var _ = EnsureLoaded();
-                // Reference is read only when the Inherited flag is set.
+                // The usage record is read only when the Inherited flag is set.
                 if ((Flags & KeyFlags.Inherited) != 0)
                     return Countdown.StartUsage;
                 return DateTime.MinValue;

@@ -183,6 +183,22 @@ namespace App
             return new PeerLink(this);
         }
 
+        /// <summary>
+        /// Whole days to the expiration date, never below zero.
+        /// </summary>
+        internal int DaysLeft
+        {
+            get { return (int)Math.Max(0, (Expiration - DateTime.Now).TotalDays); }
+        }
+
+        /// <summary>
+        /// A key loaded from a resource cannot be saved back.
+        /// </summary>
+        internal bool CanSave
+        {
+            get { return Scope != LoadScope.Page; }
+        }
+
         public int GetDaysLeft(string key)
         {
             if (StringUtil.IsNullOrEmpty(key)) return DaysLeft;

@@ -81,6 +81,7 @@ namespace App {
 		private Origin encryptionKind = Origin.Unknown;
 		internal string ClientSignature = string.Empty;
 		internal int Generation = 0;
+		private readonly KeyHints _Builder = new KeyHints();
 		#endregion Fields
 		#region Constructors
 		public ActivationKey() {
@@ -162,7 +163,7 @@ namespace App {
 				if (!ValidateKey(value)) throw new System.Exception(StringTable.ReadString(47522));
 				// Setting a key drops the cached validation, timers and errors, then validates
 				// straight away.
-				LicenseKey = StringUtil.Normalize(value);
+				KeyText = LicenseKey = StringUtil.Normalize(value);
 				RegistryPath = null;
 				Availability = AccessFlags.Read;
 				State = Priority.Low;

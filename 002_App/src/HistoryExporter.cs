@@ -204,13 +204,13 @@ namespace App
         {
             // Starts from the symbol's own name and replaces it with a non-empty alias from Info
             // when one exists. Symbol must be set before this runs.
-            symbolName = Symbol.Name;
+            symbolName = Symbol.SymbolName;
 
-            if (Info != null && (Info.Symbols.ContainsKey(Symbol.Name) ? 1 : 0) != BinaryResource.ReadInt(9784))
+            if (Info != null && (Info.MarketInfos.Contains(Symbol.SymbolName) ? 1 : 0) != BinaryResource.ReadInt(9784))
             {
-                SymbolInfo symbolInfo = Info.Symbols[Symbol.Name];
-                if (!string.IsNullOrEmpty(symbolInfo.Alias))
-                    symbolName = symbolInfo.Alias;
+                SymbolInfo symbolInfo = Info.MarketInfos[Symbol.SymbolName];
+                if (!string.IsNullOrEmpty(symbolInfo.SymbolMapsTo))
+                    symbolName = symbolInfo.SymbolMapsTo;
             }
         }
 
@@ -253,7 +253,7 @@ namespace App
                 for (int i = BinaryResource.ReadInt(9800); i < periods.Length; i += BinaryResource.ReadInt(9868))
                 {
                     Timeframe2 period = periods[i];
-                    string path = string.Format(StringTable.ReadString(14816), HistoryOutputDirectory, symbolName, period.TimeInMins());
+                    string path = string.Format(StringTable.ReadString(14816), HistoryOutputDirectory, symbolName, period.TimeInMins);
                     hstFiles.Add(period, new FileInfo(path));
 
                     // Runs before Create so an existing file is either rejected or has its
@@ -289,7 +289,7 @@ namespace App
                 // Periods into this list, but it can be replaced with any subset.
                 foreach (Timeframe2 period in GenerationPeriods)
                 {
-                    string path = string.Format(StringTable.ReadString(14993), DataOutputDirectory, symbolName, period.TimeInMins());
+                    string path = string.Format(StringTable.ReadString(14993), DataOutputDirectory, symbolName, period.TimeInMins);
                     fxtFiles.Add(period, new FileInfo(path));
 
                     if ((fxtFiles[period].Exists ? 1 : 0) != BinaryResource.ReadInt(9872))
@@ -348,9 +348,9 @@ namespace App
         /// </summary>
         protected void LoadSymbolData()
         {
-            // Preconditions: Info is non-null and Info.Symbols contains Symbol.Name, otherwise the
-            // dictionary lookups throw. The account getters read Info.Account directly.
-            string name = Symbol.Name;
+            // Preconditions: Info is non-null and Info.MarketInfos contains Symbol.SymbolName, otherwise the
+            // dictionary lookups throw. The account getters read Info.AccountInfo directly.
+            string name = Symbol.SymbolName;
             // The array lengths are fixed when symbol data is loaded, and WriteIntArray writes
             // these arrays as header fields. Their lengths therefore decide the header size and
             // the position of every field after them.
@@ -360,7 +360,7 @@ namespace App
             commissionBase = GetCommissionBase();
             leverage = GetLeverage();
             bars = BinaryResource.ReadInt(9916);
-            currency = Info.Symbols[name].Currency;
+            currency = Info.MarketInfos[name].BaseCurrency;
             spread = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9924));
             digits = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9928));
             point = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9932));
@@ -440,13 +440,13 @@ namespace App
         {
             // Bar time and tick time are stored as 32-bit values here. This layout carries no
             // spread field, and its field order is fixed by the file format.
-            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixMilliseconds(candle.BarTime));
+            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixMilliseconds(candle.BeginTimestamp));
             BinaryCodec.WriteDouble(stream, candle.Open);
             BinaryCodec.WriteDouble(stream, candle.High);
             BinaryCodec.WriteDouble(stream, candle.Low);
             BinaryCodec.WriteDouble(stream, candle.Close);
             BinaryCodec.WriteDouble(stream, candle.Volume);
-            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixMilliseconds(candle.TickTime));
+            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixMilliseconds(candle.Timestamp));
             BinaryCodec.WriteInt32(stream, BinaryResource.ReadInt(10352));
         }
 
@@ -457,14 +457,14 @@ namespace App
         {
             // The newer layout stores bar time in 64 bits, writes Low before High, and adds a
             // spread field. Volume and spread are cast to int, so any fractional part is dropped.
-            BinaryCodec.WriteInt64(stream, BinaryCodec.ToUnixMilliseconds(candle.BarTime));
+            BinaryCodec.WriteInt64(stream, BinaryCodec.ToUnixMilliseconds(candle.BeginTimestamp));
             BinaryCodec.WriteDouble(stream, candle.Open);
             BinaryCodec.WriteDouble(stream, candle.Low);
             BinaryCodec.WriteDouble(stream, candle.High);
             BinaryCodec.WriteDouble(stream, candle.Close);
             BinaryCodec.WriteInt32(stream, (int)candle.Volume);
             BinaryCodec.WriteInt32(stream, (int)candle.Spread);
-            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixMilliseconds(candle.TickTime));
+            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixMilliseconds(candle.Timestamp));
             BinaryCodec.WriteInt32(stream, BinaryResource.ReadInt(10356));
         }
 
@@ -539,7 +539,7 @@ namespace App
             // These are shared fields, not per-period state. periodMinutes, fromBar and the
             // startPeriods slot are overwritten just before each header is written, so header
             // writes for different periods must not interleave.
-            periodMinutes = period.TimeInMins();
+            periodMinutes = period.TimeInMins;
             fromBar = startBar;
             startPeriods[BinaryResource.ReadInt(10400)] = startBar;
 
@@ -616,11 +616,11 @@ namespace App
             int formatVersion = (int)HstVersion;
             string header = StringTable.ReadString(15299);
             string symbol = symbolName;
-            string name = Symbol.Name;
+            string name = Symbol.SymbolName;
             // Digits come from the symbol entry in Info, not from the digits field that
             // LoadSymbolData fills. The history header therefore does not depend on LoadSymbolData
             // having run.
-            int symbolDigits = Info.Symbols[name].Digits;
+            int symbolDigits = Info.MarketInfos[name].Digits;
 
             // The padding array is filled with one stored value and then written as a fixed block
             // after the named header fields.
@@ -638,7 +638,7 @@ namespace App
                 BinaryCodec.WriteIntWithMode(writer, formatVersion, (IntWriteMode)BinaryResource.ReadInt(10680));
                 BinaryCodec.WriteEncodedString(writer, header, BinaryResource.ReadInt(10684));
                 BinaryCodec.WriteEncodedString(writer, symbol, BinaryResource.ReadInt(10688));
-                BinaryCodec.WriteIntWithMode(writer, period.TimeInMins(), (IntWriteMode)BinaryResource.ReadInt(10692));
+                BinaryCodec.WriteIntWithMode(writer, period.TimeInMins, (IntWriteMode)BinaryResource.ReadInt(10692));
                 BinaryCodec.WriteIntWithMode(writer, symbolDigits, (IntWriteMode)BinaryResource.ReadInt(10696));
                 BinaryCodec.WriteIntArray(writer, padding, BinaryResource.ReadInt(10700), BinaryResource.ReadInt(10704));
             }
@@ -691,52 +691,117 @@ namespace App
 
         private int GetFreeMarginMode()
         {
-            return Info.Account.FreeMarginMode;
+            return Info.AccountInfo.FreeMarginMode;
         }
 
         private int GetStopoutLevel()
         {
-            return Info.Account.StopoutLevel;
+            return Info.AccountInfo.MarginStopoutLevel;
         }
 
         private int GetStopoutMode()
         {
-            return Info.Account.StopoutMode;
+            return Info.AccountInfo.MarginStopoutMode;
         }
 
         private string GetMarginCurrency()
         {
-            return Info.Account.MarginCurrency;
+            return Info.AccountInfo.MarginCurrency;
         }
 
         private int GetLeverage()
         {
-            return Info.Account.Leverage;
+            return Info.AccountInfo.Leverage;
         }
 
         private double GetCommissionBase()
         {
-            return Info.Account.CommissionBase;
+            return Info.AccountInfo.BaseCommission;
         }
 
         private double GetSymbolValue(string name, PageState field)
         {
-            return Info.Symbols[name].GetDouble(field);
+            return Info.MarketInfos[name].GetDouble(field);
         }
 
         public int GetVolumeDigits()
         {
-            return Info.Account.Volume.Digits;
+            return Info.AccountInfo.CommissionType.Value;
         }
 
         public int GetFlags()
         {
-            return Info.Account.Flags;
+            return Info.AccountInfo.CommissionChargeType;
         }
 
         public bool IsSymbolEnabled()
         {
-            return Info.Account.SymbolEnabled;
+            return Info.AccountInfo.GtcPendings;
+        }
+
+        void ExportBase.imethod_0()
+        {
+            ExportAll();
+        }
+
+        /// <summary>
+        /// Feeds each tick, in the adjusted time zone, into the bar of every period: a tick in a
+        /// new bar time first writes the finished bar to the history file. Each tick is also
+        /// written to the tester file of every generated period as the state of that bar so far.
+        /// </summary>
+        void ExportBase.imethod_1(Ticks ticks)
+        {
+            if (!exportOpen)
+                return;
+            foreach (Tick tick in ticks)
+            {
+                DateTime time = AdjustTimezone == null ? tick.Timestamp : TimeZoneInfo.ConvertTimeFromUtc(tick.Timestamp, AdjustTimezone);
+                if ((!IncludeWeekends && !IsTradingDay(time)) || (FilterDuplicateTicks && time == lastTickTime && tick.Bid == lastPrice))
+                    continue;
+                if (firstTickTime == DateTime.MinValue)
+                    firstTickTime = time;
+                lastTickTime = time;
+                lastPrice = tick.Bid;
+                foreach (Timeframe2 period in Periods)
+                {
+                    DateTime barTime = BarStart(time, period.TimeInMins);
+                    if (barTimes[period] != barTime)
+                    {
+                        if (barTimes[period] != DateTime.MinValue)
+                            WriteHstBar(period);
+                        barTimes[period] = barTime;
+                        barOpens[period] = barHighs[period] = barLows[period] = tick.Bid;
+                        barVolumes[period] = 0;
+                        barCounts[period]++;
+                    }
+                    barHighs[period] = Math.Max(barHighs[period], tick.Bid);
+                    barLows[period] = Math.Min(barLows[period], tick.Bid);
+                    barCloses[period] = tick.Bid;
+                    barVolumes[period] += SuppressVolume ? 0 : tick.BidVolume;
+                    barSpreads[period] = EmbedSpread ? Math.Round((tick.Ask - tick.Bid) / point) + SpreadPadding : spread;
+                    if (fxtWriters.ContainsKey(period))
+                        WriteTick(fxtWriters[period], new SpreadCandle { BeginTimestamp = barTime, Timestamp = time, Open = barOpens[period], High = barHighs[period],
+                            Low = barLows[period], Close = tick.Bid, Volume = barVolumes[period], Spread = barSpreads[period] });
+                }
+            }
+        }
+
+        void ExportBase.imethod_2()
+        {
+            CloseWriters();
+        }
+
+        /// <summary>
+        /// The open time of the bar holding the given time: weeks start on Sunday, a month on its
+        /// first day, shorter bars on a whole multiple of their minutes since midnight.
+        /// </summary>
+        private static DateTime BarStart(DateTime time, int minutes)
+        {
+            if (minutes >= 43200)
+                return new DateTime(time.Year, time.Month, 1);
+            if (minutes >= 10080)
+                return time.Date.AddDays(-(int)time.DayOfWeek);
+            return time.Date.AddMinutes((int)time.TimeOfDay.TotalMinutes / minutes * minutes);
         }
 
         private delegate void TickWriter(BinaryWriter stream, SpreadCandle candle);

@@ -20,7 +20,18 @@ namespace App
 
         private void InputDialog_Load(object e, EventArgs m)
         {
-            SigmaToken.InvokeWith(this.inputTextBox, HostHooks.HookName);
+            SigmaToken.Invoke(this.inputTextBox, HostHooks.LicenseCode);
+        }
+
+        /// <summary>
+        /// Stores the entered code as the licence code and closes with OK.
+        /// </summary>
+        private void OkButton_Click(object e, EventArgs m)
+        {
+            HostHooks.LicenseCode = this.inputTextBox.Text;
+            HostHooks.smethod_0();
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
 
         private void CancelButton_Click(object e, EventArgs m)
@@ -30,7 +41,7 @@ namespace App
 
         private static bool MatchesHookName(string e)
         {
-            return SingletonHolder063.Invoke(e, HostHooks.HookName);
+            return SingletonHolder063.Invoke(e, HostHooks.LicenseCode);
         }
 
         protected override void Dispose(bool disposing)
@@ -42,7 +53,7 @@ namespace App
                 SingletonHolder004.InvokeWith(this.components);
             }
             // Base disposal runs on every path, after any component disposal.
-            BaseFormDisposer.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
@@ -58,7 +69,7 @@ namespace App
             ResourceApplier.InvokeWith(e, this.okButton, StringTable.ReadString(446));
             TextSetter.InvokeWith(this.okButton, StringTable.ReadString(446));
             SingletonHolder049.InvokeWith(this.okButton, BinaryResource.ReadInt(7292) != 0);
-            SingletonHolder072.InvokeWith(this.okButton, new EventHandler(this.caad7df6cfddb16a8c7a2696b2b361f14));
+            SingletonHolder072.InvokeWith(this.okButton, new EventHandler(this.OkButton_Click));
             ResourceApplier.InvokeWith(e, this.cancelButton, StringTable.ReadString(1478));
             TextSetter.InvokeWith(this.cancelButton, StringTable.ReadString(1478));
             SingletonHolder049.InvokeWith(this.cancelButton, BinaryResource.ReadInt(7296) != 0);

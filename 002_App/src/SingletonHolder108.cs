@@ -8,5 +8,10 @@ namespace App
 		{
 			return reader.ReadByte();
 		}
+
+		internal static byte Invoke(BinaryReader reader)
+		{
+			return reader.ReadByte();
+		}
 	}
 }

@@ -8,5 +8,10 @@ namespace App
 		{
 			return reader.ReadInt64();
 		}
+
+		internal static int Invoke(BinaryReader reader)
+		{
+			return reader.ReadInt32();
+		}
 	}
 }

@@ -218,6 +218,18 @@ namespace App
             }
         }
 
+        /// <summary>
+        /// Takes the verified content of a key: the first 4 bytes are its flags (little-endian),
+        /// the rest its feature bits.
+        /// </summary>
+        internal void ApplyPayload(byte[] payload)
+        {
+            innerKey = payload;
+            Flags = (KeyFlags)BitConverter.ToUInt32(payload, 0);
+            FeatureBits = new byte[payload.Length - 4];
+            Buffer.BlockCopy(payload, 4, FeatureBits, 0, FeatureBits.Length);
+        }
+
         public string BuildRegistryName(string name)
         {
             return StringUtil.HashName(LicenseKey + name);

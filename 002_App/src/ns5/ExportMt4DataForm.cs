@@ -1,18 +1,6 @@
 namespace ns5
 {
-  using ns0;
-  using ns3;
   using ns4;
-  using ns6;
-  using ns7;
-  using ns11;
-  using ns13;
-  using ns14;
-  using ns15;
-  using ns16;
-  using ns17;
-  using ns18;
-  using ns19;
   using Beldelix.DataExport.Mt4;
   using System;
   using System.Collections;

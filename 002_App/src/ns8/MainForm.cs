@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using App;
 using Beldelix;
 using Beldelix.DataExport.Mt4;
 using ns4;
