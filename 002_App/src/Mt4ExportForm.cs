@@ -8,7 +8,7 @@ using Beldelix.DataExport.Mt4;
 namespace App
 {
     /// <summary>
-    /// Dialog for choosing the symbol of an MT4 terminal.
+    /// Dialog for choosing the trade server of an MT4 terminal.
     /// </summary>
     public sealed class Mt4ExportForm : Form
     {
@@ -23,14 +23,13 @@ namespace App
         }
 
         /// <summary>
-        /// Fills the list with the symbols of the terminal.
+        /// Fills the list with the servers of the terminal.
         /// </summary>
         /// <param name="terminal">The terminal.</param>
         public void Populate(Mt4Terminal terminal)
         {
-            // The terminal's current symbol drives the preselection; its symbol list must not be
-            // null.
-            Populate(terminal.Symbols, terminal.Symbol);
+            // The terminal's current server drives the preselection.
+            Populate(terminal.Servers, terminal.ServerName);
         }
 
         /// <summary>
@@ -56,17 +55,17 @@ namespace App
         }
 
         /// <summary>
-        /// Stores the selected symbol in the terminal.
+        /// Stores the selected server in the terminal.
         /// </summary>
         /// <param name="terminal">The terminal.</param>
         public void ExportSelected(Mt4Terminal terminal)
         {
-            // An empty selection clears the terminal's symbol to an empty string rather than
+            // An empty selection clears the terminal's server to an empty string rather than
             // leaving the old value in place.
             if (listViewSymbols.SelectedItems.Count > 0)
-                terminal.Symbol = listViewSymbols.SelectedItems[0].Text;
+                terminal.ServerName = listViewSymbols.SelectedItems[0].Text;
             else
-                terminal.Symbol = "";
+                terminal.ServerName = "";
         }
 
         #endregion

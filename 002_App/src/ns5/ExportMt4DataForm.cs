@@ -341,7 +341,7 @@ namespace ns5
     /// </summary>
     private void PopulateMT4Info(Class48 mt4Info, string symbol)
     {
-      if (!mt4Info.MarketInfos.method_1(symbol))
+      if (!mt4Info.MarketInfos.Contains(symbol))
       {
         Class37 marketInfo = new Class37();
         marketInfo.Symbol = symbol;
@@ -482,7 +482,7 @@ namespace ns5
       this.txtAccountFreeMarginMode.Text = accountInfo.FreeMarginMode.ToString((IFormatProvider) CultureInfo.CurrentCulture);
       this.cbGTCPending.Checked = accountInfo.GtcPendings;
       this.txtAccountLeverage.Text = accountInfo.Leverage.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      foreach (string symbolKey in mt4Info.MarketInfos.SymbolKeys)
+      foreach (string symbolKey in mt4Info.MarketInfos.Keys)
       {
         if (!this.cbSymbol.Items.Contains((object) symbolKey))
           this.cbSymbol.Items.Add((object) symbolKey);
@@ -547,7 +547,7 @@ namespace ns5
       ReadOnlyCollection<TimeZoneInfo> systemTimeZones = TimeZoneInfo.GetSystemTimeZones();
       bool flag = false;
       int selectedIndex = 0;
-      foreach (TimeZoneInfo timeZoneInfo in Class124.smethod_0())
+      foreach (TimeZoneInfo timeZoneInfo in Class124.GetZones())
       {
         TimeZoneInfo tz = timeZoneInfo;
         int index = this.cbTimezone.Items.Add((object) tz);
@@ -577,7 +577,7 @@ namespace ns5
 
     private void PopulateSymbols()
     {
-      foreach (Class81 symbol in Class82.smethod_0())
+      foreach (Class81 symbol in Class82.GetAll())
         this.cbSymbol.Items.Add((object) symbol.SymbolName);
     }
 
@@ -586,7 +586,7 @@ namespace ns5
     /// </summary>
     private void PopulateFileFormats()
     {
-      using (IEnumerator<Class54> enumerator = Class55.Instance.__n270230b4db34f3a4f93a7977().GetEnumerator())
+      using (IEnumerator<Class54> enumerator = Class55.Instance.GetEnumerator())
       {
         while (enumerator.MoveNext())
         {
@@ -630,7 +630,7 @@ namespace ns5
       try
       {
         this.defaultConfigFile = Application.StartupPath + "\\" + "Mt4.Default.mt4config";
-        this.mt4Info.method_0(this.defaultConfigFile);
+        this.mt4Info.Load(this.defaultConfigFile);
         this.SetMT4Info(this.mt4Info);
       }
       catch (Exception ex)
@@ -656,7 +656,7 @@ namespace ns5
       try
       {
         this.SaveMT4AccountInfo(this.mt4Info);
-        this.mt4Info.method_2(fileName);
+        this.mt4Info.Save(fileName);
       }
       catch (Exception ex)
       {
@@ -676,7 +676,7 @@ namespace ns5
 
     /// <summary>
     /// Loads into a fresh object, so a file that fails to load leaves the current settings
-    /// untouched: SetMT4Info runs only if method_0 returned.
+    /// untouched: SetMT4Info runs only if Load returned.
     /// </summary>
     private void btnLoadSettings_Click(object sender, EventArgs e)
     {
@@ -690,7 +690,7 @@ namespace ns5
       string filePath = openFileDialog.FileName;
       try
       {
-        mt4Info.method_0(filePath);
+        mt4Info.Load(filePath);
         this.SetMT4Info(mt4Info);
       }
       catch (Exception ex)
@@ -741,7 +741,7 @@ namespace ns5
     private void btnSettingsSaveDefault_Click(object sender, EventArgs e)
     {
       this.SaveMT4AccountInfo(this.mt4Info);
-      this.mt4Info.method_2(this.defaultConfigFile);
+      this.mt4Info.Save(this.defaultConfigFile);
     }
 
     private void btnExportFxtFolderSelect_Click(object sender, EventArgs e)
@@ -774,25 +774,25 @@ namespace ns5
       // when no timeframe is ticked.
       tickExportInfo.GenerationPeriods.Clear();
       if (this.cbGenTimeframeM1.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.class40_0);
+        tickExportInfo.GenerationPeriods.Add(Class40.Preset01);
       if (this.cbGenTimeframeM5.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.class40_1);
+        tickExportInfo.GenerationPeriods.Add(Class40.Preset02);
       if (this.cbGenTimeframeM15.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.class40_2);
+        tickExportInfo.GenerationPeriods.Add(Class40.Preset03);
       if (this.cbGenTimeframeM30.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.class40_3);
+        tickExportInfo.GenerationPeriods.Add(Class40.Preset04);
       if (this.cbGenTimeframeH1.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.class40_4);
+        tickExportInfo.GenerationPeriods.Add(Class40.Preset05);
       if (this.cbGenTimeframeH4.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.class40_5);
+        tickExportInfo.GenerationPeriods.Add(Class40.Preset06);
       if (this.cbGenTimeframeDaily.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.class40_6);
+        tickExportInfo.GenerationPeriods.Add(Class40.Preset07);
       if (this.cbGenTimeframeWeekly.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.class40_7);
-      // Typed folder paths are written into the terminal before method_1 is called, so manual
+        tickExportInfo.GenerationPeriods.Add(Class40.Preset08);
+      // Typed folder paths are written into the terminal before Copy is called, so manual
       // edits to the folder boxes take effect.
       this.SetMt4Paths(this.mt4Terminal);
-      tickExportInfo.Terminal = this.mt4Terminal.method_1();
+      tickExportInfo.Terminal = this.mt4Terminal.Copy();
       tickExportInfo.FromDate = this.dtFrom.Value;
       tickExportInfo.ToDate = this.dtTo.Value;
       tickExportInfo.MakeFxtReadOnly = this.cbFxtReadOnly.Checked;
@@ -944,7 +944,7 @@ namespace ns5
     }
 
     /// <summary>
-    /// Build 574 and later select class54_1, earlier builds class54_0. Both folder boxes are
+    /// Build 574 and later select ModernTerminal, earlier builds ClassicTerminal. Both folder boxes are
     /// overwritten from the terminal, discarding typed paths. The field is assigned last.
     /// </summary>
     private void SetTerminal(Mt4Terminal mt4Terminal)
@@ -954,9 +954,9 @@ namespace ns5
       this.txtExportDirFxt.Text = mt4Terminal.FxtDir;
       this.txtExportDirHst.Text = mt4Terminal.HstDir;
       if (mt4Terminal.TerminalBuildNo >= 574)
-        this.cbFileFormat.SelectedItem = (object) Class54.class54_1;
+        this.cbFileFormat.SelectedItem = (object) Class54.ModernTerminal;
       else
-        this.cbFileFormat.SelectedItem = (object) Class54.class54_0;
+        this.cbFileFormat.SelectedItem = (object) Class54.ClassicTerminal;
       this.mt4Terminal = mt4Terminal;
     }
 
@@ -967,16 +967,16 @@ namespace ns5
     }
 
     /// <summary>
-    /// The current terminal is passed to the selector, and method_2 is applied to it only on OK.
+    /// The current terminal is passed to the selector, and ExportSelected is applied to it only on OK.
     /// SetTerminal then refreshes labels, folders and format from it.
     /// </summary>
     private void btnMt4ServerChange_Click(object sender, EventArgs e)
     {
       Mt4ServerSelector mt4ServerSelector = new Mt4ServerSelector();
-      mt4ServerSelector.method_0(this.mt4Terminal);
+      mt4ServerSelector.Populate(this.mt4Terminal);
       if (mt4ServerSelector.ShowDialog() != DialogResult.OK)
         return;
-      mt4ServerSelector.method_2(this.mt4Terminal);
+      mt4ServerSelector.ExportSelected(this.mt4Terminal);
       this.SetTerminal(this.mt4Terminal);
     }
 
@@ -996,8 +996,8 @@ namespace ns5
       if (this.cbTimezone.SelectedItem == null)
         return;
       TimeZoneInfo selectedItem = (TimeZoneInfo) this.cbTimezone.SelectedItem;
-      ns3.TimeZoneInfoForm timeZoneInfoForm = new ns3.TimeZoneInfoForm();
-      timeZoneInfoForm.TimeZone = selectedItem;
+      App.TimeZoneViewerForm timeZoneInfoForm = new App.TimeZoneViewerForm();
+      timeZoneInfoForm.SelectedTimeZone = selectedItem;
       int num = (int) timeZoneInfoForm.ShowDialog((IWin32Window) this);
     }
 
@@ -1689,6 +1689,7 @@ namespace ns5
       componentResourceManager.ApplyResources((object) this.linkLblSearch, "linkLblSearch");
       this.linkLblSearch.Name = "linkLblSearch";
       this.linkLblSearch.TabStop = true;
+      this.linkLblSearch.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLblSearch_LinkClicked);
       componentResourceManager.ApplyResources((object) this.btnDeployMq4, "btnDeployMq4");
       this.btnDeployMq4.Name = "btnDeployMq4";
       this.btnDeployMq4.UseVisualStyleBackColor = true;
