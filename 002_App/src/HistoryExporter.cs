@@ -795,7 +795,7 @@ namespace App
         /// The open time of the bar holding the given time: weeks start on Sunday, a month on its
         /// first day, shorter bars on a whole multiple of their minutes since midnight.
         /// </summary>
-        private static DateTime BarStart(DateTime time, int minutes)
+        internal static DateTime BarStart(DateTime time, int minutes)
         {
             if (minutes >= 43200)
                 return new DateTime(time.Year, time.Month, 1);

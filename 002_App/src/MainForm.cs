@@ -146,9 +146,12 @@ namespace App {
         }
 
         private void OnSaveClicked(object sender, System.EventArgs e) {
+            this.OnLoad(this.Record);
+            this.Record.Save(this.Filename);
         }
 
         private void OnExitClicked(object sender, System.EventArgs e) {
+            this.Close();
         }
 
         private void OnOpenClicked(object sender, System.EventArgs e) {

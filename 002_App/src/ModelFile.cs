@@ -119,7 +119,7 @@ namespace App
                 BinaryCodec.WriteIntWithMode(writer, IntReader.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6224));
                 BinaryCodec.WriteEncodedString(writer, CheckboxGroup.Invoke(this), BinaryResource.ReadInt(6228));
                 BinaryCodec.WriteEncodedString(writer, EmailDispatch.Apply(symbolRow), BinaryResource.ReadInt(6232));
-                BinaryCodec.WriteEncodedString(writer, BufferSlot.Apply(symbolInfo), BinaryResource.ReadInt(6236));
+                BinaryCodec.WriteEncodedString(writer, BufferSlot.Invoke(symbolInfo), BinaryResource.ReadInt(6236));
                 BinaryCodec.WriteIntWithMode(writer, MeterToken.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6240));
                 BinaryCodec.WriteIntWithMode(writer, SingletonHolder007.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6244));
                 BinaryCodec.WriteIntWithMode(writer, WebhookSender.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6248));
@@ -130,40 +130,40 @@ namespace App
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6252), (IntEncoding)BinaryResource.ReadInt(6256));
                 BinaryCodec.WriteDoubleWithMode(writer, StaticHolder71.Invoke(this), (ToggleState3)BinaryResource.ReadInt(6260));
                 BinaryCodec.WriteEncodedString(writer, symbolInfo.BaseCurrency, BinaryResource.ReadInt(6264));
-                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder1132.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6268));
-                BinaryCodec.WriteIntWithMode(writer, GraphEdge.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6272));
+                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder1132.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6268));
+                BinaryCodec.WriteIntWithMode(writer, GraphEdge.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6272));
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6276), (IntEncoding)BinaryResource.ReadInt(6280));
-                BinaryCodec.WriteDoubleWithMode(writer, PrimaryToken.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6284));
+                BinaryCodec.WriteDoubleWithMode(writer, PrimaryToken.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6284));
                 // Scaled doubles are stored as integers by multiplying with a resource factor and
                 // truncating with a cast; for example 0.00015 with a factor of 100000 becomes 15,
                 // and any fraction below one unit is dropped.
                 BinaryCodec.WriteIntWithMode(writer, (int)(SymbolField1.Apply(symbolInfo) * BinaryResource.ReadDouble(6288)), (IntEncoding)BinaryResource.ReadInt(6296));
-                BinaryCodec.WriteIntWithMode(writer, (int)(StaticHolder192.Apply(symbolInfo) * BinaryResource.ReadDouble(6300)), (IntEncoding)BinaryResource.ReadInt(6308));
+                BinaryCodec.WriteIntWithMode(writer, (int)(StaticHolder192.Invoke(symbolInfo) * BinaryResource.ReadDouble(6300)), (IntEncoding)BinaryResource.ReadInt(6308));
                 BinaryCodec.WriteIntWithMode(writer, (int)(SymbolField2.Apply(symbolInfo) * BinaryResource.ReadDouble(6312)), (IntEncoding)BinaryResource.ReadInt(6320));
-                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder952.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6324));
+                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder952.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6324));
                 // The boolean from the symbol row is written as one of two integers, which the
                 // reader turns back into a bool by testing against zero.
                 BinaryCodec.WriteIntWithMode(writer, CandleSlot.Apply(symbolRow) ? BinaryResource.ReadInt(6332) : BinaryResource.ReadInt(6328), (IntEncoding)BinaryResource.ReadInt(6336));
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6340), (IntEncoding)BinaryResource.ReadInt(6344));
                 BinaryCodec.WriteDoubleWithMode(writer, SymbolField3.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6348));
                 BinaryCodec.WriteDoubleWithMode(writer, SymbolField4.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6352));
-                BinaryCodec.WriteDoubleWithMode(writer, SubscriberSlot.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6356));
-                BinaryCodec.WriteIntWithMode(writer, SharedHolder29.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6360));
+                BinaryCodec.WriteDoubleWithMode(writer, SubscriberSlot.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6356));
+                BinaryCodec.WriteIntWithMode(writer, SharedHolder29.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6360));
                 BinaryCodec.WriteIntWithMode(writer, SingletonHolder086.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6364));
-                BinaryCodec.WriteIntWithMode(writer, CellSlot.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6368));
+                BinaryCodec.WriteIntWithMode(writer, CellSlot.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6368));
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6372), (IntEncoding)BinaryResource.ReadInt(6376));
-                BinaryCodec.WriteDoubleWithMode(writer, SingletonHolder019.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6380));
-                BinaryCodec.WriteDoubleWithMode(writer, ChiToken.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6384));
-                BinaryCodec.WriteIntWithMode(writer, Holder014.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6388));
+                BinaryCodec.WriteDoubleWithMode(writer, SingletonHolder019.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6380));
+                BinaryCodec.WriteDoubleWithMode(writer, ChiToken.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6384));
+                BinaryCodec.WriteIntWithMode(writer, Holder014.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6388));
                 BinaryCodec.WriteIntWithMode(writer, StaticHolder29.Apply(symbolRow), (IntEncoding)BinaryResource.ReadInt(6392));
                 BinaryCodec.WriteIntWithMode(writer, ItemFlagReader.Apply(symbolRow), (IntEncoding)BinaryResource.ReadInt(6396));
                 BinaryCodec.WriteIntWithMode(writer, SymbolField5.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6400));
                 BinaryCodec.WriteIntWithMode(writer, SingletonHolder077.Apply(symbolRow), (IntEncoding)BinaryResource.ReadInt(6404));
                 BinaryCodec.WriteIntWithMode(writer, OffsetReader.Apply(symbolRow), (IntEncoding)BinaryResource.ReadInt(6408));
                 BinaryCodec.WriteDoubleWithMode(writer, SymbolField6.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6412));
-                BinaryCodec.WriteDoubleWithMode(writer, AudioMixer.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6416));
+                BinaryCodec.WriteDoubleWithMode(writer, AudioMixer.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6416));
                 BinaryCodec.WriteDoubleWithMode(writer, SymbolField7.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6420));
-                BinaryCodec.WriteDoubleWithMode(writer, TieToken.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6424));
+                BinaryCodec.WriteDoubleWithMode(writer, TieToken.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6424));
                 BinaryCodec.WriteEncodedString(writer, SymbolNameReader.Apply(symbolRow), BinaryResource.ReadInt(6428));
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6432), (IntEncoding)BinaryResource.ReadInt(6436));
                 BinaryCodec.WriteDoubleWithMode(writer, Holder102.Apply(symbolRow), (ToggleState3)BinaryResource.ReadInt(6440));
@@ -176,7 +176,7 @@ namespace App
                 BinaryCodec.WriteIntArray(writer, ModelField1.Invoke(this), BinaryResource.ReadInt(6460), BinaryResource.ReadInt(6464));
                 BinaryCodec.WriteIntWithMode(writer, StaticHolder98.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6468));
                 BinaryCodec.WriteIntWithMode(writer, InstanceHolder51.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6472));
-                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder882.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6476));
+                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder882.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6476));
                 BinaryCodec.WriteIntArray(writer, CursorSetHolder.Invoke(this), BinaryResource.ReadInt(6480), BinaryResource.ReadInt(6484));
             }
             catch (Exception obj)
@@ -374,37 +374,37 @@ namespace App
             // exist in the loaded symbol data, since the indexer is used rather than a
             // create-or-add.
             SymbolInfo symbolInfo = StaticHolder55.Apply(ItemsReader.Invoke(this))[symbolName];
-            Holder100.Apply(symbolInfo, headerInt5);
-            // The description is set directly through the property, unlike the other symbol
+            Holder100.Invoke(symbolInfo, headerInt5);
+            // The base currency is set directly through the property, unlike the other symbol
             // fields, which go through their setter helpers.
             symbolInfo.BaseCurrency = headerText3;
             Holder116.Apply(symbolInfo, headerInt24);
-            ParserSlot.Apply(symbolInfo, headerDouble3);
+            ParserSlot.Invoke(symbolInfo, headerDouble3);
             // Values that WriteFile stored as integers after multiplying by a scale factor are
             // divided back here to restore the double; precision lost by the cast to int on write
             // is not recovered.
-            Holder037.Apply(symbolInfo, headerInt8 / BinaryResource.ReadDouble(6960));
+            Holder037.Invoke(symbolInfo, headerInt8 / BinaryResource.ReadDouble(6960));
             ProgressTracker.Apply(symbolInfo, headerInt15);
             SymbolField8.Apply(symbolInfo, headerDouble11);
             StaticHolder1222.Apply(symbolInfo, headerDouble10);
             SymbolField9.Apply(symbolInfo, headerDouble8);
             NodeSlot.Apply(symbolInfo, headerDouble9);
-            SingletonHolder005.Apply(symbolInfo, headerInt7 / BinaryResource.ReadDouble(6968));
+            SingletonHolder005.Invoke(symbolInfo, headerInt7 / BinaryResource.ReadDouble(6968));
             SymbolField10.Apply(symbolInfo, headerInt6 / BinaryResource.ReadDouble(6976));
-            SharedHolder47.Apply(symbolInfo, headerDouble2);
-            InstanceHolder95.Apply(symbolInfo, headerInt10);
+            SharedHolder47.Invoke(symbolInfo, headerDouble2);
+            InstanceHolder95.Invoke(symbolInfo, headerInt10);
             SymbolField11.Apply(symbolInfo, headerInt4);
             SymbolField12.Apply(symbolInfo, headerInt9);
             SymbolField13.Apply(symbolInfo, flagValue2);
             StaticHolder7.Apply(symbolInfo, headerDouble6);
-            ProfileStore.Apply(symbolInfo, headerInt12);
+            ProfileStore.Invoke(symbolInfo, headerInt12);
             StaticHolder332.Apply(symbolInfo, headerDouble7);
-            SharedHolder57.Apply(symbolInfo, headerInt11);
+            SharedHolder57.Invoke(symbolInfo, headerInt11);
             // The symbol name is written back last, after all other settings, onto the same entry
             // it was used to find.
             StaticHolder77.Apply(symbolInfo, symbolName);
             SymbolField14.Apply(symbolInfo, headerDouble5);
-            SettingsHolder.Apply(symbolInfo, headerDouble4);
+            SettingsHolder.Invoke(symbolInfo, headerDouble4);
             // The reader is closed only if it differs from the shared placeholder it was compared
             // against; the close does not sit in a finally block, so an exception while reading
             // leaves the file open.

@@ -16,8 +16,8 @@ namespace App {
         private static Mt4PatchFeature patchFeature8;
         private Mt4Terminal terminal;
         /// <summary>
-        /// All eight fields take the same holder value when the type loads, and
-        /// InitializePatchFeatures runs once per process.
+        /// Each of the eight fields takes a new, disabled patch from the holder when the type
+        /// loads, and InitializePatchFeatures runs once per process.
         /// </summary>
         static Mt4PatchRunner () {
 patchFeature1 = PatchFeatureHolder.PatchFeature;
@@ -39,7 +39,7 @@ InstanceHolder115.Alternate.Invoke();
         protected static void ApplyPatchFeatures() {
 // The hook state is compared with a stored flag, and the registry toggling below runs only when
 // the two differ.
-bool registered = (HostHooks.IsHookEnabled() ? 1 : 0) == BinaryResource.ReadInt(18672);
+bool registered = (HostHooks.IsLicenseValid() ? 1 : 0) == BinaryResource.ReadInt(18672);
 if (!registered) {
     // Each Remove/Add pair flips one feature: a registered feature is removed, and an absent one
     // is added. Features 1 to 3 are never flipped here.

@@ -1,4 +1,4 @@
-namespace Beldelix.Mt4
+namespace Beldelix.Plugin.Mt4Launcher
 {
     using System.Collections;
     using System.Collections.Generic;
@@ -7,90 +7,11 @@ namespace Beldelix.Mt4
     public partial class PatchParam
     {
         /// <summary>
-        /// Stores the arguments as given; nothing here checks them for null.
-        /// </summary>
-        public PatchParam(string name, string dataType, object value, bool alreadyDefined, bool saveParamOnExit)
-        {
-            this.Name = name;
-            this.DataType = dataType;
-            this.Value = value;
-            this.AlreadyDefined = alreadyDefined;
-            this.SaveParamOnExit = saveParamOnExit;
-        }
-
-        /// <summary>
         /// These defaults are shared static instances, and each new list inserts these same
         /// objects.
         /// </summary>
         public static PatchParam ParamMt4TerminalInstallDir = new PatchParam("Mt4InstallDir", typeof(string).ToString(), string.Empty, true);
         public static PatchParam ParamMt4TerminalCmdLineArgs = new PatchParam("Mt4TerminalCmdLineArgs", typeof(string).ToString(), string.Empty, true);
-        /// <summary>
-        /// This is the only default created with SaveParamOnExit set to true.
-        /// </summary>
-        public static PatchParam ParamMt4TerminalProcessId = new PatchParam("Mt4TerminalProcessId", typeof(int).ToString(), 0, true, true);
-        public static PatchParam ParamDescription = new PatchParam("Description", typeof(string).ToString(), string.Empty, true);
-        public static PatchParam ParamEnabled = new PatchParam("Enabled", typeof(bool).ToString(), true, true);
-        public static PatchParam ParamUrl = new PatchParam("Url", typeof(string).ToString(), string.Empty, true);
-        public static PatchParam ParamAuthor = new PatchParam("Author", typeof(string).ToString(), string.Empty, true);
-        #region Name
-
-        private string name;
-
-        public string Name
-        {
-            get { return this.name; }
-            set { this.name = value; }
-        }
-
-        #endregion Name
-
-        #region DataType
-
-        private string dataType;
-
-        public string DataType
-        {
-            get { return this.dataType; }
-            set { this.dataType = value; }
-        }
-
-        #endregion DataType
-
-        #region Value
-
-        private object value;
-
-        public object Value
-        {
-            get { return this.value; }
-            set { this.value = value; }
-        }
-
-        #endregion Value
-
-        #region AlreadyDefined
-
-        private bool alreadyDefined;
-
-        public bool AlreadyDefined
-        {
-            get { return this.alreadyDefined; }
-            set { this.alreadyDefined = value; }
-        }
-
-        #endregion AlreadyDefined
-
-        #region SaveParamOnExit
-
-        private bool saveParamOnExit;
-
-        public bool SaveParamOnExit
-        {
-            get { return this.saveParamOnExit; }
-            set { this.saveParamOnExit = value; }
-        }
-
-        #endregion SaveParamOnExit
     }
 
     [DoNotObfuscate]

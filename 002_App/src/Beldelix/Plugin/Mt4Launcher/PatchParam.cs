@@ -5,7 +5,7 @@ namespace Beldelix.Plugin.Mt4Launcher
     /// <summary>
     /// contains the definition of a plugin parameter
     /// </summary>
-    public class PatchParam
+    public partial class PatchParam
     {
         public static PatchParam ParamMt4Terminal;
         public static PatchParam ParamMt4TerminalProcessId;

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class Holder027
+	{
+		internal static void Invoke(ModelFile model, int value)
+		{
+			model.Model = value;
+		}
+	}
+}

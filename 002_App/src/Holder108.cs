@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class Holder108
+	{
+		internal static void Invoke(ModelFile model, System.DateTime value)
+		{
+			model.ToDate = value;
+		}
+	}
+}

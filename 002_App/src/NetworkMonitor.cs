@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class NetworkMonitor
+	{
+		internal static SymbolRow Apply(ConfigItem item)
+		{
+			return item.AccountInfo;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class NodeSlot
+	{
+		internal static void Apply(SymbolInfo symbol, double value)
+		{
+			symbol.MarginMaintenance = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StaticHolder07
+	{
+		internal static void Invoke(ModelFile model, int value)
+		{
+			model.BarCount = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StaticHolder1312
+	{
+		internal static string GetDisplayName(Mt4PatchFeature feature)
+		{
+			return feature.Name;
+		}
+	}
+}

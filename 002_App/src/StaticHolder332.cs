@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StaticHolder332
+	{
+		internal static void Apply(SymbolInfo symbol, double value)
+		{
+			symbol.SwapShort = value;
+		}
+	}
+}

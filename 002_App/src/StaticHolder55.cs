@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StaticHolder55
+	{
+		internal static NamedItemCollection Apply(ConfigItem item)
+		{
+			return item.MarketInfos;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StaticHolder71
+	{
+		internal static double Invoke(ModelFile model)
+		{
+			return model.ModelQuality;
+		}
+	}
+}

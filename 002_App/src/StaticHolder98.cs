@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StaticHolder98
+	{
+		internal static int Invoke(ModelFile model)
+		{
+			return model.From;
+		}
+	}
+}

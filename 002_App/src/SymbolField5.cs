@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class SymbolField5
+	{
+		internal static int Apply(SymbolInfo symbol)
+		{
+			return symbol.MarginCalcMode;
+		}
+	}
+}
