@@ -1025,7 +1025,7 @@ namespace ns8
                 // The dialog was given configRecord, so any settings it changed are saved before
                 // the export starts.
                 this.SaveConfiguration(false);
-                form.method_12(fileDataExportRequest = new Class35());
+                form.CopySettingsTo(fileDataExportRequest = new Class35());
                 foreach (ListViewItem item in this.lvSymbols.SelectedItems)
                 {
                     ListViewItem selectedItem = item;
