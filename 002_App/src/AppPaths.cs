@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Windows.Forms;
 
@@ -16,11 +15,11 @@ namespace App
 		}
 
 		/// <summary>
-		/// The user's application data folder for this program, beside its settings file.
+		/// The licence file, the one HostHooks keeps the user's code in.
 		/// </summary>
-		internal static string LicenseFolder
+		internal static string LicenseFile
 		{
-			get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Application.CompanyName, Application.ProductName); }
+			get { return HostHooks.Hook.FilePath; }
 		}
 	}
 }

@@ -47,8 +47,8 @@ namespace App {
             loggingEnabled = BinaryResource.ReadInt(12596) != 0;
             try {
                 activationKey = new ActivationKey();
-                activationKey.Product = (LicenseProduct)BinaryResource.ReadInt(12600);
-                activationKey.LicenseFolder = AppPaths.LicenseFolder;
+                activationKey.StorageScope = (LoadScope)BinaryResource.ReadInt(12600);
+                activationKey.FilePath = AppPaths.LicenseFile;
                 activationKey.Validate();
                 activationKey.MachineId = TeamPairing.GetMachineId();
             } catch {

@@ -192,7 +192,7 @@ namespace ns8
                 DirectoryInfo info = new DirectoryInfo(Application.ExecutablePath);
                 storeLocation = info.Parent.FullName;
             }
-            string str2 = string.Format("{0}\\{1}\\", storeLocation, symbol.method_0());
+            string str2 = string.Format("{0}\\{1}\\", storeLocation, symbol.StoreName);
             string highestYear = string.Empty;
             string lowestYear = string.Empty;
             string highestMonth = string.Empty;
