@@ -46,3 +46,4 @@ global using Class49 = App.SymbolRequest;
 global using Class51 = App.TickRequest;
 global using Class52 = App.ProgressReport;
 global using Class50 = App.CandleRequest;
+global using Class73 = App.SymbolDownloadState;

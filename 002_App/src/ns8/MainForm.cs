@@ -1312,7 +1312,7 @@ namespace ns8
                     MainForm.configRecord.Mt4Config.BaseDataDir,
                     MainForm.configRecord.Mt4Config.ServerName,
                     MainForm.configRecord.Mt4Config.LaunchCmdLineArgs));
-                this.mt4Launcher.method_0();
+                this.mt4Launcher.RunPatch();
             }
         }
 
