@@ -690,7 +690,7 @@ namespace ns8
                     {
                         ListViewItem selectedItem = item2;
                         Beldelix.Tracking.GoogleTracking.SendRequestDownloadData((Class73)selectedItem.Tag);
-                        list2.Add(new Thread(delegate
+                        list2.Add(new Thread(delegate ()
                         {
                             Class73 tag = (Class73)selectedItem.Tag;
                             Class81 instrument = tag.Symbol;
@@ -956,7 +956,7 @@ namespace ns8
                 {
                     ListViewItem selectedItem = item;
                     Beldelix.Tracking.GoogleTracking.SendRequestExportMt4((Class73)selectedItem.Tag);
-                    new Thread(delegate
+                    new Thread(delegate ()
                     {
                         Class73 class3 = (Class73)selectedItem.Tag;
                         Class81 instrument = class3.Symbol;
@@ -1030,7 +1030,7 @@ namespace ns8
                 {
                     ListViewItem selectedItem = item;
                     Beldelix.Tracking.GoogleTracking.SendRequestExportFile((Class73)selectedItem.Tag);
-                    new Thread(delegate
+                    new Thread(delegate ()
                     {
                         Class73 class3 = (Class73)selectedItem.Tag;
                         Class81 instrument = class3.Symbol;
