@@ -947,11 +947,11 @@ namespace ns8
             ExportMt4DataForm form = new ExportMt4DataForm(symbol);
             Class57 initialSettings = new Class57();
             initialSettings.Terminal = new Mt4Terminal(configRecord.Mt4Config.InstallDir, configRecord.Mt4Config.BaseDataDir, configRecord.Mt4Config.ServerName, configRecord.Mt4Config.LaunchCmdLineArgs);
-            form.method_17(initialSettings);
+            form.PopulateTerminalInfo(initialSettings);
             if (form.ShowDialog(this) == DialogResult.OK)
             {
                 Class57 class2;
-                form.method_18(class2 = new Class57());
+                form.PopulateTickExportInfo(class2 = new Class57());
                 foreach (ListViewItem item in this.lvSymbols.SelectedItems)
                 {
                     ListViewItem selectedItem = item;
