@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Windows.Forms;
 
 namespace App
@@ -23,9 +22,13 @@ namespace App
             Disposed += delegate { timer.Dispose(); };
             PictureBox.Click += delegate
             {
-                string url = ClickUrl(shown, DefaultClickUrl);
-                if (!string.IsNullOrEmpty(url))
-                    Process.Start(url);
+                try
+                {
+                    ns8.MainForm.OpenWebAddress(ClickUrl(shown, DefaultClickUrl));
+                }
+                catch (System.Exception)
+                {
+                }
             };
         }
 

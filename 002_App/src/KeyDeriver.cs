@@ -1,8 +1,8 @@
 namespace App
 {
 	/// <summary>
-	/// The RSA operation over a key blob: Unwrap with a public blob opens a signature, Wrap with a
-	/// private blob makes one.
+	/// The RSA operation over a key blob: Unwrap with a public blob opens a signature. This program
+	/// does not sign, so Wrap refuses.
 	/// </summary>
 	internal sealed class KeyDeriver
 	{
@@ -13,7 +13,7 @@ namespace App
 
 		internal static byte[] Wrap(byte[] data, byte[] key)
 		{
-			return BlobCodec.Read(key).Apply(data);
+			throw new System.NotSupportedException("This program does not sign.");
 		}
 	}
 }

@@ -621,7 +621,7 @@ namespace ns8
         /// text or unparsable string is ignored without a message. This covers the server-supplied
         /// SoftwareUrl and BannerUrl.
         /// </summary>
-        private static void OpenWebAddress(string url)
+        internal static void OpenWebAddress(string url)
         {
             Uri uri;
             if (Uri.TryCreate(url, UriKind.Absolute, out uri)
