@@ -36,5 +36,18 @@ namespace App.Tests
                 Assert.Equal(DialogResult.Cancel, ShowAndClose(form, () => ((Button)form.CancelButton).PerformClick()));
             }
         }
+
+        [Fact]
+        public void ScreensOpenFromTheirOwnResourcesAndTheDisclaimerClosesByItsButtons()
+        {
+            using (ns10.DisclaimerForm form = new ns10.DisclaimerForm())
+            {
+                Assert.Equal(DialogResult.OK, ShowAndClose(form, () => ((Button)form.AcceptButton).PerformClick()));
+            }
+            using (ns10.DisclaimerForm form = new ns10.DisclaimerForm())
+            {
+                Assert.Equal(DialogResult.Cancel, ShowAndClose(form, () => ((Button)form.CancelButton).PerformClick()));
+            }
+        }
     }
 }
