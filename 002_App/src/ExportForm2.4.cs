@@ -156,9 +156,11 @@ namespace App {
             resources.ApplyResources(browseTargetButton, StringTable.ReadString(9910));
             browseTargetButton.Name = StringTable.ReadString(9910);
             browseTargetButton.UseVisualStyleBackColor = BinaryResource.ReadInt(9360) != 0;
+            browseTargetButton.Click += new EventHandler(OnBrowseTargetClick);
             resources.ApplyResources(browseSourceButton, StringTable.ReadString(9941));
             browseSourceButton.Name = StringTable.ReadString(9941);
             browseSourceButton.UseVisualStyleBackColor = BinaryResource.ReadInt(9364) != 0;
+            browseSourceButton.Click += new EventHandler(OnBrowseSourceClick);
             resources.ApplyResources(commaRadio, StringTable.ReadString(9956));
             commaRadio.Name = StringTable.ReadString(9956);
             commaRadio.UseVisualStyleBackColor = BinaryResource.ReadInt(9368) != 0;

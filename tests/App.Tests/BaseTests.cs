@@ -34,7 +34,8 @@ namespace App.Tests
                 record.Mt4Config.InstallDir = "/mt4";
                 record.Mt4Config.ServerName = "Demo";
                 record.FileExportConfig.FromDate = new DateTime(2020, 1, 2);
-                record.FileExportConfig.TimeZone = TimeZoneInfo.Utc;
+                TimeZoneInfo zone = TimeZoneInfo.GetSystemTimeZones()[0];
+                record.FileExportConfig.TimeZone = zone;
                 record.FileExportConfig.IncludeHeader = true;
                 config.Sections.Add("DukascopySettings", record.DukascopyConfig);
                 config.Sections.Add("GeneralSettings", record.GeneralConfig);
@@ -55,7 +56,7 @@ namespace App.Tests
                 Assert.Equal("/mt4", mt4.InstallDir);
                 Assert.Equal("Demo", mt4.ServerName);
                 Assert.Equal(new DateTime(2020, 1, 2), export.FromDate);
-                Assert.Equal(TimeZoneInfo.Utc.Id, export.TimeZone.Id);
+                Assert.Same(zone, export.TimeZone);
                 Assert.True(export.IncludeHeader);
                 Assert.Null(((FileExportConfigSection)Open(path + ".none").GetSection("FileExportSettings")));
             }
@@ -66,9 +67,11 @@ namespace App.Tests
         }
 
         [Fact]
-        public void FileExportSectionWithoutTimeZoneHasNone()
+        public void FreshFileExportSectionRestoresNoTimeZoneAndNoTimeframe()
         {
-            Assert.Null(new FileExportConfigSection().TimeZone);
+            FileExportConfigSection fresh = new FileExportConfigSection();
+            Assert.Null(fresh.TimeZone);
+            Assert.Null(Timeframes.GetList().Find(t => t.Period == fresh.TimeframeId));
         }
 
         [Fact]

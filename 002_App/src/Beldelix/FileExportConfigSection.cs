@@ -1,10 +1,13 @@
 using System;
 using System.Configuration;
+using System.Linq;
 
 namespace Beldelix
 {
     /// <summary>
-    /// The last choices of the file export dialog. The time zone is kept by its id.
+    /// The last choices of the file export dialog. The time zone is kept by its id and read back
+    /// from the zones the dialog lists: the system's, else the catalog's custom ones. A fresh
+    /// section names no timeframe.
     /// </summary>
     public sealed class FileExportConfigSection : ConfigurationSection
     {
@@ -14,7 +17,7 @@ namespace Beldelix
         [ConfigurationProperty("toDate")]
         public DateTime ToDate { get { return (DateTime)this["toDate"]; } set { this["toDate"] = value; } }
 
-        [ConfigurationProperty("timeframeId", DefaultValue = 0)]
+        [ConfigurationProperty("timeframeId", DefaultValue = -1)]
         public int TimeframeId { get { return (int)this["timeframeId"]; } set { this["timeframeId"] = value; } }
 
         [ConfigurationProperty("timeZone", DefaultValue = "")]
@@ -22,7 +25,7 @@ namespace Beldelix
 
         public TimeZoneInfo TimeZone
         {
-            get { return TimeZoneId.Length == 0 ? null : TimeZoneInfo.FindSystemTimeZoneById(TimeZoneId); }
+            get { return TimeZoneId.Length == 0 ? null : TimeZoneInfo.GetSystemTimeZones().FirstOrDefault(z => z.Id == TimeZoneId) ?? App.TimeZoneCatalog.GetZones().FirstOrDefault(z => z.Id == TimeZoneId); }
             set { TimeZoneId = value == null ? string.Empty : value.Id; }
         }
 

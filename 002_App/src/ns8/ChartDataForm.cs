@@ -160,6 +160,8 @@ namespace ns8
 			pane.CurveList.Clear();
 			pane.Title.Text = Text;
 			pane.XAxis.Type = AxisType.DateAsOrdinal;
+			pane.XAxis.Title.Text = Class27.Date;
+			pane.YAxis.Title.Text = Class27.Price;
 			pane.AddJapaneseCandleStick(Symbol.SymbolName, points);
 			chart.AxisChange();
 			chart.Invalidate();

@@ -43,6 +43,20 @@ namespace Beldelix.Model
             set { this._period = value; }
         }
 
+        /// <summary>
+        /// The name lists show: Tick, Daily and Weekly by name, any other period as a count of the
+        /// largest unit (hour, minute or second) that divides it.
+        /// </summary>
+        public override string ToString()
+        {
+            if (_period == (long)TimeframeEnum.Tick) return App.LocalizedStrings.Tick;
+            if (_period == (long)TimeframeEnum.Daily) return App.LocalizedStrings.Daily;
+            if (_period == (long)TimeframeEnum.Weekly) return App.LocalizedStrings.Weekly;
+            if (_period % 3600 == 0) return _period / 3600 + " " + App.LocalizedStrings.Hour;
+            if (_period % 60 == 0) return _period / 60 + " " + App.LocalizedStrings.Minute;
+            return _period + " " + App.LocalizedStrings.Second;
+        }
+
         public override int GetHashCode()
         {
             // The hash follows Period, which has a public setter, so a Timeframe held as a hash
