@@ -1,5 +1,5 @@
 // Stands in for the LZMA SDK decoder that TickDataCache uses for the hourly tick files (outside
-// code, not in the first commit); it hands the work on to the SharpCompress package.
+// code, not in the first commit); it hands the work on to the SharpCompress package's decoder.
 using System.IO;
 using SharpCompress.Compressors.LZMA;
 
@@ -7,23 +7,23 @@ namespace App
 {
 	internal sealed class LZMAHandler
 	{
-		private byte[] properties;
+		private readonly Decoder decoder = new Decoder();
 
 		/// <summary>
-		/// Keeps the properties header (lc/lp/pb and dictionary size) for Code.
+		/// Takes the properties header (lc/lp/pb and dictionary size) for Code.
 		/// </summary>
 		public void SetDecoderProperties(byte[] properties)
 		{
-			this.properties = properties;
+			decoder.SetDecoderProperties(properties);
 		}
 
 		/// <summary>
-		/// Decodes inSize bytes of inStream into outStream; an outSize of -1 decodes up to the end
-		/// marker. No caller reports progress, so progress is not read.
+		/// Decodes inSize bytes of inStream into outStream, stopping at outSize or, when outSize is
+		/// -1, at the end marker. No caller reports progress, so progress is not read.
 		/// </summary>
 		public void Code(Stream inStream, Stream outStream, long inSize, long outSize, object progress)
 		{
-			new LzmaStream(properties, inStream, inSize, outSize).CopyTo(outStream);
+			decoder.Code(inStream, outStream, inSize, outSize, null);
 		}
 	}
 }

@@ -64,7 +64,7 @@ namespace App {
         /// The report that ends a run: ProcessEndDate is the time it ended.
         /// </summary>
         public ProgressReport(TickDataCache source, Beldelix.Model.Symbol symbol, System.DateTime processEndDate, int percentComplete)
-            : this(source, symbol, Constants.COMPLETE_MESSAGE, percentComplete) {
+            : this(source, symbol, LocalizedStrings.Complete, percentComplete) {
             ProcessEndDate = processEndDate;
         }
 

@@ -63,23 +63,26 @@ namespace App {
         }
 
         /// <summary>
-        /// Loads every hour from the one holding from to the one holding to, day by day, raising
-        /// OnData with each hour's ticks and OnInfo with the share done. Stops early once method_0
-        /// clears RequestInProgress; either way ends with OnDataComplete. Runs on the caller's
-        /// thread. Only tick files are loaded, so neither kind argument changes what is fetched.
+        /// Loads every hour of the whole days from from's day to to's day, raising OnData with each
+        /// hour's ticks and OnInfo with the share done; an hour that fails is reported through
+        /// OnError and the run goes on. Stops early once method_0 clears RequestInProgress; either
+        /// way ends with OnDataComplete. Runs on the caller's thread. Only tick files are loaded,
+        /// so neither kind argument changes what is fetched.
         /// </summary>
         public void method_1(Symbol symbol, DateTime from, DateTime to, DownloadDataType dataType, DownloadPriceType priceType) {
             RequestInProgress = true;
-            DateTime first = from.Date.AddHours(from.Hour);
-            int hourCount = (int)(to - first).TotalHours + 1;
+            DateTime end = to.Date.AddDays(1);
+            int hourCount = (int)(end - from.Date).TotalHours;
             int hoursDone = 0;
-            for (DateTime day = first.Date; day <= to && RequestInProgress; day = day.AddDays(1)) {
+            for (DateTime day = from.Date; day < end && RequestInProgress; day = day.AddDays(1)) {
                 for (int hour = 0; hour < 24 && RequestInProgress; hour++) {
                     DateTime hourStart = day.AddHours(hour);
-                    if (hourStart < first || hourStart > to) {
-                        continue;
+                    Ticks ticks = null;
+                    try {
+                        ticks = LoadTicks(symbol, day, hour);
+                    } catch (Exception ex) {
+                        OnFailed(string.Concat(LocalizedStrings.DataErrorOnDownload, ex.Message));
                     }
-                    Ticks ticks = LoadTicks(symbol, day, hour);
                     if (ticks != null) {
                         OnDataReceived(new TickRequest(symbol, ticks));
                     }
@@ -146,7 +149,7 @@ namespace App {
                     if ((errorCount < retries ? 1 : 0) != BinaryResource.ReadInt(12224)) {
                         errorCount += BinaryResource.ReadInt(12228);
                         vCacheFileInfo.Delete();
-                        OnFailed(string.Concat(Constants.RETRY_MESSAGE, vCacheFileInfo.FullName));
+                        OnFailed(string.Concat(LocalizedStrings.DataErrorOnDownload, vCacheFileInfo.FullName));
                         continue;
                     }
                     throw ex;
@@ -234,7 +237,7 @@ namespace App {
                 response.Close();
                 result = response.StatusDescription;
             } catch (Exception error) {
-                OnFailed(string.Concat(Constants.ERROR_MESSAGE, error.Message, url));
+                OnFailed(string.Concat(LocalizedStrings.ErrorOccurredDuringDownload, error.Message, url));
             }
             return result;
         }

@@ -894,7 +894,8 @@ namespace ns8
             class2.ProxyUsername = configRecord.DukascopyConfig.ProxyUsername;
             class2.ProxyDomain = configRecord.DukascopyConfig.ProxyDomain;
             class2.ProxyPassword = configRecord.DukascopyConfig.ProxyPassword;
-            class2.StoreLocation = configRecord.DukascopyConfig.StoreLocation;
+            if (configRecord.DukascopyConfig.StoreLocation != string.Empty)
+                class2.StoreLocation = configRecord.DukascopyConfig.StoreLocation;
             return class2;
         }
 
