@@ -40,6 +40,19 @@ namespace App.Tests
         [Fact]
         public void ScreensOpenFromTheirOwnResourcesAndTheDisclaimerClosesByItsButtons()
         {
+            foreach (Form form in new Form[] { new TimeZoneViewerForm(), new Mt4ExportForm(), new TerminalExportForm() })
+            {
+                using (form)
+                {
+                    form.Show();
+                    Assert.True(form.Visible);
+                }
+            }
+            // The details form reads its title from the hidden tables once shown, so it is only built.
+            using (DetailsForm details = new DetailsForm("x"))
+            {
+                Assert.NotEmpty(details.Controls);
+            }
             using (ns10.DisclaimerForm form = new ns10.DisclaimerForm())
             {
                 Assert.Equal(DialogResult.OK, ShowAndClose(form, () => ((Button)form.AcceptButton).PerformClick()));
