@@ -136,9 +136,10 @@ namespace App
 				e.DukascopyConfig.ProxyDomain =      txtProxyDomain.Text;
 				e.DukascopyConfig.ProxyPassword =    txtProxyPassword.Text;
 				
-				// Keeps the terminal paths only when the chosen terminal is valid. Otherwise all
-				// four Mt4 paths are cleared together, so a partial terminal is never saved.
-				if( terminal.IsValid )
+				// Keeps the terminal paths only when the chosen terminal is valid and shown, that is
+				// has a server. Otherwise all four Mt4 paths are cleared together, so a partial
+				// terminal or the placeholder text is never saved.
+				if( terminal.IsValid && !string.IsNullOrEmpty( terminal.ServerName ) )
 				{
 					// Reads from the labels and text box, which SetFormFromTerminal filled from
 					// the same terminal.

@@ -361,6 +361,7 @@ namespace App
             leverage = GetLeverage();
             bars = BinaryResource.ReadInt(9916);
             currency = Info.MarketInfos[name].BaseCurrency;
+            EmbedSpread = Info.MarketInfos[name].EmbedRealSpread;
             spread = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9924));
             digits = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9928));
             point = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9932));

@@ -47,17 +47,19 @@ namespace App
         }
 
         /// <summary>
-        ///   Copies the current settings into the loaded file and binds its configuration.
+        ///   Copies the current settings, the header defaults of a new model, into the loaded file
+        ///   and binds its configuration.
         /// </summary>
         protected void OnLoad(ModelFile model)
         {
-            model.FromBar = Record.FromBar;
-            model.ToBar = Record.ToBar;
-            model.Copyright = Record.Copyright;
-            model.StartPeriod = Record.StartPeriod;
-            model.From = Record.From;
-            model.Reserved = Record.Reserved;
-            model.To = Record.To;
+            ModelFile settings = new ModelFile();
+            model.FromBar = settings.FromBar;
+            model.ToBar = settings.ToBar;
+            model.Copyright = settings.Copyright;
+            model.StartPeriod = settings.StartPeriod;
+            model.From = settings.From;
+            model.Reserved = settings.Reserved;
+            model.To = settings.To;
             // The model type is taken from the model, so anything set earlier is replaced on
             // every load.
             model.ModelType = model.Model;
@@ -94,6 +96,9 @@ namespace App
         private void SaveItem(ConfigItem config)
         {
             string name = NameTextBox.Text;
+            // The symbol collection is emptied before the entry is saved under the name currently
+            // typed in the edit field, so that entry is the one the file is written with.
+            config.MarketInfos.Clear();
             SaveEntry(config, name);
         }
 

@@ -44,6 +44,15 @@ namespace App.Tests
         }
 
         [Fact]
+        public void TheShippedDefaultMt4ConfigLoadsBesideTheProgram()
+        {
+            // The MT4 export dialog loads it from the program's folder when it opens.
+            ConfigItem loaded = new ConfigItem();
+            loaded.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mt4.Default.mt4config"));
+            Assert.Empty(loaded.MarketInfos.Keys);
+        }
+
+        [Fact]
         public void LoadingAMissingMt4ConfigFails()
         {
             Assert.ThrowsAny<IOException>(() => new ConfigItem().Load(Path.Combine(dir, "none.mt4config")));
