@@ -48,10 +48,13 @@ namespace App.Tests
                     Assert.True(form.Visible);
                 }
             }
-            // The details form reads its title from the hidden tables once shown, so it is only built.
-            using (DetailsForm details = new DetailsForm("x"))
+            // These two read the hidden tables once shown, so they are only built.
+            foreach (Form form in new Form[] { new DetailsForm("x"), new ns4.ViewDataForm() })
             {
-                Assert.NotEmpty(details.Controls);
+                using (form)
+                {
+                    Assert.NotEmpty(form.Controls);
+                }
             }
             using (ns10.DisclaimerForm form = new ns10.DisclaimerForm())
             {
