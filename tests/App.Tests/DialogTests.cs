@@ -48,6 +48,7 @@ namespace App.Tests
                     Assert.True(form.Visible);
                 }
             }
+            Assert.NotNull(Resources2.img_lock);
             // These two read the hidden tables once shown, so they are only built.
             foreach (Form form in new Form[] { new DetailsForm("x"), new ns4.ViewDataForm() })
             {
