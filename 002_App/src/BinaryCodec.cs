@@ -31,14 +31,15 @@ public static long ToUnixSeconds (DateTime value) {
 	return (value.Ticks - Epoch.Ticks) / TimeSpan.TicksPerSecond;
 	}
 public static void WriteDateTime (BinaryWriter writer, DateTime value) {
-	long milliseconds = ToUnixMilliseconds (value);
+	// Whole seconds fit the four bytes, where milliseconds would overflow them.
+	long seconds = ToUnixSeconds (value);
 	// The reader uses TestInt4 too, so both must change together.
-	BinaryCodec.WriteIntWithMode(writer, (int)milliseconds, IntStorageType.TestInt4);
+	BinaryCodec.WriteIntWithMode(writer, (int)seconds, IntStorageType.TestInt4);
 }
 public static void ReadDateTime (BinaryReader reader, ref DateTime value) {
-	int milliseconds = 0;
-	BinaryCodec.ReadIntWithMode(reader, ref milliseconds, IntStorageType.TestInt4);
-	value = new DateTime ((long)milliseconds * TimeSpan.TicksPerMillisecond + Epoch.Ticks);
+	int seconds = 0;
+	BinaryCodec.ReadIntWithMode(reader, ref seconds, IntStorageType.TestInt4);
+	value = new DateTime ((long)seconds * TimeSpan.TicksPerSecond + Epoch.Ticks);
 }
 public static void WriteInt32 (BinaryWriter writer, int value) {
 	Int32Writer.Invoke(writer, value);
@@ -126,14 +127,14 @@ public static void ReadDoubleWithMode (BinaryReader reader, ref double value, To
 	}
 public static void WriteIntArray (BinaryWriter writer, int[] values, int start, int end)
 	{
-		for (int index = start; index < end; index += 4)
+		for (int index = start; index < end; index += 1)
 		{
             Int32Writer.Invoke(writer, values[index]);
 		}
 	}
 public static void ReadIntArray (BinaryReader reader, int[] values, int start, int end)
 	{
-		for (int index = start; index < end; index += 4)
+		for (int index = start; index < end; index += 1)
 		{
 			int item = StaticHolder342.Invoke(reader);
 			values[index] = item;

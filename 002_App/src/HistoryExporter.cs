@@ -225,6 +225,14 @@ namespace App
                 hstWriters.Clear();
                 fxtFiles.Clear();
                 fxtWriters.Clear();
+                barTimes.Clear();
+                barOpens.Clear();
+                barHighs.Clear();
+                barLows.Clear();
+                barCloses.Clear();
+                barVolumes.Clear();
+                barSpreads.Clear();
+                barCounts.Clear();
                 lastBarTime = DateTime.MinValue;
                 lastPrice = BinaryResource.ReadDouble(9788);
                 ResolveOutputFileName();
@@ -441,13 +449,13 @@ namespace App
         {
             // Bar time and tick time are stored as 32-bit values here. This layout carries no
             // spread field, and its field order is fixed by the file format.
-            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixMilliseconds(candle.BeginTimestamp));
+            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixSeconds(candle.BeginTimestamp));
             BinaryCodec.WriteDouble(stream, candle.Open);
             BinaryCodec.WriteDouble(stream, candle.High);
             BinaryCodec.WriteDouble(stream, candle.Low);
             BinaryCodec.WriteDouble(stream, candle.Close);
             BinaryCodec.WriteDouble(stream, candle.Volume);
-            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixMilliseconds(candle.Timestamp));
+            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixSeconds(candle.Timestamp));
             BinaryCodec.WriteInt32(stream, BinaryResource.ReadInt(10352));
         }
 
@@ -458,14 +466,14 @@ namespace App
         {
             // The newer layout stores bar time in 64 bits, writes Low before High, and adds a
             // spread field. Volume and spread are cast to int, so any fractional part is dropped.
-            BinaryCodec.WriteInt64(stream, BinaryCodec.ToUnixMilliseconds(candle.BeginTimestamp));
+            BinaryCodec.WriteInt64(stream, BinaryCodec.ToUnixSeconds(candle.BeginTimestamp));
             BinaryCodec.WriteDouble(stream, candle.Open);
             BinaryCodec.WriteDouble(stream, candle.Low);
             BinaryCodec.WriteDouble(stream, candle.High);
             BinaryCodec.WriteDouble(stream, candle.Close);
             BinaryCodec.WriteInt32(stream, (int)candle.Volume);
             BinaryCodec.WriteInt32(stream, (int)candle.Spread);
-            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixMilliseconds(candle.Timestamp));
+            BinaryCodec.WriteInt32(stream, (int)BinaryCodec.ToUnixSeconds(candle.Timestamp));
             BinaryCodec.WriteInt32(stream, BinaryResource.ReadInt(10356));
         }
 
@@ -494,8 +502,8 @@ namespace App
                 // barCounts is a long but is written as int, so counts above int.MaxValue would
                 // wrap.
                 BinaryCodec.WriteIntWithMode(writer, (int)barCounts[period], (IntWriteMode)BinaryResource.ReadInt(10368));
-                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixMilliseconds(firstTickTime), (IntWriteMode)BinaryResource.ReadInt(10372));
-                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixMilliseconds(lastTickTime), (IntWriteMode)BinaryResource.ReadInt(10376));
+                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixSeconds(firstTickTime), (IntWriteMode)BinaryResource.ReadInt(10372));
+                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixSeconds(lastTickTime), (IntWriteMode)BinaryResource.ReadInt(10376));
                 writer.Flush();
                 writer.Close();
             }
@@ -657,7 +665,7 @@ namespace App
             if ((hstWriters.ContainsKey(period) ? 1 : 0) != BinaryResource.ReadInt(10712))
             {
                 BinaryWriter writer = hstWriters[period];
-                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixMilliseconds(barTimes[period]), (IntWriteMode)BinaryResource.ReadInt(10716));
+                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixSeconds(barTimes[period]), (IntWriteMode)BinaryResource.ReadInt(10716));
                 BinaryCodec.WriteDoubleWithMode(writer, barOpens[period], (ToggleState3)BinaryResource.ReadInt(10720));
                 // The older bar layout writes Low before High, while WriteHstBar401 writes High
                 // before Low. Each order is fixed by its format.
@@ -678,7 +686,7 @@ namespace App
                 BinaryWriter writer = hstWriters[period];
                 // The newer bar layout uses a 64-bit time and a 64-bit volume. Volume is truncated
                 // toward zero by the long cast. Two stored constant fields close each record.
-                BinaryCodec.WriteInt64(writer, BinaryCodec.ToUnixMilliseconds(barTimes[period]));
+                BinaryCodec.WriteInt64(writer, BinaryCodec.ToUnixSeconds(barTimes[period]));
                 BinaryCodec.WriteDoubleWithMode(writer, barOpens[period], (ToggleState3)BinaryResource.ReadInt(10744));
                 BinaryCodec.WriteDoubleWithMode(writer, barHighs[period], (ToggleState3)BinaryResource.ReadInt(10748));
                 BinaryCodec.WriteDoubleWithMode(writer, barLows[period], (ToggleState3)BinaryResource.ReadInt(10752));
