@@ -47,10 +47,15 @@ namespace Beldelix.Plugin.Mt4Launcher
                 newParam = paramList[name];
                 if (newParam == null)
                 {
-                    // This object is not put into the list.
                     newParam = new PatchParam(name, value.GetType().ToString(), value);
                 }
-                newParam.Value = value;
+                else
+                {
+                    // A copy takes the value, so a shared default object such as
+                    // ParamMt4TerminalInstallDir stays unchanged for every other list.
+                    newParam = new PatchParam(newParam.Name, newParam.DataType, value, newParam.AlreadyDefined, newParam.SaveParamOnExit);
+                }
+                paramList[name] = newParam;
                 return;
             }
             newParam = new PatchParam(name, value.GetType().ToString(), value);
