@@ -231,6 +231,8 @@ namespace App {
                         if (!keepTempFile) {
                             localInfo.Delete();
                         }
+                        // Closing the response also closes its stream and frees the connection.
+                        response.Close();
                         throw ex;
                     }
                 }
@@ -300,6 +302,13 @@ namespace App {
                     / BinaryResource.ReadDouble(12384) + BinaryResource.ReadDouble(12392));
                 if ((isTickFile ? 1 : 0) != BinaryResource.ReadInt(12404)) {
                     Candle candleItem = new Candle();
+                    // A candle record holds open, close, low, high and volume after its time.
+                    candleItem.Timestamp = vDtVal;
+                    candleItem.Open = (double)valArrList[0];
+                    candleItem.Close = (double)valArrList[1];
+                    candleItem.Low = (double)valArrList[2];
+                    candleItem.High = (double)valArrList[3];
+                    candleItem.Volume = (double)valArrList[4];
                     ((Candles)ticks).Add(candleItem);
                 } else {
                     Tick tickItem = new Tick();
