@@ -419,7 +419,7 @@ namespace ns8
                 this.lvSymbols.Columns.Add("FirstDate", Class27.LastDate, 80);
                 this.lvSymbols.Columns.Add("Status", Class27.Status, this.lvSymbols.Size.Width - 300);
                 this.lvLog.Columns.Add("Time", Class27.Time, 0x82);
-                this.lvLog.Columns.Add("Message", Class27.Message, this.lvSymbols.Size.Width - 150);
+                this.lvLog.Columns.Add("Message", Class27.Message, this.lvLog.Size.Width - 150);
                 this.symbolSorter = new Class71();
                 // The sorter is set before the list is filled, so items are placed in sorted order
                 // as they are added.
@@ -807,24 +807,30 @@ namespace ns8
 
         /// <summary>
         /// Raised on the worker thread. Puts the importer's description in the status column on the
-        /// UI thread.
+        /// UI thread. Exceptions from Invoke are swallowed, for example when the form is already gone.
         /// </summary>
         private void Importer_Info(Class52 info)
         {
             MethodInvoker method = null;
-            if (method == null)
+            try
             {
-                method = delegate
+                if (method == null)
                 {
-                    ListViewItem item = this.lvSymbols.Items[info.Symbol.SymbolName];
-                    if (item != null)
+                    method = delegate
                     {
-                        Class73 tag = (Class73)item.Tag;
-                        item.SubItems[5].Text = info.Description;
-                    }
-                };
+                        ListViewItem item = this.lvSymbols.Items[info.Symbol.SymbolName];
+                        if (item != null)
+                        {
+                            Class73 tag = (Class73)item.Tag;
+                            item.SubItems[5].Text = info.Description;
+                        }
+                    };
+                }
+                base.Invoke(method);
             }
-            base.Invoke(method);
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>
@@ -984,10 +990,29 @@ namespace ns8
                             if (class3.RequestInProgress && (class3.Importer != null))
                                 class3.Importer.method_0();
                             class3.RequestInProgress = false;
-                            this.Invoke((MethodInvoker)delegate
+                            // A started exporter is finished and dropped, so its files close and a
+                            // later plain download on this symbol does not feed it.
+                            if (class3.Exporter != null)
                             {
-                                selectedItem.SubItems[5].Text = string.Format(Class27.ExportFailed, exception.Message);
-                            });
+                                try
+                                {
+                                    class3.Exporter.imethod_2();
+                                }
+                                catch (Exception)
+                                {
+                                }
+                                class3.Exporter = null;
+                            }
+                            try
+                            {
+                                this.Invoke((MethodInvoker)delegate
+                                {
+                                    selectedItem.SubItems[5].Text = string.Format(Class27.ExportFailed, exception.Message);
+                                });
+                            }
+                            catch (Exception)
+                            {
+                            }
                         }
                     }).Start();
                 }
@@ -1056,10 +1081,29 @@ namespace ns8
                             if (class3.RequestInProgress && (class3.Importer != null))
                                 class3.Importer.method_0();
                             class3.RequestInProgress = false;
-                            this.Invoke((MethodInvoker)delegate
+                            // A started exporter is finished and dropped, so its files close and a
+                            // later plain download on this symbol does not feed it.
+                            if (class3.Exporter != null)
                             {
-                                selectedItem.SubItems[5].Text = string.Format(Class27.ExportFailed, exception.Message);
-                            });
+                                try
+                                {
+                                    class3.Exporter.imethod_2();
+                                }
+                                catch (Exception)
+                                {
+                                }
+                                class3.Exporter = null;
+                            }
+                            try
+                            {
+                                this.Invoke((MethodInvoker)delegate
+                                {
+                                    selectedItem.SubItems[5].Text = string.Format(Class27.ExportFailed, exception.Message);
+                                });
+                            }
+                            catch (Exception)
+                            {
+                            }
                         }
                     }).Start();
                 }
