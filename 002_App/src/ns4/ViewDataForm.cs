@@ -16,15 +16,15 @@ namespace ns4
 	{
 		private static int dateColumnIndex = 0;
 
-		private static int openColumnIndex = 0;
+		private static int openColumnIndex = 1;
 
-		private static int highColumnIndex = 0;
+		private static int highColumnIndex = 2;
 
-		private static int lowColumnIndex = 0;
+		private static int lowColumnIndex = 3;
 
-		private static int closeColumnIndex = 0;
+		private static int closeColumnIndex = 4;
 
-		private static int volumeColumnIndex = 0;
+		private static int volumeColumnIndex = 5;
 
 		private GroupBox groupBox1;
 
@@ -120,9 +120,19 @@ namespace ns4
 		{
 		}
 
+		/// <summary>
+		/// The request thread reports here too, so the label is set on the UI thread.
+		/// </summary>
 		private void SetStatus(string text)
 		{
-			statusMain.Text = text;
+			if (InvokeRequired)
+			{
+				Invoke(new MethodInvoker(() => SetStatus(text)));
+			}
+			else
+			{
+				statusMain.Text = text;
+			}
 		}
 
 		private void StopRequestThread()
@@ -148,15 +158,15 @@ namespace ns4
 
 		private void btnRequest_Click(object sender, EventArgs e)
 		{
-			// All aggregation state is reset before the new thread starts, so bars from an earlier
+			// Any running request is stopped first, so only one thread ever feeds this form. All
+			// aggregation state is then reset before the new thread starts, so bars from an earlier
 			// request never mix with the new ones.
+			StopRequestThread();
 			lvData.Items.Clear();
 			bars = new Class77();
 			currentBar = null;
 			selectedTimeframe = (Class85)cbTimeframe.SelectedItem;
 			SetStatus("Requesting data...");
-			// Any running request is stopped first, so only one thread ever feeds this form.
-			StopRequestThread();
 			requestThread = new Thread(RequestData);
 			requestThread.Start();
 		}
@@ -214,6 +224,8 @@ namespace ns4
 			else
 			{
 				listViewItem = lvData.Items.Add(key, timeText);
+				// Add(string, string) takes the text and an image key, so the row's key is set here.
+				listViewItem.Name = key;
 				listViewItem.Text = timeText;
 				listViewItem.SubItems.Add(openText);
 				listViewItem.SubItems.Add(highText);

@@ -104,14 +104,15 @@ namespace ns8
 
 		private void btnRequest_Click(object sender, EventArgs e)
 		{
-			// Aggregation restarts from nothing, so bars of an earlier request never mix in.
+			// The running request is stopped first, and aggregation then restarts from nothing, so
+			// bars of an earlier request never mix in.
+			StopRequestThread();
 			bars = new Class77();
 			currentBar = null;
 			selectedTimeframe = (Class85)cbTimeframe.SelectedItem ?? Class85.FiveMinute;
 			DateTime from = dtFrom.Value;
 			DateTime to = dtTo.Value;
 			statusMain.Text = Class27.RequestingDataStatus;
-			StopRequestThread();
 			requestThread = new Thread(() => RequestData(from, to));
 			requestThread.Start();
 		}
@@ -119,8 +120,8 @@ namespace ns8
 		private void RequestData(DateTime from, DateTime to)
 		{
 			Class53 dataRequester = MainForm.smethod_1();
-			dataRequester.OnInfo += info => statusMain.Text = info.Description;
-			dataRequester.OnError += message => statusMain.Text = message;
+			dataRequester.OnInfo += info => SetStatus(info.Description);
+			dataRequester.OnError += SetStatus;
 			dataRequester.OnData += HandleData;
 			dataRequester.OnDataComplete += HandleDataComplete;
 			dataRequester.method_1(Symbol, from, to, Enum9.const_0, Enum10.const_0);
@@ -141,11 +142,26 @@ namespace ns8
 			try
 			{
 				Invoke(new MethodInvoker(DrawBars));
-				statusMain.Text = Class27.ReadyStatus;
+				SetStatus(Class27.ReadyStatus);
 			}
 			catch (Exception ex)
 			{
-				statusMain.Text = string.Format(Class27.ErrorInChartStatus, ex.Message);
+				SetStatus(string.Format(Class27.ErrorInChartStatus, ex.Message));
+			}
+		}
+
+		/// <summary>
+		/// The request thread reports here, so the label is set on the UI thread.
+		/// </summary>
+		private void SetStatus(string text)
+		{
+			if (InvokeRequired)
+			{
+				Invoke(new MethodInvoker(() => SetStatus(text)));
+			}
+			else
+			{
+				statusMain.Text = text;
 			}
 		}
 
