@@ -46,8 +46,10 @@ namespace App
             // DayOfWeek runs from Sunday as 0, matching the order of DayNames, so the cast indexes
             // the localized name directly.
             string dn = dti.DayNames[(int)e.DayOfWeek];
+            // A fixed-date rule names its day of the month; Week and DayOfWeek only serve the
+            // floating rules.
             if (e.IsFixedDateRule == true)
-                rt = String.Format("at {2} on {1} of week {0}", e.Week, dn, e.TimeOfDay.TimeOfDay.ToString());
+                rt = String.Format("at {2} on {1} {0}", dti.GetMonthName(e.Month), e.Day, e.TimeOfDay.TimeOfDay.ToString());
             else
             {
                 string month = dti.GetMonthName(e.Month);
@@ -63,15 +65,15 @@ namespace App
             // them.
             lvBaseUtcOffset.Items.Clear();
 
-            lblID.Text = e.Id;
-            lblName.Text = e.DisplayName;
+            // A null zone leaves the labels empty along with the table.
+            lblID.Text = e?.Id;
+            lblName.Text = e?.DisplayName;
 
             if (e != null)
             {
                 TimeZoneInfo.AdjustmentRule[] ara = e.GetAdjustmentRules();
-                // Only zones with two or more adjustment rules fill the table; a zone with one
-                // rule or none leaves it empty.
-                if (ara.Count() > 1)
+                // Each adjustment rule gets a row; a zone with none leaves the table empty.
+                if (ara.Count() > 0)
                 {
                     foreach (TimeZoneInfo.AdjustmentRule ar in ara)
                     {

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -64,6 +65,23 @@ namespace App.Tests
             using (ns10.DisclaimerForm form = new ns10.DisclaimerForm())
             {
                 Assert.Equal(DialogResult.Cancel, ShowAndClose(form, () => ((Button)form.CancelButton).PerformClick()));
+            }
+        }
+
+        [Fact]
+        public void TimeZoneViewerListsASingleRuleAndTakesNoZone()
+        {
+            TimeZoneInfo.TransitionTime start = TimeZoneInfo.TransitionTime.CreateFloatingDateRule(new DateTime(1, 1, 1, 2, 0, 0), 3, 5, DayOfWeek.Sunday);
+            TimeZoneInfo.TransitionTime end = TimeZoneInfo.TransitionTime.CreateFloatingDateRule(new DateTime(1, 1, 1, 3, 0, 0), 10, 5, DayOfWeek.Sunday);
+            TimeZoneInfo.AdjustmentRule rule = TimeZoneInfo.AdjustmentRule.CreateAdjustmentRule(DateTime.MinValue.Date, DateTime.MaxValue.Date, TimeSpan.FromHours(1), start, end);
+            TimeZoneInfo zone = TimeZoneInfo.CreateCustomTimeZone("one", TimeSpan.FromHours(1), "One", "One", "One Summer", new[] { rule });
+            using (TimeZoneViewerForm form = new TimeZoneViewerForm())
+            {
+                ListView rules = (ListView)typeof(TimeZoneViewerForm).GetField("lvBaseUtcOffset", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.SelectedTimeZone = zone;
+                Assert.Single(rules.Items);
+                form.SelectedTimeZone = null;
+                Assert.Empty(rules.Items);
             }
         }
     }
