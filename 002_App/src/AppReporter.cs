@@ -97,7 +97,7 @@ namespace Beldelix.Tracking
                     try
                     {
                             
-                        WebResponse o = http.EndGetResponse(r);
+                        http.EndGetResponse(r).Close();
                     }
                     catch { }
                 }), Holder012.Resource);

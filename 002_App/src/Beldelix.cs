@@ -43,6 +43,7 @@ namespace App {
     /// </summary>
     public sealed class ProgressReport {
         public ProgressReport(TickDataCache source, Beldelix.Model.Symbol symbol, string description, int percentComplete, System.DateTime processStartDate, System.DateTime processEndDate) {
+            Source = source;
             Symbol = symbol;
             Description = description;
             PercentComplete = percentComplete;
@@ -55,6 +56,7 @@ namespace App {
         /// DateTime.MinValue.
         /// </summary>
         public ProgressReport(TickDataCache source, Beldelix.Model.Symbol symbol, string description, int percentComplete) {
+            Source = source;
             Symbol = symbol;
             Description = description;
             PercentComplete = percentComplete;

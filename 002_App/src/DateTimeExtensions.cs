@@ -19,8 +19,8 @@ namespace App
 
 		public static DateTime StripTime(DateTime from)
 		{
-			// Returns the first of the month at midnight, e.g. 17 March 15:30 gives 1 March 00:00.
-			return new DateTime(from.Year, from.Month, 1);
+			// Returns the same day at midnight, e.g. 17 March 15:30 gives 17 March 00:00.
+			return new DateTime(from.Year, from.Month, from.Day);
 		}
 	}
 }

@@ -28,13 +28,13 @@ namespace App {
 		public string Source;
 		/// <summary>
 		/// The constructor picks a random visitor id and then resolves the address, which may block
-		/// on DNS and a web request.
+		/// on DNS and a web request. A failed lookup is dropped, since the address is optional.
 		/// </summary>
 		protected internal IpInfoClient() {
 			Product = StringTable.ReadString(41375);
 			Edition = StringTable.ReadString(41392);
 			Build = StringTable.ReadString(41375);
-			Random r = new Random(DateTime.Now.Millisecond);
+			Random r = new Random();
 			visitorId = r.Next().ToString();
 			visitCount = StringTable.ReadString(41405);
 			ResolveIpAddress();
@@ -48,7 +48,7 @@ namespace App {
 					IPHostEntry hostEntry = Dns.GetHostEntry(Dns.GetHostName());
 					IPAddress localAddress = hostEntry.AddressList.Where(IsMatchingAddressFamily).FirstOrDefault();
 					// FirstOrDefault yields null when no address matches the family filter, and
-					// GetAddressBytes then throws.
+					// GetAddressBytes then throws into the catch below.
 					byte[] addressBytes = localAddress.GetAddressBytes();
 					// One octet is overwritten with a fixed value, so the full local address is
 					// never stored.
@@ -73,8 +73,8 @@ namespace App {
 						response = response.Substring(start, end - start);
 						String[] parts = response.Split(new char[] {(char)BinaryResource.ReadInt(19184)});
 						List<Byte> bytes = new List<Byte>();
-						// Byte.Parse throws on an empty or out-of-range part. The exception leaves
-						// this method, because the finally block catches nothing.
+						// Byte.Parse throws on an empty or out-of-range part, which ends the lookup
+						// in the catch below.
 						foreach(String part in parts) bytes.Add(Byte.Parse(part));
 						// A fixed byte is inserted back into the parsed list, so the public
 						// address is masked before it is stored. The list must then hold a valid
@@ -83,7 +83,7 @@ namespace App {
 						IpAddressStr = new IPAddress(bytes.ToArray()).ToString();
 					}
 				}
-			} finally {}
+			} catch (Exception) {}
 		}
 		private int HostnameHash {
 			get {
@@ -137,9 +137,7 @@ namespace App {
 		public static String IpAddressStr {get; protected set;}
 		public string RequestUrl {
 			get {
-				// Seeding with the current millisecond lets two instances built in the same
-				// millisecond draw the same numbers.
-				Random r = new Random(DateTime.Now.Millisecond);
+				Random r = new Random();
 				var parameters = new List<KeyValuePair<string,string>>();
 				parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(40839), StringTable.ReadString(40850)));
 				parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(40861), r.Next(BinaryResource.ReadInt(19324)).ToString()));
@@ -154,7 +152,7 @@ namespace App {
 				parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(40969), HttpUtility.UrlEncode(Locale)));
 				parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(40980), r.Next(BinaryResource.ReadInt(19328)).ToString()));
 				parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(40993), StringTable.ReadString(19418)));
-				parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41002), Referrer));
+				parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41002), HttpUtility.UrlEncode(Referrer)));
 				parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41011), Source));
 				parameters.Add(new KeyValuePair<string,string>(StringTable.ReadString(41022), CookieParameters));
 				// The source parameter is added only when there is a session or order. The

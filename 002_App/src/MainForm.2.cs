@@ -31,7 +31,7 @@ namespace App
                 OffsetTextBox.Text = symbol.MarginMaintenance.ToString(CultureInfo.InvariantCulture);
                 WidthTextBox.Text = symbol.MarginDivider.ToString(CultureInfo.InvariantCulture);
                 DepthTextBox.Text = symbol.MaxLot.ToString(CultureInfo.InvariantCulture);
-                ScaleTextBox.Text = symbol.MinLot.ToString();
+                ScaleTextBox.Text = symbol.MinLot.ToString(CultureInfo.InvariantCulture);
                 LabelTextBox.Text = string.Format(CultureInfo.InvariantCulture, StringTable.ReadString(1909), symbol.Point);
                 OrderTextBox.Text = symbol.ProfitCalcMode.ToString(CultureInfo.InvariantCulture);
                 TotalTextBox.Text = symbol.Spread.ToString(CultureInfo.InvariantCulture);

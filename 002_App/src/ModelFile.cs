@@ -266,151 +266,156 @@ namespace App
             // The reader wraps the stream opened from the file, which is not closed separately;
             // closing the reader at the end releases both.
             BinaryReader reader = ReaderFactory.Invoke(SharedInstance12.Apply(file));
-            int flagValue2 = BinaryResource.ReadInt(6708);
-            int flagValue1 = BinaryResource.ReadInt(6712);
-            int skipped = BinaryResource.ReadInt(6716);
-            // Fields must be read in exactly the order WriteFile writes them, each with the same
-            // encoding mode and length; the format has no tags, so one mismatch shifts every later
-            // field.
-            BinaryCodec.ReadIntWithMode(reader, ref version, (IntEncoding)BinaryResource.ReadInt(6720));
-            // The version is read before anything else and checked against a range taken from the
-            // resource table; a file outside that range throws before any other field is consumed,
-            // so no partial header is applied.
-            bool versionValid = (version < BinaryResource.ReadInt(6724) ? BinaryResource.ReadInt(6732) : (version < BinaryResource.ReadInt(6728) ? 1 : 0)) != 0;
-            if (!versionValid)
+            try
             {
-                throw PathMapper.Invoke(SingletonHolder058.Invoke(StringTable.ReadString(1023), version));
+                int flagValue2 = BinaryResource.ReadInt(6708);
+                int flagValue1 = BinaryResource.ReadInt(6712);
+                int skipped = BinaryResource.ReadInt(6716);
+                // Fields must be read in exactly the order WriteFile writes them, each with the same
+                // encoding mode and length; the format has no tags, so one mismatch shifts every later
+                // field.
+                BinaryCodec.ReadIntWithMode(reader, ref version, (IntEncoding)BinaryResource.ReadInt(6720));
+                // The version is read before anything else and checked against a range taken from the
+                // resource table; a file outside that range throws before any other field is consumed,
+                // so no partial header is applied.
+                bool versionValid = (version < BinaryResource.ReadInt(6724) ? BinaryResource.ReadInt(6732) : (version < BinaryResource.ReadInt(6728) ? 1 : 0)) != 0;
+                if (!versionValid)
+                {
+                    throw PathMapper.Invoke(SingletonHolder058.Invoke(StringTable.ReadString(1023), version));
+                }
+                BinaryCodec.ReadEncodedString(reader, out headerText1, BinaryResource.ReadInt(6736));
+                BinaryCodec.ReadEncodedString(reader, out headerText2, BinaryResource.ReadInt(6740));
+                BinaryCodec.ReadEncodedString(reader, out symbolName, BinaryResource.ReadInt(6744));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt1, (IntEncoding)BinaryResource.ReadInt(6748));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt2, (IntEncoding)BinaryResource.ReadInt(6752));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt3, (IntEncoding)BinaryResource.ReadInt(6756));
+                BinaryCodec.ReadDateTime(reader, ref firstDate);
+                BinaryCodec.ReadDateTime(reader, ref secondDate);
+                // Slots read into skipped are present in the file but discarded, matching the fixed
+                // values WriteFile emits at the same positions; they must still be read to keep the
+                // stream aligned.
+                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6760));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble1, (ToggleState3)BinaryResource.ReadInt(6764));
+                BinaryCodec.ReadEncodedString(reader, out headerText3, BinaryResource.ReadInt(6768));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt4, (IntEncoding)BinaryResource.ReadInt(6772));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt5, (IntEncoding)BinaryResource.ReadInt(6776));
+                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6780));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble2, (ToggleState3)BinaryResource.ReadInt(6784));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt6, (IntEncoding)BinaryResource.ReadInt(6788));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt7, (IntEncoding)BinaryResource.ReadInt(6792));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt8, (IntEncoding)BinaryResource.ReadInt(6796));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt9, (IntEncoding)BinaryResource.ReadInt(6800));
+                BinaryCodec.ReadIntWithMode(reader, ref flagValue1, (IntEncoding)BinaryResource.ReadInt(6804));
+                // The stored integer is turned into a bool by comparing with zero, then mapped through
+                // resource values, so any nonzero value in the file counts as set.
+                flag1 = (flagValue1 == 0 ? BinaryResource.ReadInt(6812) : BinaryResource.ReadInt(6808)) != 0;
+                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6816));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble3, (ToggleState3)BinaryResource.ReadInt(6820));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble4, (ToggleState3)BinaryResource.ReadInt(6824));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble5, (ToggleState3)BinaryResource.ReadInt(6828));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt10, (IntEncoding)BinaryResource.ReadInt(6832));
+                BinaryCodec.ReadIntWithMode(reader, ref flagValue2, (IntEncoding)BinaryResource.ReadInt(6836));
+                // flagValue2 is kept as the raw integer as well as the bool, because the raw value is
+                // later passed to the symbol info unchanged.
+                flag2 = (flagValue2 == 0 ? BinaryResource.ReadInt(6844) : BinaryResource.ReadInt(6840)) != 0;
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt11, (IntEncoding)BinaryResource.ReadInt(6848));
+                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6852));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble6, (ToggleState3)BinaryResource.ReadInt(6856));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble7, (ToggleState3)BinaryResource.ReadInt(6860));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt12, (IntEncoding)BinaryResource.ReadInt(6864));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt13, (IntEncoding)BinaryResource.ReadInt(6868));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt14, (IntEncoding)BinaryResource.ReadInt(6872));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt15, (IntEncoding)BinaryResource.ReadInt(6876));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt16, (IntEncoding)BinaryResource.ReadInt(6880));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt17, (IntEncoding)BinaryResource.ReadInt(6884));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble8, (ToggleState3)BinaryResource.ReadInt(6888));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble9, (ToggleState3)BinaryResource.ReadInt(6892));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble10, (ToggleState3)BinaryResource.ReadInt(6896));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble11, (ToggleState3)BinaryResource.ReadInt(6900));
+                BinaryCodec.ReadEncodedString(reader, out headerText4, BinaryResource.ReadInt(6904));
+                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6908));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble12, (ToggleState3)BinaryResource.ReadInt(6912));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt18, (IntEncoding)BinaryResource.ReadInt(6916));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt19, (IntEncoding)BinaryResource.ReadInt(6920));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt20, (IntEncoding)BinaryResource.ReadInt(6924));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt21, (IntEncoding)BinaryResource.ReadInt(6928));
+                BinaryCodec.ReadIntArray(reader, firstArray, BinaryResource.ReadInt(6932), BinaryResource.ReadInt(6936));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt22, (IntEncoding)BinaryResource.ReadInt(6940));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt23, (IntEncoding)BinaryResource.ReadInt(6944));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt24, (IntEncoding)BinaryResource.ReadInt(6948));
+                BinaryCodec.ReadIntArray(reader, secondArray, BinaryResource.ReadInt(6952), BinaryResource.ReadInt(6956));
+                // Nothing is assigned to this object until the whole header has been read, so a read
+                // failure leaves the previous state untouched apart from the open reader.
+                SchemaReader.Invoke(this, new ConfigItem());
+                DiffEngine.Invoke(this, version);
+                InstanceHolder53.Invoke(this, headerText1);
+                ModelField2.Invoke(this, headerInt1);
+                Holder027.Invoke(this, headerInt2);
+                StaticHolder07.Invoke(this, headerInt3);
+                SharedHolder27.Invoke(this, firstDate);
+                Holder108.Invoke(this, secondDate);
+                BetaToken.Invoke(this, headerDouble1);
+                StreamWrapper.Invoke(this, headerInt20);
+                TimerPool.Invoke(this, headerInt21);
+                ModelField3.Invoke(this, headerInt22);
+                MergeStrategy.Invoke(this, headerInt23);
+                FirstArrayAccessor.Invoke(this, firstArray);
+                SecondArrayAccessor.Invoke(this, secondArray);
+                SymbolRow symbolRow = NetworkMonitor.Apply(ItemsReader.Invoke(this));
+                RowField1.Apply(symbolRow, headerText2);
+                RowField2.Apply(symbolRow, headerInt16);
+                RowField3.Apply(symbolRow, headerInt17);
+                Holder071.Apply(symbolRow, headerDouble12);
+                RowField4.Apply(symbolRow, headerText4);
+                RowField5.Apply(symbolRow, headerInt19);
+                RowField6.Apply(symbolRow, new SymbolKey(headerInt18));
+                TickSlot.Apply(symbolRow, headerInt14);
+                NuToken.Apply(symbolRow, flag1);
+                SharedHolder20.Apply(symbolRow, headerInt13);
+                // The symbol info is looked up by the name stored in the file; the name must already
+                // exist in the loaded symbol data, since the indexer is used rather than a
+                // create-or-add.
+                SymbolInfo symbolInfo = StaticHolder55.Apply(ItemsReader.Invoke(this))[symbolName];
+                Holder100.Invoke(symbolInfo, headerInt5);
+                // The base currency is set directly through the property, unlike the other symbol
+                // fields, which go through their setter helpers.
+                symbolInfo.BaseCurrency = headerText3;
+                Holder116.Apply(symbolInfo, headerInt24);
+                ParserSlot.Invoke(symbolInfo, headerDouble3);
+                // Values that WriteFile stored as integers after multiplying by a scale factor are
+                // divided back here to restore the double; precision lost by the cast to int on write
+                // is not recovered.
+                Holder037.Invoke(symbolInfo, headerInt8 / BinaryResource.ReadDouble(6960));
+                ProgressTracker.Apply(symbolInfo, headerInt15);
+                SymbolField8.Apply(symbolInfo, headerDouble11);
+                StaticHolder1222.Apply(symbolInfo, headerDouble10);
+                SymbolField9.Apply(symbolInfo, headerDouble8);
+                NodeSlot.Apply(symbolInfo, headerDouble9);
+                SingletonHolder005.Invoke(symbolInfo, headerInt7 / BinaryResource.ReadDouble(6968));
+                SymbolField10.Apply(symbolInfo, headerInt6 / BinaryResource.ReadDouble(6976));
+                SharedHolder47.Invoke(symbolInfo, headerDouble2);
+                InstanceHolder95.Invoke(symbolInfo, headerInt10);
+                SymbolField11.Apply(symbolInfo, headerInt4);
+                SymbolField12.Apply(symbolInfo, headerInt9);
+                SymbolField13.Apply(symbolInfo, flagValue2);
+                StaticHolder7.Apply(symbolInfo, headerDouble6);
+                ProfileStore.Invoke(symbolInfo, headerInt12);
+                StaticHolder332.Apply(symbolInfo, headerDouble7);
+                SharedHolder57.Invoke(symbolInfo, headerInt11);
+                // The symbol name is written back last, after all other settings, onto the same entry
+                // it was used to find.
+                StaticHolder77.Apply(symbolInfo, symbolName);
+                SymbolField14.Apply(symbolInfo, headerDouble5);
+                SettingsHolder.Invoke(symbolInfo, headerDouble4);
             }
-            BinaryCodec.ReadEncodedString(reader, out headerText1, BinaryResource.ReadInt(6736));
-            BinaryCodec.ReadEncodedString(reader, out headerText2, BinaryResource.ReadInt(6740));
-            BinaryCodec.ReadEncodedString(reader, out symbolName, BinaryResource.ReadInt(6744));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt1, (IntEncoding)BinaryResource.ReadInt(6748));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt2, (IntEncoding)BinaryResource.ReadInt(6752));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt3, (IntEncoding)BinaryResource.ReadInt(6756));
-            BinaryCodec.ReadDateTime(reader, ref firstDate);
-            BinaryCodec.ReadDateTime(reader, ref secondDate);
-            // Slots read into skipped are present in the file but discarded, matching the fixed
-            // values WriteFile emits at the same positions; they must still be read to keep the
-            // stream aligned.
-            BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6760));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble1, (ToggleState3)BinaryResource.ReadInt(6764));
-            BinaryCodec.ReadEncodedString(reader, out headerText3, BinaryResource.ReadInt(6768));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt4, (IntEncoding)BinaryResource.ReadInt(6772));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt5, (IntEncoding)BinaryResource.ReadInt(6776));
-            BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6780));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble2, (ToggleState3)BinaryResource.ReadInt(6784));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt6, (IntEncoding)BinaryResource.ReadInt(6788));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt7, (IntEncoding)BinaryResource.ReadInt(6792));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt8, (IntEncoding)BinaryResource.ReadInt(6796));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt9, (IntEncoding)BinaryResource.ReadInt(6800));
-            BinaryCodec.ReadIntWithMode(reader, ref flagValue1, (IntEncoding)BinaryResource.ReadInt(6804));
-            // The stored integer is turned into a bool by comparing with zero, then mapped through
-            // resource values, so any nonzero value in the file counts as set.
-            flag1 = (flagValue1 == 0 ? BinaryResource.ReadInt(6812) : BinaryResource.ReadInt(6808)) != 0;
-            BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6816));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble3, (ToggleState3)BinaryResource.ReadInt(6820));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble4, (ToggleState3)BinaryResource.ReadInt(6824));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble5, (ToggleState3)BinaryResource.ReadInt(6828));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt10, (IntEncoding)BinaryResource.ReadInt(6832));
-            BinaryCodec.ReadIntWithMode(reader, ref flagValue2, (IntEncoding)BinaryResource.ReadInt(6836));
-            // flagValue2 is kept as the raw integer as well as the bool, because the raw value is
-            // later passed to the symbol info unchanged.
-            flag2 = (flagValue2 == 0 ? BinaryResource.ReadInt(6844) : BinaryResource.ReadInt(6840)) != 0;
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt11, (IntEncoding)BinaryResource.ReadInt(6848));
-            BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6852));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble6, (ToggleState3)BinaryResource.ReadInt(6856));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble7, (ToggleState3)BinaryResource.ReadInt(6860));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt12, (IntEncoding)BinaryResource.ReadInt(6864));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt13, (IntEncoding)BinaryResource.ReadInt(6868));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt14, (IntEncoding)BinaryResource.ReadInt(6872));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt15, (IntEncoding)BinaryResource.ReadInt(6876));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt16, (IntEncoding)BinaryResource.ReadInt(6880));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt17, (IntEncoding)BinaryResource.ReadInt(6884));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble8, (ToggleState3)BinaryResource.ReadInt(6888));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble9, (ToggleState3)BinaryResource.ReadInt(6892));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble10, (ToggleState3)BinaryResource.ReadInt(6896));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble11, (ToggleState3)BinaryResource.ReadInt(6900));
-            BinaryCodec.ReadEncodedString(reader, out headerText4, BinaryResource.ReadInt(6904));
-            BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6908));
-            BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble12, (ToggleState3)BinaryResource.ReadInt(6912));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt18, (IntEncoding)BinaryResource.ReadInt(6916));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt19, (IntEncoding)BinaryResource.ReadInt(6920));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt20, (IntEncoding)BinaryResource.ReadInt(6924));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt21, (IntEncoding)BinaryResource.ReadInt(6928));
-            BinaryCodec.ReadIntArray(reader, firstArray, BinaryResource.ReadInt(6932), BinaryResource.ReadInt(6936));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt22, (IntEncoding)BinaryResource.ReadInt(6940));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt23, (IntEncoding)BinaryResource.ReadInt(6944));
-            BinaryCodec.ReadIntWithMode(reader, ref headerInt24, (IntEncoding)BinaryResource.ReadInt(6948));
-            BinaryCodec.ReadIntArray(reader, secondArray, BinaryResource.ReadInt(6952), BinaryResource.ReadInt(6956));
-            // Nothing is assigned to this object until the whole header has been read, so a read
-            // failure leaves the previous state untouched apart from the open reader.
-            SchemaReader.Invoke(this, new ConfigItem());
-            DiffEngine.Invoke(this, version);
-            InstanceHolder53.Invoke(this, headerText1);
-            ModelField2.Invoke(this, headerInt1);
-            Holder027.Invoke(this, headerInt2);
-            StaticHolder07.Invoke(this, headerInt3);
-            SharedHolder27.Invoke(this, firstDate);
-            Holder108.Invoke(this, secondDate);
-            BetaToken.Invoke(this, headerDouble1);
-            StreamWrapper.Invoke(this, headerInt20);
-            TimerPool.Invoke(this, headerInt21);
-            ModelField3.Invoke(this, headerInt22);
-            MergeStrategy.Invoke(this, headerInt23);
-            FirstArrayAccessor.Invoke(this, firstArray);
-            SecondArrayAccessor.Invoke(this, secondArray);
-            SymbolRow symbolRow = NetworkMonitor.Apply(ItemsReader.Invoke(this));
-            RowField1.Apply(symbolRow, headerText2);
-            RowField2.Apply(symbolRow, headerInt16);
-            RowField3.Apply(symbolRow, headerInt17);
-            Holder071.Apply(symbolRow, headerDouble12);
-            RowField4.Apply(symbolRow, headerText4);
-            RowField5.Apply(symbolRow, headerInt19);
-            RowField6.Apply(symbolRow, new SymbolKey(headerInt18));
-            TickSlot.Apply(symbolRow, headerInt14);
-            NuToken.Apply(symbolRow, flag1);
-            SharedHolder20.Apply(symbolRow, headerInt13);
-            // The symbol info is looked up by the name stored in the file; the name must already
-            // exist in the loaded symbol data, since the indexer is used rather than a
-            // create-or-add.
-            SymbolInfo symbolInfo = StaticHolder55.Apply(ItemsReader.Invoke(this))[symbolName];
-            Holder100.Invoke(symbolInfo, headerInt5);
-            // The base currency is set directly through the property, unlike the other symbol
-            // fields, which go through their setter helpers.
-            symbolInfo.BaseCurrency = headerText3;
-            Holder116.Apply(symbolInfo, headerInt24);
-            ParserSlot.Invoke(symbolInfo, headerDouble3);
-            // Values that WriteFile stored as integers after multiplying by a scale factor are
-            // divided back here to restore the double; precision lost by the cast to int on write
-            // is not recovered.
-            Holder037.Invoke(symbolInfo, headerInt8 / BinaryResource.ReadDouble(6960));
-            ProgressTracker.Apply(symbolInfo, headerInt15);
-            SymbolField8.Apply(symbolInfo, headerDouble11);
-            StaticHolder1222.Apply(symbolInfo, headerDouble10);
-            SymbolField9.Apply(symbolInfo, headerDouble8);
-            NodeSlot.Apply(symbolInfo, headerDouble9);
-            SingletonHolder005.Invoke(symbolInfo, headerInt7 / BinaryResource.ReadDouble(6968));
-            SymbolField10.Apply(symbolInfo, headerInt6 / BinaryResource.ReadDouble(6976));
-            SharedHolder47.Invoke(symbolInfo, headerDouble2);
-            InstanceHolder95.Invoke(symbolInfo, headerInt10);
-            SymbolField11.Apply(symbolInfo, headerInt4);
-            SymbolField12.Apply(symbolInfo, headerInt9);
-            SymbolField13.Apply(symbolInfo, flagValue2);
-            StaticHolder7.Apply(symbolInfo, headerDouble6);
-            ProfileStore.Invoke(symbolInfo, headerInt12);
-            StaticHolder332.Apply(symbolInfo, headerDouble7);
-            SharedHolder57.Invoke(symbolInfo, headerInt11);
-            // The symbol name is written back last, after all other settings, onto the same entry
-            // it was used to find.
-            StaticHolder77.Apply(symbolInfo, symbolName);
-            SymbolField14.Apply(symbolInfo, headerDouble5);
-            SettingsHolder.Invoke(symbolInfo, headerDouble4);
-            // The reader is closed only if it differs from the shared placeholder it was compared
-            // against; the close does not sit in a finally block, so an exception while reading
-            // leaves the file open.
-            if (reader != ReaderStore.Reader)
+            finally
             {
-                MarginSettings.c3467bde97541753bcbc700f6dc515a5e(reader);
+                // The reader is closed only if it differs from the shared placeholder it was
+                // compared against; the finally block closes it when a read throws too.
+                if (reader != ReaderStore.Reader)
+                {
+                    MarginSettings.c3467bde97541753bcbc700f6dc515a5e(reader);
+                }
             }
         }
 

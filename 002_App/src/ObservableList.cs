@@ -64,10 +64,11 @@ namespace App
                 lock (syncRoot)
                 {
                     base[index] = value;
-                }
-                if (Changed != null)
-                {
-                    Changed(this, new ChangeArgs(base.Count - BinaryResource.ReadInt(92), base.Count, (PriorityLevel)BinaryResource.ReadInt(96)));
+                    // Reports the set position, like InsertItem and RemoveItemAt, inside the lock.
+                    if (Changed != null)
+                    {
+                        Changed(this, new ChangeArgs(index, base.Count, (PriorityLevel)BinaryResource.ReadInt(96)));
+                    }
                 }
             }
         }

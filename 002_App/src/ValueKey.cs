@@ -33,11 +33,19 @@ namespace App
         /// <returns>true if equal, otherwise false</returns>
         public override bool Equals(object obj)
         {
-            // The exact type check means a derived instance never equals a ValueKey, even with the
-            // same value, and Equals is not symmetric across subclasses.
-            if (obj == null || !(obj.GetType() == typeof(ValueKey))) return false;
+            // The exact type check means keys of different types never equal each other, even with
+            // the same value, whichever side is asked.
+            if (obj == null || !(obj.GetType() == this.GetType())) return false;
             ValueKey other = (ValueKey)obj;
             return (this.Value == other.Value);
+        }
+
+        /// <summary>
+        /// Equal keys give the same hash, so they find each other in dictionaries and sets.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return this.Value.GetHashCode();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
@@ -144,6 +145,20 @@ namespace App.Tests
             Bars zoned = new Bars();
             Bar zonedBar = BarAggregator.BuildBar(second, zoned, null, 300, true, plusTwo);
             Assert.Equal(new DateTime(2020, 3, 2, 12, 5, 0), zonedBar.Timestamp);
+        }
+
+        [Fact]
+        public void EqualValueKeysFindEachOtherAsKeys()
+        {
+            HashSet<ValueKey> keys = new HashSet<ValueKey> { new ValueKey(3) };
+            Assert.Contains(new ValueKey(3), keys);
+            Assert.DoesNotContain(new ValueKey(4), keys);
+        }
+
+        [Fact]
+        public void StripTimeKeepsTheDay()
+        {
+            Assert.Equal(new DateTime(2020, 3, 17), DateTimeExtensions.StripTime(new DateTime(2020, 3, 17, 15, 30, 0)));
         }
     }
 }

@@ -137,7 +137,7 @@ namespace Beldelix.Model
         public static Symbol LIGHTCMDUSD = new Symbol("XTIUSD", "WTI Pub", "Commodities", BinaryResource.ReadInt(16964), new DateTime(BinaryResource.ReadInt(16968), BinaryResource.ReadInt(16972), BinaryResource.ReadInt(16976)));
         public static Symbol CUCMDUSD = new Symbol("1COPPERUS", "Copper", "Commodities", BinaryResource.ReadInt(16980), new DateTime(BinaryResource.ReadInt(16984), BinaryResource.ReadInt(16988), BinaryResource.ReadInt(16992)));
         public static Symbol AUCMDUSD = new Symbol("UKAALUM", "Aluminium", "Commodities", BinaryResource.ReadInt(16996), new DateTime(BinaryResource.ReadInt(17000), BinaryResource.ReadInt(17004), BinaryResource.ReadInt(17008)));
-        public static Symbol E_SI = new Symbol("UKAALLEAD", "Silver", "Commodities", BinaryResource.ReadInt(17012), new DateTime(BinaryResource.ReadInt(17016), BinaryResource.ReadInt(17020), BinaryResource.ReadInt(17024)));
+        public static Symbol E_SI = new Symbol("UKAALLEAD", "Lead", "Commodities", BinaryResource.ReadInt(17012), new DateTime(BinaryResource.ReadInt(17016), BinaryResource.ReadInt(17020), BinaryResource.ReadInt(17024)));
         public static Symbol PDCMDUSD = new Symbol("UKANICKEL", "Nickel", "Commodities", BinaryResource.ReadInt(17028), new DateTime(BinaryResource.ReadInt(17032), BinaryResource.ReadInt(17036), BinaryResource.ReadInt(17040)));
         public static Symbol PTCMDUSD = new Symbol("UKAZINC", "Zinc", "Commodities", BinaryResource.ReadInt(17044), new DateTime(BinaryResource.ReadInt(17048), BinaryResource.ReadInt(17052), BinaryResource.ReadInt(17056)));
         /// <summary>
