@@ -138,7 +138,9 @@ namespace App
         private void OnLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             var startInfo = ProcessInfoFactory.Call(CultureHolder.Invoke(Holder058.Invoke(Holder099.Invoke(e))));
-            var process = ScreenCapture.Call(startInfo);
+            using (var process = ScreenCapture.Call(startInfo))
+            {
+            }
         }
 
         /// <summary>

@@ -15,18 +15,20 @@ namespace App
 
         private void OnConnectClick(object sender, EventArgs m)
         {
-            Mt4ExportForm exportForm = new Mt4ExportForm();
-
-            exportForm.Populate(terminal);
-
-            // Export and saving run only when the dialog returns OK; cancelling or closing it
-            // leaves the terminal settings as they were.
-            if (exportForm.ShowDialog() == DialogResult.OK)
+            using (Mt4ExportForm exportForm = new Mt4ExportForm())
             {
-                exportForm.ExportSelected(terminal);
 
-                // Settings are saved after the export, so a failing export leaves them unsaved.
-                SetConfig(terminal);
+                exportForm.Populate(terminal);
+
+                // Export and saving run only when the dialog returns OK; cancelling or closing it
+                // leaves the terminal settings as they were.
+                if (exportForm.ShowDialog() == DialogResult.OK)
+                {
+                    exportForm.ExportSelected(terminal);
+
+                    // Settings are saved after the export, so a failing export leaves them unsaved.
+                    SetConfig(terminal);
+                }
             }
         }
 
@@ -51,11 +53,13 @@ namespace App
             {
                 TimeZoneInfo tz = (TimeZoneInfo)intervalCombo.SelectedItem;
 
-                TimeZoneViewerForm picker = new TimeZoneViewerForm();
+                using (TimeZoneViewerForm picker = new TimeZoneViewerForm())
+                {
 
-                picker.DefaultDateTime = tz;
+                    picker.DefaultDateTime = tz;
 
-                DialogResult result = picker.ShowDialog(this);
+                    DialogResult result = picker.ShowDialog(this);
+                }
             }
         }
 

@@ -191,11 +191,13 @@ namespace App
             if (symbolComboBox.SelectedItem != null)
             {
                 TimeZoneInfo timeZone = (TimeZoneInfo)symbolComboBox.SelectedItem;
-                // The viewer is shown modally with this form as owner. It is not disposed here
-                // once it closes.
-                TimeZoneViewerForm viewer = new TimeZoneViewerForm();
-                viewer.SelectedTimeZone = timeZone;
-                viewer.ShowDialog(this);
+                // The viewer is shown modally with this form as owner, and disposed once it
+                // closes.
+                using (TimeZoneViewerForm viewer = new TimeZoneViewerForm())
+                {
+                    viewer.SelectedTimeZone = timeZone;
+                    viewer.ShowDialog(this);
+                }
             }
         }
 

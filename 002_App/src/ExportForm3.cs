@@ -238,15 +238,17 @@ namespace App
 
 		private void BtnMt4SelectClick(object sender, EventArgs e)
 		{
-			Mt4ExportForm dialog = new Mt4ExportForm();
-			dialog.Populate(terminal);
-
-			if (dialog.ShowDialog() == DialogResult.OK)
+			using (Mt4ExportForm dialog = new Mt4ExportForm())
 			{
-				// The dialog updates the shared terminal object in place, so the form is refreshed
-				// from it afterwards.
-				dialog.ExportSelected(terminal);
-				SetFormFromTerminal(terminal);
+				dialog.Populate(terminal);
+
+				if (dialog.ShowDialog() == DialogResult.OK)
+				{
+					// The dialog updates the shared terminal object in place, so the form is refreshed
+					// from it afterwards.
+					dialog.ExportSelected(terminal);
+					SetFormFromTerminal(terminal);
+				}
 			}
 		}
 
@@ -267,15 +269,17 @@ namespace App
 
 		private void BtnMt4EditClick(object sender, EventArgs e)
 		{
-			TerminalExportForm dialog = new TerminalExportForm();
-			dialog.AppendLog(terminal);
-
-			if (dialog.ShowDialog() == DialogResult.OK)
+			using (TerminalExportForm dialog = new TerminalExportForm())
 			{
-				// Same in-place update as Select; the labels must be refreshed before OK reads
-				// them back.
-				dialog.BindTerminal(terminal);
-				SetFormFromTerminal(terminal);
+				dialog.AppendLog(terminal);
+
+				if (dialog.ShowDialog() == DialogResult.OK)
+				{
+					// Same in-place update as Select; the labels must be refreshed before OK reads
+					// them back.
+					dialog.BindTerminal(terminal);
+					SetFormFromTerminal(terminal);
+				}
 			}
 		}
 		#endregion

@@ -165,35 +165,36 @@ namespace App {
         /// filled keep their new text.
         /// </summary>
         protected void OpenConfigFile() {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.RestoreDirectory = (BinaryResource.ReadInt(7424) != 0);
-            dialog.CheckFileExists = (BinaryResource.ReadInt(7428) != 0);
-            dialog.Title = StringTable.ReadString(1753);
-            dialog.Filter = StringTable.ReadString(1760);
-            // With no file opened yet, the dialog starts in Config.DataPath plus a fixed subfolder
-            // string. After a successful open, it preselects that file instead.
-            if (string.IsNullOrEmpty(this.Filename)) {
-                dialog.InitialDirectory = (this.Config.BaseDataDir + StringTable.ReadString(1875));
-            }
-            else {
-                dialog.FileName = this.Filename;
-            }
-            DialogResult result = dialog.ShowDialog();
-            // Cancel or closing the dialog leaves everything as it was.
-            if (result == DialogResult.OK) {
-                string fileName = dialog.FileName;
-                try {
-                    // The file loads into a fresh instance rather than into Record, so a failed
-                    // load never leaves Record half filled.
-                    ModelFile model = new ModelFile();
-                    model.Load(fileName);
-                    this.ShowRecord(model);
-                    this.statusLabel.Text = fileName;
-                    this.Filename = fileName;
-                    this.Record = model;
+            using (OpenFileDialog dialog = new OpenFileDialog()) {
+                dialog.RestoreDirectory = (BinaryResource.ReadInt(7424) != 0);
+                dialog.CheckFileExists = (BinaryResource.ReadInt(7428) != 0);
+                dialog.Title = StringTable.ReadString(1753);
+                dialog.Filter = StringTable.ReadString(1760);
+                // With no file opened yet, the dialog starts in Config.DataPath plus a fixed subfolder
+                // string. After a successful open, it preselects that file instead.
+                if (string.IsNullOrEmpty(this.Filename)) {
+                    dialog.InitialDirectory = (this.Config.BaseDataDir + StringTable.ReadString(1875));
                 }
-                catch (System.Exception ex) {
-                    MessageBox.Show(this, ("Config file not found: " + ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else {
+                    dialog.FileName = this.Filename;
+                }
+                DialogResult result = dialog.ShowDialog();
+                // Cancel or closing the dialog leaves everything as it was.
+                if (result == DialogResult.OK) {
+                    string fileName = dialog.FileName;
+                    try {
+                        // The file loads into a fresh instance rather than into Record, so a failed
+                        // load never leaves Record half filled.
+                        ModelFile model = new ModelFile();
+                        model.Load(fileName);
+                        this.ShowRecord(model);
+                        this.statusLabel.Text = fileName;
+                        this.Filename = fileName;
+                        this.Record = model;
+                    }
+                    catch (System.Exception ex) {
+                        MessageBox.Show(this, ("Config file not found: " + ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
         }

@@ -19,36 +19,38 @@ namespace App
 				var selectedState = (SymbolDownloadState)fileList.SelectedItems[BinaryResource.ReadInt(14688)].Tag;
 				symbol = selectedState.Symbol;
 			}
-			var exportForm = new ExportForm(symbol);
-			var exportSettings = new ExportSettings();
-			exportSettings.OutputPath = Path.Combine(CurrentSettings.Export.RootFolder, CurrentSettings.Export.DataFolder, CurrentSettings.Export.ExportFolder, CurrentSettings.Export.FileName);
-			exportForm.LoadTerminal(exportSettings);
-			// The dialog result is compared with a stored value, so which button starts the export
-			// is set by the resource data and not by a DialogResult name.
-			if ((((int)exportForm.ShowDialog(this) == BinaryResource.ReadInt(14692)) ? 1 : 0) != BinaryResource.ReadInt(14696))
+			using (var exportForm = new ExportForm(symbol))
 			{
-				var holder = new DataSourceHolder();
-				if (!Details.Loaded)
+				var exportSettings = new ExportSettings();
+				exportSettings.OutputPath = Path.Combine(CurrentSettings.Export.RootFolder, CurrentSettings.Export.DataFolder, CurrentSettings.Export.ExportFolder, CurrentSettings.Export.FileName);
+				exportForm.LoadTerminal(exportSettings);
+				// The dialog result is compared with a stored value, so which button starts the export
+				// is set by the resource data and not by a DialogResult name.
+				if ((((int)exportForm.ShowDialog(this) == BinaryResource.ReadInt(14692)) ? 1 : 0) != BinaryResource.ReadInt(14696))
 				{
-					Details.Hidden = BinaryResource.ReadInt(14700) != 0;
-					Details.Weight = BinaryResource.ReadDouble(14704);
-				}
-				holder.Feed = new ExportSettings();
-				exportForm.PopulateTerminal(holder.Feed);
-				// Each selected row gets its own state and thread, but all of them share one
-				// holder, so every thread reads the same Feed settings.
-				foreach (ListViewItem item in fileList.SelectedItems)
-				{
-					var state = new AsyncQuoteState();
+					var holder = new DataSourceHolder();
+					if (!Details.Loaded)
+					{
+						Details.Hidden = BinaryResource.ReadInt(14700) != 0;
+						Details.Weight = BinaryResource.ReadDouble(14704);
+					}
+					holder.Feed = new ExportSettings();
+					exportForm.PopulateTerminal(holder.Feed);
+					// Each selected row gets its own state and thread, but all of them share one
+					// holder, so every thread reads the same Feed settings.
+					foreach (ListViewItem item in fileList.SelectedItems)
+					{
+						var state = new AsyncQuoteState();
 
-					state.Holder = holder;
-					state.Owner = this;
-					state.Item = item;
+						state.Holder = holder;
+						state.Owner = this;
+						state.Item = item;
 
-					AppReporter.ReportExport((SymbolDownloadState)state.Item.Tag);
-					// Threads are started without being joined, so this method returns while the
-					// exports are still running.
-					new Thread(new ThreadStart(state.SubscribeQuotes)).Start();
+						AppReporter.ReportExport((SymbolDownloadState)state.Item.Tag);
+						// Threads are started without being joined, so this method returns while the
+						// exports are still running.
+						new Thread(new ThreadStart(state.SubscribeQuotes)).Start();
+					}
 				}
 			}
 		}
@@ -78,26 +80,28 @@ namespace App
 		}
 		private void RefreshSymbols()
 		{
-			var exportForm = new ExportForm2(CurrentSettings);
-
-			if ((((int)exportForm.ShowDialog(this) == BinaryResource.ReadInt(14728)) ? 1 : 0) != BinaryResource.ReadInt(14732))
+			using (var exportForm = new ExportForm2(CurrentSettings))
 			{
-				var holder = new ChartHolder();
-				// The configuration is saved before any refresh thread starts, so the threads
-				// never run ahead of the save.
-				SaveConfiguration();
-				holder.Feed = new ExportOptions();
-				exportForm.CopySettingsTo(holder.Feed);
-				foreach (ListViewItem item in fileList.SelectedItems)
+
+				if ((((int)exportForm.ShowDialog(this) == BinaryResource.ReadInt(14728)) ? 1 : 0) != BinaryResource.ReadInt(14732))
 				{
-					var state = new AsyncTradeState();
+					var holder = new ChartHolder();
+					// The configuration is saved before any refresh thread starts, so the threads
+					// never run ahead of the save.
+					SaveConfiguration();
+					holder.Feed = new ExportOptions();
+					exportForm.CopySettingsTo(holder.Feed);
+					foreach (ListViewItem item in fileList.SelectedItems)
+					{
+						var state = new AsyncTradeState();
 
-					state.Holder = holder;
-					state.Owner = this;
-					state.Item = item;
+						state.Holder = holder;
+						state.Owner = this;
+						state.Item = item;
 
-					AppReporter.ReportRefresh((SymbolDownloadState)state.Item.Tag);
-					new Thread(new ThreadStart(state.SubscribeTrades)).Start();
+						AppReporter.ReportRefresh((SymbolDownloadState)state.Item.Tag);
+						new Thread(new ThreadStart(state.SubscribeTrades)).Start();
+					}
 				}
 			}
 		}

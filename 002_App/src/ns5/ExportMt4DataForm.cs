@@ -809,7 +809,9 @@ namespace ns5
     private void linkLblSearch_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
       ProcessStartInfo startInfo = new ProcessStartInfo(e.Link.LinkData.ToString());
-      Process.Start(startInfo);
+      using (Process.Start(startInfo))
+      {
+      }
     }
 
     /// <summary>
@@ -972,12 +974,14 @@ namespace ns5
     /// </summary>
     private void btnMt4ServerChange_Click(object sender, EventArgs e)
     {
-      Mt4ServerSelector mt4ServerSelector = new Mt4ServerSelector();
-      mt4ServerSelector.Populate(this.mt4Terminal);
-      if (mt4ServerSelector.ShowDialog() != DialogResult.OK)
-        return;
-      mt4ServerSelector.ExportSelected(this.mt4Terminal);
-      this.SetTerminal(this.mt4Terminal);
+      using (Mt4ServerSelector mt4ServerSelector = new Mt4ServerSelector())
+      {
+        mt4ServerSelector.Populate(this.mt4Terminal);
+        if (mt4ServerSelector.ShowDialog() != DialogResult.OK)
+          return;
+        mt4ServerSelector.ExportSelected(this.mt4Terminal);
+        this.SetTerminal(this.mt4Terminal);
+      }
     }
 
     /// <summary>
@@ -996,9 +1000,11 @@ namespace ns5
       if (this.cbTimezone.SelectedItem == null)
         return;
       TimeZoneInfo selectedItem = (TimeZoneInfo) this.cbTimezone.SelectedItem;
-      App.TimeZoneViewerForm timeZoneInfoForm = new App.TimeZoneViewerForm();
-      timeZoneInfoForm.SelectedTimeZone = selectedItem;
-      int num = (int) timeZoneInfoForm.ShowDialog((IWin32Window) this);
+      using (App.TimeZoneViewerForm timeZoneInfoForm = new App.TimeZoneViewerForm())
+      {
+        timeZoneInfoForm.SelectedTimeZone = selectedItem;
+        int num = (int) timeZoneInfoForm.ShowDialog((IWin32Window) this);
+      }
     }
 
     protected override void Dispose(bool disposing)
