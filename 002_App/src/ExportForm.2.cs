@@ -101,25 +101,25 @@ namespace App {
             if ((!InstanceHolder97.Call(m))) {
                 SymbolInfo v = StaticHolder55.Invoke(e)[m];
                 if ((!ReferenceEquals(v, ItemFactory.None))) {
-                    // Only this first check sits inside the guard against the ItemFactory.None
-                    // marker.
+                    // Every check below reads fields of v, so all of them sit inside the guard
+                    // against the ItemFactory.None marker.
                     if ((((GraphEdge.Invoke(v) == BinaryResource.ReadInt(12868)) ? 1 : 0) != BinaryResource.ReadInt(12872))) {
                         // Each failed check appends its message to x, so the warning lists every
                         // problem in the order the checks run.
                         x = ShadowHolder.Call(x, StaticHolder1372.Call());
                     }
-                }
-                if ((((PageWidthGetter.Invoke(v) == BinaryResource.ReadDouble(12876)) ? 1 : 0) != BinaryResource.ReadInt(12884))) {
-                    x = ShadowHolder.Call(x, SharedHolder63.Call());
-                }
-                if ((((PrimaryToken.Invoke(v) == BinaryResource.ReadDouble(12888)) ? 1 : 0) != BinaryResource.ReadInt(12896))) {
-                    x = ShadowHolder.Call(x, SharedHolder53.Call());
-                }
-                if ((((SubscriberSlot.Invoke(v) == BinaryResource.ReadDouble(12900)) ? 1 : 0) != BinaryResource.ReadInt(12908))) {
-                    x = ShadowHolder.Call(x, SharedHolder03.Call());
-                }
-                if ((((ExchangeGetter.Invoke(v) == BinaryResource.ReadDouble(12912)) ? 1 : 0) != BinaryResource.ReadInt(12920))) {
-                    x = ShadowHolder.Call(x, SingletonHolder111.Call());
+                    if ((((PageWidthGetter.Invoke(v) == BinaryResource.ReadDouble(12876)) ? 1 : 0) != BinaryResource.ReadInt(12884))) {
+                        x = ShadowHolder.Call(x, SharedHolder63.Call());
+                    }
+                    if ((((PrimaryToken.Invoke(v) == BinaryResource.ReadDouble(12888)) ? 1 : 0) != BinaryResource.ReadInt(12896))) {
+                        x = ShadowHolder.Call(x, SharedHolder53.Call());
+                    }
+                    if ((((SubscriberSlot.Invoke(v) == BinaryResource.ReadDouble(12900)) ? 1 : 0) != BinaryResource.ReadInt(12908))) {
+                        x = ShadowHolder.Call(x, SharedHolder03.Call());
+                    }
+                    if ((((ExchangeGetter.Invoke(v) == BinaryResource.ReadDouble(12912)) ? 1 : 0) != BinaryResource.ReadInt(12920))) {
+                        x = ShadowHolder.Call(x, SingletonHolder111.Call());
+                    }
                 }
                 // The warning is shown only when this comparison of the collected text with an
                 // empty string passes.

@@ -40,10 +40,10 @@ namespace App
             }
 
             // Compares the item count against values read from the resource table. LoadPage runs
-            // only when the comparison does not flag an empty selector, because it indexes Items
-            // with SelectedIndex.
+            // only when the comparison does not flag an empty selector and an item is selected,
+            // because it indexes Items with SelectedIndex.
             bool noRecords = (recordSelector.Items.Count > BinaryResource.ReadInt(12936) ? 1 : 0) == BinaryResource.ReadInt(12940);
-            if (!noRecords)
+            if (!noRecords && recordSelector.SelectedIndex >= 0)
             {
                 LoadPage(config, recordSelector.Items[recordSelector.SelectedIndex].ToString());
             }

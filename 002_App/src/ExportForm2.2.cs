@@ -98,13 +98,11 @@ namespace App
     /// <summary>
     /// Each sample tick and bar is rendered through the header template and the result is appended
     /// to expectedCalculations. Any exception from building or running the expression is swallowed,
-    /// so the method returns only the flag it started with.
+    /// and the method then returns the flag it started with.
     /// </summary>
     bool TryRenderTicks ( string header, List<string> expectedCalculations )
 
     {
-      // Nothing in the try block reassigns this flag, so success and failure return the same
-      // value.
       bool m = BinaryResource.ReadInt(8956) != 0;
       try {
         Symbol symbol = ResolveSymbol();
@@ -116,6 +114,8 @@ namespace App
         values[BinaryResource.ReadInt(8984)] = symbol;
         string line = RenderTemplate(template, values);
         DragDropHandler.Invoke(expectedCalculations, line);
+        // Reached only if the render did not throw.
+        m = true;
       } catch (Exception e) {
       }
       return m;

@@ -114,9 +114,9 @@ public sealed partial class MainForm2 : Form {
         last = last1.ToString("MMM dd, yyyy");
     }
 
-    (fileList.Items[s.ToString()]).SubItems[2].Text = last;
+    (fileList.Items[s.ToString()]).SubItems[3].Text = last;
     (fileList.Items[s.ToString()]).SubItems[4].Text = tick;
-    // Indexes count the item text as SubItems[0], so index 2 is the second column added above.
+    // Indexes count the item text as SubItems[0], so index 3 is the first empty column added above.
     SymbolDownloadState state = (SymbolDownloadState)(fileList.Items[s.ToString()]).Tag;
     state.EndDate = last1;
     state.StartDate = last0;

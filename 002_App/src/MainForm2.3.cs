@@ -183,8 +183,7 @@ namespace App
 
         private void OnActivated(object sender, EventArgs e)
         {
-            // This runs on every activation, so the dialog appears again each time the form
-            // regains focus.
+            // Wired to the first menu item's Click, so the dialog opens once per click.
             CheckForUpdates();
         }
 

@@ -229,7 +229,7 @@ namespace App {
             items[BinaryResource.ReadInt(15124)] = this.fileSeparator;
             items[BinaryResource.ReadInt(15128)] = this.fileItem4;
             AddRangeProxy.Invoke(fileMenuItems, items);
-            ControlNameProxy.Invoke(this.fileContextMenu, StringTable.ReadString(21584));
+            ControlNameProxy.Invoke(this.fileContextMenu, StringTable.ReadString(22028));
             ResourceProxy.Invoke(resources, this.fileItem1, StringTable.ReadString(22057));
             StaticHolder09.Invoke(this.fileItem1, StringTable.ReadString(22057));
             Holder131.Invoke(this.fileItem1, new System.EventHandler(this.OnFileItem1Click));

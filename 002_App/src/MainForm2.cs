@@ -146,9 +146,9 @@ namespace App
         private void FindBoundaryFolders(string path, ref string highest, ref string lowest)
         {
             DirectoryInfo directory = new DirectoryInfo(path);
-            // Starting at 0 means a folder named "0" or a negative number never becomes highest.
-            // Starting lowest at int.MaxValue lets any parsed value replace it.
-            int highestValue = 0;
+            // The extreme start values let any parsed value replace them, so a single folder such
+            // as the zero-based month "0" sets both bounds.
+            int highestValue = -2147483648;
             int lowestValue = 0x7fffffff;
             if (directory.Exists)
             {
