@@ -78,8 +78,7 @@ namespace Beldelix.Plugin.Mt4Launcher
 
         public IEnumerator<PatchParam> GetEnumerator()
         {
-            // The value enumerator already implements IEnumerator<PatchParam>; this cast boxes it.
-            return (IEnumerator<PatchParam>)this.paramList.Values.GetEnumerator();
+            return this.paramList.Values.GetEnumerator();
         }
 
         #endregion IEnumerable<PatchParam> Members
@@ -88,7 +87,7 @@ namespace Beldelix.Plugin.Mt4Launcher
 
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return (IEnumerator)this.paramList.Values.GetEnumerator();
+            return this.paramList.Values.GetEnumerator();
         }
 
         #endregion IEnumerable Members
