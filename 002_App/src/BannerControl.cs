@@ -24,7 +24,7 @@ namespace App
             {
                 try
                 {
-                    ns8.MainForm.OpenWebAddress(ClickUrl(shown, DefaultClickUrl));
+                    MainForm.OpenWebAddress(ClickUrl(shown, DefaultClickUrl));
                 }
                 catch (System.Exception)
                 {

@@ -7,6 +7,7 @@ namespace App
   using Beldelix.Model;
 
   using System.Xml.XPath;
+  using System.Linq.Dynamic.Core;
 
   public sealed partial class ExportForm2 : System.Windows.Forms.Form {
 
@@ -162,7 +163,7 @@ namespace App
       lambdaParameters[BinaryResource.ReadInt(9032)] = symbolParameter;
       // Parse, build and compile errors are not caught here. The Try methods rely on catching
       // them.
-      lambda = DynamicQuery.ParseLambda(lambdaParameters, (System.Type)null, source, ObjectArrayFactory.CreateObjectArray(BinaryResource.ReadInt(9036)));
+      lambda = DynamicExpressionParser.ParseLambda(lambdaParameters, (System.Type)null, source, ObjectArrayFactory.CreateObjectArray(BinaryResource.ReadInt(9036)));
       compiled = CommitQueue.Invoke(lambda);
       rendered = StringCast2.ToString(SingletonHolder043.Invoke(compiled, parameters));
       return rendered;

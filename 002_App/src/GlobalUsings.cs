@@ -1,49 +1,7 @@
-// Joins the names that the readable copy of the program (ns4, ns5, ns8, ns10) uses for classes that
-// the App copy holds under other names. Each name is joined once here for every file that uses it.
-global using UnhandledExceptionForm = App.DetailsForm;
-global using Class58 = App.SymbolRow;
-global using Class47 = App.SymbolKey;
-global using DonateForm = App.CredentialsForm;
-global using AboutForm = App.AboutForm;
-global using Enum9 = App.DownloadDataType;
-global using Enum10 = App.DownloadPriceType;
-global using Class27 = App.LocalizedStrings;
-global using Class32 = App.BarAggregator;
-global using Class71 = App.ListViewItemSorter;
-global using Class72 = App.AppConfig;
-global using Class76 = Beldelix.Model.Bar;
-global using Class77 = Beldelix.Model.Bars;
-global using Class81 = Beldelix.Model.Symbol;
-global using Class82 = Beldelix.Model.Symbols;
-global using Class83 = Beldelix.Model.Tick;
-global using Class84 = Beldelix.Model.Ticks;
-global using Class85 = Beldelix.Model.Timeframe;
-global using Class86 = Beldelix.Model.Timeframes;
-global using Class94 = App.Resources2;
-global using Class40 = App.Timeframe2;
-global using Class74 = App.BannerConfig;
-global using DynamicQuery = System.Linq.Dynamic.Core.DynamicExpressionParser;
-global using Class31 = App.TickBarExporter;
-global using Class35 = App.ExportOptions;
-global using Class48 = App.ConfigItem;
-global using Class37 = App.SymbolInfo;
-global using Class54 = App.TerminalVersion;
-global using Class55 = App.TerminalVersions;
-global using Class57 = App.ExportSettings;
+// The names that the main window and the MT4 export dialog use for the licence facade and for
+// classes that are held under other names. Each name is joined once here for every file that uses it.
 global using Class29 = App.HostHooks;
 global using RegistrationForm = App.InputDialog;
-global using Class124 = App.TimeZoneCatalog;
-global using IntWriteMode = App.IntStorageType;
-global using Class41 = App.HistoryExporter;
 global using Mt4ServerSelector = App.Mt4ExportForm;
-global using Class90 = App.Mt4PatchRunner;
-global using IntEncoding = App.IntStorageType;
-global using Mt4DataEditor = App.MainForm;
 global using ExportFileDataForm = App.ExportForm2;
 global using SettingsForm = App.ExportForm3;
-global using Class53 = App.TickDataCache;
-global using Class49 = App.SymbolRequest;
-global using Class51 = App.TickRequest;
-global using Class52 = App.ProgressReport;
-global using Class50 = App.CandleRequest;
-global using Class73 = App.SymbolDownloadState;

@@ -501,9 +501,9 @@ namespace App
                 writer.Seek(BinaryResource.ReadInt(10360), (SeekOrigin)BinaryResource.ReadInt(10364));
                 // barCounts is a long but is written as int, so counts above int.MaxValue would
                 // wrap.
-                BinaryCodec.WriteIntWithMode(writer, (int)barCounts[period], (IntWriteMode)BinaryResource.ReadInt(10368));
-                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixSeconds(firstTickTime), (IntWriteMode)BinaryResource.ReadInt(10372));
-                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixSeconds(lastTickTime), (IntWriteMode)BinaryResource.ReadInt(10376));
+                BinaryCodec.WriteIntWithMode(writer, (int)barCounts[period], (IntStorageType)BinaryResource.ReadInt(10368));
+                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixSeconds(firstTickTime), (IntStorageType)BinaryResource.ReadInt(10372));
+                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixSeconds(lastTickTime), (IntStorageType)BinaryResource.ReadInt(10376));
                 writer.Flush();
                 writer.Close();
             }
@@ -555,63 +555,63 @@ namespace App
             // The field sequence, and the width or mode passed to each write, define the tester
             // header layout. Reordering, adding or removing a write shifts every later field and
             // also the offset CloseWriters seeks to.
-            BinaryCodec.WriteIntWithMode(writer, version, (IntWriteMode)BinaryResource.ReadInt(10404));
+            BinaryCodec.WriteIntWithMode(writer, version, (IntStorageType)BinaryResource.ReadInt(10404));
             BinaryCodec.WriteEncodedString(writer, copyright, BinaryResource.ReadInt(10408));
             BinaryCodec.WriteEncodedString(writer, serverName, BinaryResource.ReadInt(10412));
             BinaryCodec.WriteEncodedString(writer, symbolName, BinaryResource.ReadInt(10416));
-            BinaryCodec.WriteIntWithMode(writer, periodMinutes, (IntWriteMode)BinaryResource.ReadInt(10420));
-            BinaryCodec.WriteIntWithMode(writer, model, (IntWriteMode)BinaryResource.ReadInt(10424));
-            BinaryCodec.WriteIntWithMode(writer, bars, (IntWriteMode)BinaryResource.ReadInt(10428));
-            BinaryCodec.WriteIntWithMode(writer, fromDate, (IntWriteMode)BinaryResource.ReadInt(10432));
-            BinaryCodec.WriteIntWithMode(writer, toDate, (IntWriteMode)BinaryResource.ReadInt(10436));
+            BinaryCodec.WriteIntWithMode(writer, periodMinutes, (IntStorageType)BinaryResource.ReadInt(10420));
+            BinaryCodec.WriteIntWithMode(writer, model, (IntStorageType)BinaryResource.ReadInt(10424));
+            BinaryCodec.WriteIntWithMode(writer, bars, (IntStorageType)BinaryResource.ReadInt(10428));
+            BinaryCodec.WriteIntWithMode(writer, fromDate, (IntStorageType)BinaryResource.ReadInt(10432));
+            BinaryCodec.WriteIntWithMode(writer, toDate, (IntStorageType)BinaryResource.ReadInt(10436));
             // Several header fields are written straight from stored constants instead of from
             // symbol or account settings.
-            BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10440), (IntWriteMode)BinaryResource.ReadInt(10444));
+            BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10440), (IntStorageType)BinaryResource.ReadInt(10444));
             BinaryCodec.WriteDoubleWithMode(writer, modelQuality, (ToggleState3)BinaryResource.ReadInt(10448));
             BinaryCodec.WriteEncodedString(writer, currency, BinaryResource.ReadInt(10452));
-            BinaryCodec.WriteIntWithMode(writer, spread, (IntWriteMode)BinaryResource.ReadInt(10456));
-            BinaryCodec.WriteIntWithMode(writer, digits, (IntWriteMode)BinaryResource.ReadInt(10460));
-            BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10464), (IntWriteMode)BinaryResource.ReadInt(10468));
+            BinaryCodec.WriteIntWithMode(writer, spread, (IntStorageType)BinaryResource.ReadInt(10456));
+            BinaryCodec.WriteIntWithMode(writer, digits, (IntStorageType)BinaryResource.ReadInt(10460));
+            BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10464), (IntStorageType)BinaryResource.ReadInt(10468));
             BinaryCodec.WriteDoubleWithMode(writer, point, (ToggleState3)BinaryResource.ReadInt(10472));
-            BinaryCodec.WriteIntWithMode(writer, lotMin, (IntWriteMode)BinaryResource.ReadInt(10476));
-            BinaryCodec.WriteIntWithMode(writer, lotMax, (IntWriteMode)BinaryResource.ReadInt(10480));
-            BinaryCodec.WriteIntWithMode(writer, lotStep, (IntWriteMode)BinaryResource.ReadInt(10484));
-            BinaryCodec.WriteIntWithMode(writer, stopsLevel, (IntWriteMode)BinaryResource.ReadInt(10488));
+            BinaryCodec.WriteIntWithMode(writer, lotMin, (IntStorageType)BinaryResource.ReadInt(10476));
+            BinaryCodec.WriteIntWithMode(writer, lotMax, (IntStorageType)BinaryResource.ReadInt(10480));
+            BinaryCodec.WriteIntWithMode(writer, lotStep, (IntStorageType)BinaryResource.ReadInt(10484));
+            BinaryCodec.WriteIntWithMode(writer, stopsLevel, (IntStorageType)BinaryResource.ReadInt(10488));
             // Boolean settings are written as one of two stored integers, not as a raw bool.
-            BinaryCodec.WriteIntWithMode(writer, symbolEnabled ? BinaryResource.ReadInt(10496) : BinaryResource.ReadInt(10492), (IntWriteMode)BinaryResource.ReadInt(10500));
-            BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10504), (IntWriteMode)BinaryResource.ReadInt(10508));
+            BinaryCodec.WriteIntWithMode(writer, symbolEnabled ? BinaryResource.ReadInt(10496) : BinaryResource.ReadInt(10492), (IntStorageType)BinaryResource.ReadInt(10500));
+            BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10504), (IntStorageType)BinaryResource.ReadInt(10508));
             BinaryCodec.WriteDoubleWithMode(writer, contractSize, (ToggleState3)BinaryResource.ReadInt(10512));
             BinaryCodec.WriteDoubleWithMode(writer, tickValue, (ToggleState3)BinaryResource.ReadInt(10516));
             BinaryCodec.WriteDoubleWithMode(writer, tickSize, (ToggleState3)BinaryResource.ReadInt(10520));
-            BinaryCodec.WriteIntWithMode(writer, profitMode, (IntWriteMode)BinaryResource.ReadInt(10524));
-            BinaryCodec.WriteIntWithMode(writer, swapEnabled ? BinaryResource.ReadInt(10532) : BinaryResource.ReadInt(10528), (IntWriteMode)BinaryResource.ReadInt(10536));
-            BinaryCodec.WriteIntWithMode(writer, swapType, (IntWriteMode)BinaryResource.ReadInt(10540));
-            BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10544), (IntWriteMode)BinaryResource.ReadInt(10548));
+            BinaryCodec.WriteIntWithMode(writer, profitMode, (IntStorageType)BinaryResource.ReadInt(10524));
+            BinaryCodec.WriteIntWithMode(writer, swapEnabled ? BinaryResource.ReadInt(10532) : BinaryResource.ReadInt(10528), (IntStorageType)BinaryResource.ReadInt(10536));
+            BinaryCodec.WriteIntWithMode(writer, swapType, (IntStorageType)BinaryResource.ReadInt(10540));
+            BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10544), (IntStorageType)BinaryResource.ReadInt(10548));
             BinaryCodec.WriteDoubleWithMode(writer, swapLong, (ToggleState3)BinaryResource.ReadInt(10552));
             BinaryCodec.WriteDoubleWithMode(writer, swapShort, (ToggleState3)BinaryResource.ReadInt(10556));
-            BinaryCodec.WriteIntWithMode(writer, swapRollover, (IntWriteMode)BinaryResource.ReadInt(10560));
-            BinaryCodec.WriteIntWithMode(writer, leverage, (IntWriteMode)BinaryResource.ReadInt(10564));
-            BinaryCodec.WriteIntWithMode(writer, freeMarginMode, (IntWriteMode)BinaryResource.ReadInt(10568));
-            BinaryCodec.WriteIntWithMode(writer, marginMode, (IntWriteMode)BinaryResource.ReadInt(10572));
-            BinaryCodec.WriteIntWithMode(writer, stopoutLevel, (IntWriteMode)BinaryResource.ReadInt(10576));
-            BinaryCodec.WriteIntWithMode(writer, stopoutMode, (IntWriteMode)BinaryResource.ReadInt(10580));
+            BinaryCodec.WriteIntWithMode(writer, swapRollover, (IntStorageType)BinaryResource.ReadInt(10560));
+            BinaryCodec.WriteIntWithMode(writer, leverage, (IntStorageType)BinaryResource.ReadInt(10564));
+            BinaryCodec.WriteIntWithMode(writer, freeMarginMode, (IntStorageType)BinaryResource.ReadInt(10568));
+            BinaryCodec.WriteIntWithMode(writer, marginMode, (IntStorageType)BinaryResource.ReadInt(10572));
+            BinaryCodec.WriteIntWithMode(writer, stopoutLevel, (IntStorageType)BinaryResource.ReadInt(10576));
+            BinaryCodec.WriteIntWithMode(writer, stopoutMode, (IntStorageType)BinaryResource.ReadInt(10580));
             BinaryCodec.WriteDoubleWithMode(writer, marginInitial, (ToggleState3)BinaryResource.ReadInt(10584));
             BinaryCodec.WriteDoubleWithMode(writer, marginMaintenance, (ToggleState3)BinaryResource.ReadInt(10588));
             BinaryCodec.WriteDoubleWithMode(writer, marginHedged, (ToggleState3)BinaryResource.ReadInt(10592));
             BinaryCodec.WriteDoubleWithMode(writer, marginDivider, (ToggleState3)BinaryResource.ReadInt(10596));
             BinaryCodec.WriteEncodedString(writer, marginCurrency, BinaryResource.ReadInt(10600));
-            BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10604), (IntWriteMode)BinaryResource.ReadInt(10608));
+            BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10604), (IntStorageType)BinaryResource.ReadInt(10608));
             BinaryCodec.WriteDoubleWithMode(writer, commissionBase, (ToggleState3)BinaryResource.ReadInt(10612));
-            BinaryCodec.WriteIntWithMode(writer, volumeDigits, (IntWriteMode)BinaryResource.ReadInt(10616));
-            BinaryCodec.WriteIntWithMode(writer, flags, (IntWriteMode)BinaryResource.ReadInt(10620));
-            BinaryCodec.WriteIntWithMode(writer, fromBar, (IntWriteMode)BinaryResource.ReadInt(10624));
-            BinaryCodec.WriteIntWithMode(writer, toBar, (IntWriteMode)BinaryResource.ReadInt(10628));
+            BinaryCodec.WriteIntWithMode(writer, volumeDigits, (IntStorageType)BinaryResource.ReadInt(10616));
+            BinaryCodec.WriteIntWithMode(writer, flags, (IntStorageType)BinaryResource.ReadInt(10620));
+            BinaryCodec.WriteIntWithMode(writer, fromBar, (IntStorageType)BinaryResource.ReadInt(10624));
+            BinaryCodec.WriteIntWithMode(writer, toBar, (IntStorageType)BinaryResource.ReadInt(10628));
             // Writes startPeriods, which LoadSymbolData has to have allocated. The two stored
             // arguments control how many elements go out and in what form.
             BinaryCodec.WriteIntArray(writer, startPeriods, BinaryResource.ReadInt(10632), BinaryResource.ReadInt(10636));
-            BinaryCodec.WriteIntWithMode(writer, setFrom, (IntWriteMode)BinaryResource.ReadInt(10640));
-            BinaryCodec.WriteIntWithMode(writer, setTo, (IntWriteMode)BinaryResource.ReadInt(10644));
-            BinaryCodec.WriteIntWithMode(writer, freezeLevel, (IntWriteMode)BinaryResource.ReadInt(10648));
+            BinaryCodec.WriteIntWithMode(writer, setFrom, (IntStorageType)BinaryResource.ReadInt(10640));
+            BinaryCodec.WriteIntWithMode(writer, setTo, (IntStorageType)BinaryResource.ReadInt(10644));
+            BinaryCodec.WriteIntWithMode(writer, freezeLevel, (IntStorageType)BinaryResource.ReadInt(10648));
             BinaryCodec.WriteIntArray(writer, reserved, BinaryResource.ReadInt(10652), BinaryResource.ReadInt(10656));
         }
 
@@ -644,11 +644,11 @@ namespace App
                 // Every entry of Periods needs a writer here. ExportAll opens one for each, and a
                 // missing one would throw KeyNotFoundException.
                 BinaryWriter writer = hstWriters[period];
-                BinaryCodec.WriteIntWithMode(writer, formatVersion, (IntWriteMode)BinaryResource.ReadInt(10680));
+                BinaryCodec.WriteIntWithMode(writer, formatVersion, (IntStorageType)BinaryResource.ReadInt(10680));
                 BinaryCodec.WriteEncodedString(writer, header, BinaryResource.ReadInt(10684));
                 BinaryCodec.WriteEncodedString(writer, symbol, BinaryResource.ReadInt(10688));
-                BinaryCodec.WriteIntWithMode(writer, period.TimeInMins, (IntWriteMode)BinaryResource.ReadInt(10692));
-                BinaryCodec.WriteIntWithMode(writer, symbolDigits, (IntWriteMode)BinaryResource.ReadInt(10696));
+                BinaryCodec.WriteIntWithMode(writer, period.TimeInMins, (IntStorageType)BinaryResource.ReadInt(10692));
+                BinaryCodec.WriteIntWithMode(writer, symbolDigits, (IntStorageType)BinaryResource.ReadInt(10696));
                 BinaryCodec.WriteIntArray(writer, padding, BinaryResource.ReadInt(10700), BinaryResource.ReadInt(10704));
             }
         }
@@ -665,7 +665,7 @@ namespace App
             if ((hstWriters.ContainsKey(period) ? 1 : 0) != BinaryResource.ReadInt(10712))
             {
                 BinaryWriter writer = hstWriters[period];
-                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixSeconds(barTimes[period]), (IntWriteMode)BinaryResource.ReadInt(10716));
+                BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixSeconds(barTimes[period]), (IntStorageType)BinaryResource.ReadInt(10716));
                 BinaryCodec.WriteDoubleWithMode(writer, barOpens[period], (ToggleState3)BinaryResource.ReadInt(10720));
                 // The older bar layout writes Low before High, while WriteHstBar401 writes High
                 // before Low. Each order is fixed by its format.
@@ -693,7 +693,7 @@ namespace App
                 BinaryCodec.WriteDoubleWithMode(writer, barCloses[period], (ToggleState3)BinaryResource.ReadInt(10756));
                 // Fractional volume is dropped, so 12.7 is written as 12.
                 BinaryCodec.WriteInt64(writer, (long)barVolumes[period]);
-                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10760), (IntWriteMode)BinaryResource.ReadInt(10764));
+                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10760), (IntStorageType)BinaryResource.ReadInt(10764));
                 BinaryCodec.WriteInt64(writer, BinaryResource.ReadInt(10768));
             }
         }

@@ -116,67 +116,67 @@ namespace App
                 // The write order here defines the file layout and must stay in step with
                 // ReadModelData field for field, including the fixed placeholder values that the
                 // reader skips.
-                BinaryCodec.WriteIntWithMode(writer, IntReader.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6224));
+                BinaryCodec.WriteIntWithMode(writer, IntReader.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6224));
                 BinaryCodec.WriteEncodedString(writer, CheckboxGroup.Invoke(this), BinaryResource.ReadInt(6228));
                 BinaryCodec.WriteEncodedString(writer, EmailDispatch.Apply(symbolRow), BinaryResource.ReadInt(6232));
                 BinaryCodec.WriteEncodedString(writer, BufferSlot.Invoke(symbolInfo), BinaryResource.ReadInt(6236));
-                BinaryCodec.WriteIntWithMode(writer, MeterToken.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6240));
-                BinaryCodec.WriteIntWithMode(writer, SingletonHolder007.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6244));
-                BinaryCodec.WriteIntWithMode(writer, WebhookSender.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6248));
+                BinaryCodec.WriteIntWithMode(writer, MeterToken.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6240));
+                BinaryCodec.WriteIntWithMode(writer, SingletonHolder007.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6244));
+                BinaryCodec.WriteIntWithMode(writer, WebhookSender.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6248));
                 // Dates use their own codec call without an encoding mode, so both sides must keep
                 // using the matching DateTime read and write pair.
                 BinaryCodec.WriteDateTime(writer, InstanceHolder19.Invoke(this));
                 BinaryCodec.WriteDateTime(writer, TimeReader.Invoke(this));
-                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6252), (IntEncoding)BinaryResource.ReadInt(6256));
+                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6252), (IntStorageType)BinaryResource.ReadInt(6256));
                 BinaryCodec.WriteDoubleWithMode(writer, StaticHolder71.Invoke(this), (ToggleState3)BinaryResource.ReadInt(6260));
                 BinaryCodec.WriteEncodedString(writer, symbolInfo.BaseCurrency, BinaryResource.ReadInt(6264));
-                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder1132.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6268));
-                BinaryCodec.WriteIntWithMode(writer, GraphEdge.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6272));
-                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6276), (IntEncoding)BinaryResource.ReadInt(6280));
+                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder1132.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6268));
+                BinaryCodec.WriteIntWithMode(writer, GraphEdge.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6272));
+                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6276), (IntStorageType)BinaryResource.ReadInt(6280));
                 BinaryCodec.WriteDoubleWithMode(writer, PrimaryToken.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6284));
                 // Scaled doubles are stored as integers by multiplying with a resource factor and
                 // truncating with a cast; for example 0.00015 with a factor of 100000 becomes 15,
                 // and any fraction below one unit is dropped.
-                BinaryCodec.WriteIntWithMode(writer, (int)(SymbolField1.Apply(symbolInfo) * BinaryResource.ReadDouble(6288)), (IntEncoding)BinaryResource.ReadInt(6296));
-                BinaryCodec.WriteIntWithMode(writer, (int)(StaticHolder192.Invoke(symbolInfo) * BinaryResource.ReadDouble(6300)), (IntEncoding)BinaryResource.ReadInt(6308));
-                BinaryCodec.WriteIntWithMode(writer, (int)(SymbolField2.Apply(symbolInfo) * BinaryResource.ReadDouble(6312)), (IntEncoding)BinaryResource.ReadInt(6320));
-                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder952.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6324));
+                BinaryCodec.WriteIntWithMode(writer, (int)(SymbolField1.Apply(symbolInfo) * BinaryResource.ReadDouble(6288)), (IntStorageType)BinaryResource.ReadInt(6296));
+                BinaryCodec.WriteIntWithMode(writer, (int)(StaticHolder192.Invoke(symbolInfo) * BinaryResource.ReadDouble(6300)), (IntStorageType)BinaryResource.ReadInt(6308));
+                BinaryCodec.WriteIntWithMode(writer, (int)(SymbolField2.Apply(symbolInfo) * BinaryResource.ReadDouble(6312)), (IntStorageType)BinaryResource.ReadInt(6320));
+                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder952.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6324));
                 // The boolean from the symbol row is written as one of two integers, which the
                 // reader turns back into a bool by testing against zero.
-                BinaryCodec.WriteIntWithMode(writer, CandleSlot.Apply(symbolRow) ? BinaryResource.ReadInt(6332) : BinaryResource.ReadInt(6328), (IntEncoding)BinaryResource.ReadInt(6336));
-                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6340), (IntEncoding)BinaryResource.ReadInt(6344));
+                BinaryCodec.WriteIntWithMode(writer, CandleSlot.Apply(symbolRow) ? BinaryResource.ReadInt(6332) : BinaryResource.ReadInt(6328), (IntStorageType)BinaryResource.ReadInt(6336));
+                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6340), (IntStorageType)BinaryResource.ReadInt(6344));
                 BinaryCodec.WriteDoubleWithMode(writer, SymbolField3.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6348));
                 BinaryCodec.WriteDoubleWithMode(writer, SymbolField4.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6352));
                 BinaryCodec.WriteDoubleWithMode(writer, SubscriberSlot.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6356));
-                BinaryCodec.WriteIntWithMode(writer, SharedHolder29.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6360));
-                BinaryCodec.WriteIntWithMode(writer, SingletonHolder086.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6364));
-                BinaryCodec.WriteIntWithMode(writer, CellSlot.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6368));
-                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6372), (IntEncoding)BinaryResource.ReadInt(6376));
+                BinaryCodec.WriteIntWithMode(writer, SharedHolder29.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6360));
+                BinaryCodec.WriteIntWithMode(writer, SingletonHolder086.Apply(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6364));
+                BinaryCodec.WriteIntWithMode(writer, CellSlot.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6368));
+                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6372), (IntStorageType)BinaryResource.ReadInt(6376));
                 BinaryCodec.WriteDoubleWithMode(writer, SingletonHolder019.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6380));
                 BinaryCodec.WriteDoubleWithMode(writer, ChiToken.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6384));
-                BinaryCodec.WriteIntWithMode(writer, Holder014.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6388));
-                BinaryCodec.WriteIntWithMode(writer, StaticHolder29.Apply(symbolRow), (IntEncoding)BinaryResource.ReadInt(6392));
-                BinaryCodec.WriteIntWithMode(writer, ItemFlagReader.Apply(symbolRow), (IntEncoding)BinaryResource.ReadInt(6396));
-                BinaryCodec.WriteIntWithMode(writer, SymbolField5.Apply(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6400));
-                BinaryCodec.WriteIntWithMode(writer, SingletonHolder077.Apply(symbolRow), (IntEncoding)BinaryResource.ReadInt(6404));
-                BinaryCodec.WriteIntWithMode(writer, OffsetReader.Apply(symbolRow), (IntEncoding)BinaryResource.ReadInt(6408));
+                BinaryCodec.WriteIntWithMode(writer, Holder014.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6388));
+                BinaryCodec.WriteIntWithMode(writer, StaticHolder29.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6392));
+                BinaryCodec.WriteIntWithMode(writer, ItemFlagReader.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6396));
+                BinaryCodec.WriteIntWithMode(writer, SymbolField5.Apply(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6400));
+                BinaryCodec.WriteIntWithMode(writer, SingletonHolder077.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6404));
+                BinaryCodec.WriteIntWithMode(writer, OffsetReader.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6408));
                 BinaryCodec.WriteDoubleWithMode(writer, SymbolField6.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6412));
                 BinaryCodec.WriteDoubleWithMode(writer, AudioMixer.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6416));
                 BinaryCodec.WriteDoubleWithMode(writer, SymbolField7.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6420));
                 BinaryCodec.WriteDoubleWithMode(writer, TieToken.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6424));
                 BinaryCodec.WriteEncodedString(writer, SymbolNameReader.Apply(symbolRow), BinaryResource.ReadInt(6428));
-                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6432), (IntEncoding)BinaryResource.ReadInt(6436));
+                BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6432), (IntStorageType)BinaryResource.ReadInt(6436));
                 BinaryCodec.WriteDoubleWithMode(writer, Holder102.Apply(symbolRow), (ToggleState3)BinaryResource.ReadInt(6440));
-                BinaryCodec.WriteIntWithMode(writer, Holder069.Apply(AlphaToken.Apply(symbolRow)), (IntEncoding)BinaryResource.ReadInt(6444));
-                BinaryCodec.WriteIntWithMode(writer, InstanceHolder137.Apply(symbolRow), (IntEncoding)BinaryResource.ReadInt(6448));
-                BinaryCodec.WriteIntWithMode(writer, PaneMarker.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6452));
-                BinaryCodec.WriteIntWithMode(writer, SizeHolder.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6456));
+                BinaryCodec.WriteIntWithMode(writer, Holder069.Apply(AlphaToken.Apply(symbolRow)), (IntStorageType)BinaryResource.ReadInt(6444));
+                BinaryCodec.WriteIntWithMode(writer, InstanceHolder137.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6448));
+                BinaryCodec.WriteIntWithMode(writer, PaneMarker.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6452));
+                BinaryCodec.WriteIntWithMode(writer, SizeHolder.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6456));
                 // Integer arrays are written with a start and length from the resource table; the
                 // reader uses matching values, so the array handed in must be at least that long.
                 BinaryCodec.WriteIntArray(writer, ModelField1.Invoke(this), BinaryResource.ReadInt(6460), BinaryResource.ReadInt(6464));
-                BinaryCodec.WriteIntWithMode(writer, StaticHolder98.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6468));
-                BinaryCodec.WriteIntWithMode(writer, InstanceHolder51.Invoke(this), (IntEncoding)BinaryResource.ReadInt(6472));
-                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder882.Invoke(symbolInfo), (IntEncoding)BinaryResource.ReadInt(6476));
+                BinaryCodec.WriteIntWithMode(writer, StaticHolder98.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6468));
+                BinaryCodec.WriteIntWithMode(writer, InstanceHolder51.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6472));
+                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder882.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6476));
                 BinaryCodec.WriteIntArray(writer, CursorSetHolder.Invoke(this), BinaryResource.ReadInt(6480), BinaryResource.ReadInt(6484));
             }
             catch (Exception obj)
@@ -274,7 +274,7 @@ namespace App
                 // Fields must be read in exactly the order WriteFile writes them, each with the same
                 // encoding mode and length; the format has no tags, so one mismatch shifts every later
                 // field.
-                BinaryCodec.ReadIntWithMode(reader, ref version, (IntEncoding)BinaryResource.ReadInt(6720));
+                BinaryCodec.ReadIntWithMode(reader, ref version, (IntStorageType)BinaryResource.ReadInt(6720));
                 // The version is read before anything else and checked against a range taken from the
                 // resource table; a file outside that range throws before any other field is consumed,
                 // so no partial header is applied.
@@ -286,63 +286,63 @@ namespace App
                 BinaryCodec.ReadEncodedString(reader, out headerText1, BinaryResource.ReadInt(6736));
                 BinaryCodec.ReadEncodedString(reader, out headerText2, BinaryResource.ReadInt(6740));
                 BinaryCodec.ReadEncodedString(reader, out symbolName, BinaryResource.ReadInt(6744));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt1, (IntEncoding)BinaryResource.ReadInt(6748));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt2, (IntEncoding)BinaryResource.ReadInt(6752));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt3, (IntEncoding)BinaryResource.ReadInt(6756));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt1, (IntStorageType)BinaryResource.ReadInt(6748));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt2, (IntStorageType)BinaryResource.ReadInt(6752));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt3, (IntStorageType)BinaryResource.ReadInt(6756));
                 BinaryCodec.ReadDateTime(reader, ref firstDate);
                 BinaryCodec.ReadDateTime(reader, ref secondDate);
                 // Slots read into skipped are present in the file but discarded, matching the fixed
                 // values WriteFile emits at the same positions; they must still be read to keep the
                 // stream aligned.
-                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6760));
+                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntStorageType)BinaryResource.ReadInt(6760));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble1, (ToggleState3)BinaryResource.ReadInt(6764));
                 BinaryCodec.ReadEncodedString(reader, out headerText3, BinaryResource.ReadInt(6768));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt4, (IntEncoding)BinaryResource.ReadInt(6772));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt5, (IntEncoding)BinaryResource.ReadInt(6776));
-                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6780));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt4, (IntStorageType)BinaryResource.ReadInt(6772));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt5, (IntStorageType)BinaryResource.ReadInt(6776));
+                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntStorageType)BinaryResource.ReadInt(6780));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble2, (ToggleState3)BinaryResource.ReadInt(6784));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt6, (IntEncoding)BinaryResource.ReadInt(6788));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt7, (IntEncoding)BinaryResource.ReadInt(6792));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt8, (IntEncoding)BinaryResource.ReadInt(6796));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt9, (IntEncoding)BinaryResource.ReadInt(6800));
-                BinaryCodec.ReadIntWithMode(reader, ref flagValue1, (IntEncoding)BinaryResource.ReadInt(6804));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt6, (IntStorageType)BinaryResource.ReadInt(6788));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt7, (IntStorageType)BinaryResource.ReadInt(6792));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt8, (IntStorageType)BinaryResource.ReadInt(6796));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt9, (IntStorageType)BinaryResource.ReadInt(6800));
+                BinaryCodec.ReadIntWithMode(reader, ref flagValue1, (IntStorageType)BinaryResource.ReadInt(6804));
                 // The stored integer is turned into a bool by comparing with zero, then mapped through
                 // resource values, so any nonzero value in the file counts as set.
                 flag1 = (flagValue1 == 0 ? BinaryResource.ReadInt(6812) : BinaryResource.ReadInt(6808)) != 0;
-                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6816));
+                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntStorageType)BinaryResource.ReadInt(6816));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble3, (ToggleState3)BinaryResource.ReadInt(6820));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble4, (ToggleState3)BinaryResource.ReadInt(6824));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble5, (ToggleState3)BinaryResource.ReadInt(6828));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt10, (IntEncoding)BinaryResource.ReadInt(6832));
-                BinaryCodec.ReadIntWithMode(reader, ref flagValue2, (IntEncoding)BinaryResource.ReadInt(6836));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt10, (IntStorageType)BinaryResource.ReadInt(6832));
+                BinaryCodec.ReadIntWithMode(reader, ref flagValue2, (IntStorageType)BinaryResource.ReadInt(6836));
                 // flagValue2 is kept as the raw integer as well as the bool, because the raw value is
                 // later passed to the symbol info unchanged.
                 flag2 = (flagValue2 == 0 ? BinaryResource.ReadInt(6844) : BinaryResource.ReadInt(6840)) != 0;
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt11, (IntEncoding)BinaryResource.ReadInt(6848));
-                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6852));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt11, (IntStorageType)BinaryResource.ReadInt(6848));
+                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntStorageType)BinaryResource.ReadInt(6852));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble6, (ToggleState3)BinaryResource.ReadInt(6856));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble7, (ToggleState3)BinaryResource.ReadInt(6860));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt12, (IntEncoding)BinaryResource.ReadInt(6864));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt13, (IntEncoding)BinaryResource.ReadInt(6868));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt14, (IntEncoding)BinaryResource.ReadInt(6872));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt15, (IntEncoding)BinaryResource.ReadInt(6876));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt16, (IntEncoding)BinaryResource.ReadInt(6880));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt17, (IntEncoding)BinaryResource.ReadInt(6884));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt12, (IntStorageType)BinaryResource.ReadInt(6864));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt13, (IntStorageType)BinaryResource.ReadInt(6868));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt14, (IntStorageType)BinaryResource.ReadInt(6872));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt15, (IntStorageType)BinaryResource.ReadInt(6876));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt16, (IntStorageType)BinaryResource.ReadInt(6880));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt17, (IntStorageType)BinaryResource.ReadInt(6884));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble8, (ToggleState3)BinaryResource.ReadInt(6888));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble9, (ToggleState3)BinaryResource.ReadInt(6892));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble10, (ToggleState3)BinaryResource.ReadInt(6896));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble11, (ToggleState3)BinaryResource.ReadInt(6900));
                 BinaryCodec.ReadEncodedString(reader, out headerText4, BinaryResource.ReadInt(6904));
-                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntEncoding)BinaryResource.ReadInt(6908));
+                BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntStorageType)BinaryResource.ReadInt(6908));
                 BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble12, (ToggleState3)BinaryResource.ReadInt(6912));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt18, (IntEncoding)BinaryResource.ReadInt(6916));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt19, (IntEncoding)BinaryResource.ReadInt(6920));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt20, (IntEncoding)BinaryResource.ReadInt(6924));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt21, (IntEncoding)BinaryResource.ReadInt(6928));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt18, (IntStorageType)BinaryResource.ReadInt(6916));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt19, (IntStorageType)BinaryResource.ReadInt(6920));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt20, (IntStorageType)BinaryResource.ReadInt(6924));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt21, (IntStorageType)BinaryResource.ReadInt(6928));
                 BinaryCodec.ReadIntArray(reader, firstArray, BinaryResource.ReadInt(6932), BinaryResource.ReadInt(6936));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt22, (IntEncoding)BinaryResource.ReadInt(6940));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt23, (IntEncoding)BinaryResource.ReadInt(6944));
-                BinaryCodec.ReadIntWithMode(reader, ref headerInt24, (IntEncoding)BinaryResource.ReadInt(6948));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt22, (IntStorageType)BinaryResource.ReadInt(6940));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt23, (IntStorageType)BinaryResource.ReadInt(6944));
+                BinaryCodec.ReadIntWithMode(reader, ref headerInt24, (IntStorageType)BinaryResource.ReadInt(6948));
                 BinaryCodec.ReadIntArray(reader, secondArray, BinaryResource.ReadInt(6952), BinaryResource.ReadInt(6956));
                 // Nothing is assigned to this object until the whole header has been read, so a read
                 // failure leaves the previous state untouched apart from the open reader.

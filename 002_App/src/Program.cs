@@ -10,7 +10,7 @@ Application.SetCompatibleTextRenderingDefault(false);
 // Unhandled exceptions on the UI thread are rethrown instead of being sent to a ThreadException
 // handler, so they end the process.
 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
-Application.Run(new ns8.MainForm());
+Application.Run(new MainForm());
         }
     }
 }

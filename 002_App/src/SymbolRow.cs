@@ -2,7 +2,7 @@ namespace App
 {
     /// <summary>
     /// Account settings of a terminal that go into a strategy-testing model file: server, margin
-    /// and commission rules (Class58 of the readable copy; Class47 is SymbolKey).
+    /// and commission rules.
     /// </summary>
     public sealed class SymbolRow
     {

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq.Expressions;
 using Beldelix.Model;
+using System.Linq.Dynamic.Core;
 
 namespace App
 {
@@ -69,7 +70,7 @@ namespace App
             // This order is the delegate's argument order; every DynamicInvoke call passes values
             // in the same order.
             var parameters = new[] { culture, tick, bar, symbol };
-            LambdaExpression lambda = DynamicQuery.ParseLambda(parameters, null, expression, new object[BinaryResource.ReadInt(8152)]);
+            LambdaExpression lambda = DynamicExpressionParser.ParseLambda(parameters, null, expression, new object[BinaryResource.ReadInt(8152)]);
             return lambda.Compile();
         }
 

@@ -13,7 +13,7 @@ namespace App.Tests
     {
         private static Configuration Open(string path)
         {
-            // Opened the way ns8.MainForm.OpenConfiguration opens the program's settings file.
+            // Opened the way MainForm.OpenConfiguration opens the program's settings file.
             ExeConfigurationFileMap fileMap = new ExeConfigurationFileMap();
             fileMap.ExeConfigFilename = path;
             return ConfigurationManager.OpenMappedExeConfiguration(fileMap, ConfigurationUserLevel.None);

@@ -19,7 +19,7 @@ namespace App.Tests
         [Fact]
         public void DownloadDataFormRangeDefaultsToLastWeekAndOkKeepsTheChosenStart()
         {
-            using (ns8.DownloadDataForm form = new ns8.DownloadDataForm())
+            using (DownloadDataForm form = new DownloadDataForm())
             {
                 Assert.Equal(DateTime.Today.AddDays(-7), form.FromDate.Date);
                 Assert.Equal(DateTime.Today.AddDays(-1), form.ToDate.Date);
@@ -32,7 +32,7 @@ namespace App.Tests
                 Assert.Equal(DialogResult.OK, result);
                 Assert.Equal(lastDate, form.FromDate.Date);
             }
-            using (ns8.DownloadDataForm form = new ns8.DownloadDataForm())
+            using (DownloadDataForm form = new DownloadDataForm())
             {
                 Assert.Equal(DialogResult.Cancel, ShowAndClose(form, () => ((Button)form.CancelButton).PerformClick()));
             }
@@ -51,18 +51,18 @@ namespace App.Tests
             }
             Assert.NotNull(Resources2.img_lock);
             // These two read the hidden tables once shown, so they are only built.
-            foreach (Form form in new Form[] { new DetailsForm("x"), new ns4.ViewDataForm() })
+            foreach (Form form in new Form[] { new DetailsForm("x"), new ViewDataForm() })
             {
                 using (form)
                 {
                     Assert.NotEmpty(form.Controls);
                 }
             }
-            using (ns10.DisclaimerForm form = new ns10.DisclaimerForm())
+            using (DisclaimerForm form = new DisclaimerForm())
             {
                 Assert.Equal(DialogResult.OK, ShowAndClose(form, () => ((Button)form.AcceptButton).PerformClick()));
             }
-            using (ns10.DisclaimerForm form = new ns10.DisclaimerForm())
+            using (DisclaimerForm form = new DisclaimerForm())
             {
                 Assert.Equal(DialogResult.Cancel, ShowAndClose(form, () => ((Button)form.CancelButton).PerformClick()));
             }

@@ -1,6 +1,5 @@
-namespace ns5
+namespace App
 {
-  using ns4;
   using Beldelix.DataExport.Mt4;
   using System;
   using System.Collections;
@@ -14,6 +13,7 @@ namespace ns5
   using System.IO;
   using System.Text;
   using System.Windows.Forms;
+  using Beldelix.Model;
 
   /// <summary>
   /// Dialog that collects tick-export settings. mt4Info holds the account and per-symbol
@@ -172,7 +172,7 @@ namespace ns5
     /// skipped.
     /// </summary>
     private string _symbol = string.Empty;
-    private Class48 mt4Info = new Class48();
+    private ConfigItem mt4Info = new ConfigItem();
     private Mt4Terminal mt4Terminal = new Mt4Terminal();
     /// <summary>
     /// Set in ExportMt4DataForm_Load. It stays empty until the form has loaded, and "Save default"
@@ -195,7 +195,7 @@ namespace ns5
     /// Runs after this(), so the symbol combo is already filled by PopulateSymbols when the setter
     /// searches it.
     /// </summary>
-    public ExportMt4DataForm(Class81 defaultSymbol)
+    public ExportMt4DataForm(Symbol defaultSymbol)
       : this()
     {
       this.Symbol = defaultSymbol;
@@ -206,7 +206,7 @@ namespace ns5
     /// unchanged. Setting SelectedIndex raises cbSymbol_SelectedIndexChanged, which saves the
     /// outgoing symbol and loads the new one.
     /// </summary>
-    public Class81 Symbol
+    public Symbol Symbol
     {
       set
       {
@@ -339,15 +339,15 @@ namespace ns5
     /// Adds an empty entry when the symbol is unknown so that the later SaveMT4Info for this symbol
     /// has an entry to write into.
     /// </summary>
-    private void PopulateMT4Info(Class48 mt4Info, string symbol)
+    private void PopulateMT4Info(ConfigItem mt4Info, string symbol)
     {
       if (!mt4Info.MarketInfos.Contains(symbol))
       {
-        Class37 marketInfo = new Class37();
+        SymbolInfo marketInfo = new SymbolInfo();
         marketInfo.Symbol = symbol;
         mt4Info.MarketInfos.Add(marketInfo);
       }
-      Class37 class37 = mt4Info.MarketInfos[symbol];
+      SymbolInfo class37 = mt4Info.MarketInfos[symbol];
       if (class37 == null)
         return;
       this.cbEmbedRealSpread.Checked = class37.EmbedRealSpread;
@@ -393,7 +393,7 @@ namespace ns5
     /// Saves under the combo's current text, not _symbol. The two agree once ChangeSymbol has run
     /// for the current selection.
     /// </summary>
-    private void UpdateMT4InfoFromUISymbol(Class48 mt4Info)
+    private void UpdateMT4InfoFromUISymbol(ConfigItem mt4Info)
     {
       string str = this.cbSymbol.Text;
       this.SaveMT4Info(mt4Info, str);
@@ -403,37 +403,37 @@ namespace ns5
     /// This only warns and never blocks. Every zero among Digits, LotSize, Point, TickSize and
     /// TickValue is gathered into one message box. An empty symbol is skipped.
     /// </summary>
-    private void ValidateSymbolMt4Info(Class48 mt4Info, string symbol)
+    private void ValidateSymbolMt4Info(ConfigItem mt4Info, string symbol)
     {
       string str1 = string.Empty;
       if (string.IsNullOrEmpty(symbol))
         return;
-      Class37 marketInfo = mt4Info.MarketInfos[symbol];
+      SymbolInfo marketInfo = mt4Info.MarketInfos[symbol];
       if (marketInfo != null && marketInfo.Digits == 0)
-        str1 += Class27.DigitsZero;
+        str1 += LocalizedStrings.DigitsZero;
       if (marketInfo.LotSize == 0.0)
-        str1 += Class27.LotSizeZero;
+        str1 += LocalizedStrings.LotSizeZero;
       if (marketInfo.Point == 0.0)
-        str1 += Class27.PointZero;
+        str1 += LocalizedStrings.PointZero;
       if (marketInfo.TickSize == 0.0)
-        str1 += Class27.TickSizeZero;
+        str1 += LocalizedStrings.TickSizeZero;
       if (marketInfo.TickValue == 0.0)
-        str1 += Class27.TickValueZero;
+        str1 += LocalizedStrings.TickValueZero;
       if (!(str1 != string.Empty))
         return;
-      string text = string.Format(Class27.IncorrectFieldInfoMessage, (object) symbol, (object) str1);
-      int num = (int) MessageBox.Show((IWin32Window) this, text, Class27.IncorrectFieldInfo, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+      string text = string.Format(LocalizedStrings.IncorrectFieldInfoMessage, (object) symbol, (object) str1);
+      int num = (int) MessageBox.Show((IWin32Window) this, text, LocalizedStrings.IncorrectFieldInfo, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
     }
 
     /// <summary>
     /// Every field is overwritten from the UI, so a box the user cleared stores 0. Nothing happens
     /// for an empty symbol or one without an entry.
     /// </summary>
-    private void SaveMT4Info(Class48 mt4Info, string symbol)
+    private void SaveMT4Info(ConfigItem mt4Info, string symbol)
     {
       if (string.IsNullOrEmpty(symbol))
         return;
-      Class37 marketInfo1 = mt4Info.MarketInfos[symbol];
+      SymbolInfo marketInfo1 = mt4Info.MarketInfos[symbol];
       if (marketInfo1 == null)
         return;
       marketInfo1.EmbedRealSpread = this.cbEmbedRealSpread.Checked;
@@ -467,9 +467,9 @@ namespace ns5
     /// Fills the account fields, then merges the loaded symbol keys into the combo without
     /// duplicates. Contains is case-sensitive, so "eurusd" and "EURUSD" both appear.
     /// </summary>
-    private void PopulateMT4AccountInfo(Class48 mt4Info)
+    private void PopulateMT4AccountInfo(ConfigItem mt4Info)
     {
-      Class58 accountInfo = mt4Info.AccountInfo;
+      SymbolRow accountInfo = mt4Info.AccountInfo;
       this.txtDescription.Text = mt4Info.Description;
       this.txtAccountCompany.Text = accountInfo.AccountCompany;
       this.txtAccountMarginCurrency.Text = accountInfo.MarginCurrency;
@@ -497,9 +497,9 @@ namespace ns5
     /// Also stores the visible symbol's boxes, so Save As, Save Default and PopulateTickExportInfo
     /// include edits made since the last symbol switch.
     /// </summary>
-    private void SaveMT4AccountInfo(Class48 mt4Info)
+    private void SaveMT4AccountInfo(ConfigItem mt4Info)
     {
-      Class58 accountInfo = mt4Info.AccountInfo;
+      SymbolRow accountInfo = mt4Info.AccountInfo;
       mt4Info.Description = this.txtDescription.Text;
       accountInfo.AccountCompany = this.txtAccountCompany.Text;
       accountInfo.MarginCurrency = this.txtAccountMarginCurrency.Text;
@@ -508,7 +508,7 @@ namespace ns5
       accountInfo.MarginStopoutMode = this.ParseInt(this.txtAccountStopoutMode.Text);
       accountInfo.BaseCommission = this.ParseDouble(this.txtAccountBaseComm.Text);
       accountInfo.CommissionChargeType = this.ParseInt(this.txtAccountCommLots.Text);
-      accountInfo.CommissionType = new Class47(this.ParseInt(this.txtAccountCommType.Text));
+      accountInfo.CommissionType = new SymbolKey(this.ParseInt(this.txtAccountCommType.Text));
       accountInfo.FreeMarginMode = this.ParseInt(this.txtAccountFreeMarginMode.Text);
       accountInfo.GtcPendings = this.cbGTCPending.Checked;
       accountInfo.Leverage = this.ParseInt(this.txtAccountLeverage.Text);
@@ -538,7 +538,7 @@ namespace ns5
     }
 
     /// <summary>
-    /// Class124's zones come first, then the system zones. Items.Add returns the index in the
+    /// TimeZoneCatalog's zones come first, then the system zones. Items.Add returns the index in the
     /// combined list, so selectedIndex is correct despite the custom entries before the system
     /// ones.
     /// </summary>
@@ -547,7 +547,7 @@ namespace ns5
       ReadOnlyCollection<TimeZoneInfo> systemTimeZones = TimeZoneInfo.GetSystemTimeZones();
       bool flag = false;
       int selectedIndex = 0;
-      foreach (TimeZoneInfo timeZoneInfo in Class124.GetZones())
+      foreach (TimeZoneInfo timeZoneInfo in TimeZoneCatalog.GetZones())
       {
         TimeZoneInfo tz = timeZoneInfo;
         int index = this.cbTimezone.Items.Add((object) tz);
@@ -577,7 +577,7 @@ namespace ns5
 
     private void PopulateSymbols()
     {
-      foreach (Class81 symbol in Class82.GetAll())
+      foreach (Symbol symbol in Symbols.GetAll())
         this.cbSymbol.Items.Add((object) symbol.SymbolName);
     }
 
@@ -586,11 +586,11 @@ namespace ns5
     /// </summary>
     private void PopulateFileFormats()
     {
-      using (IEnumerator<Class54> enumerator = Class55.Instance.GetEnumerator())
+      using (IEnumerator<TerminalVersion> enumerator = TerminalVersions.Instance.GetEnumerator())
       {
         while (enumerator.MoveNext())
         {
-          Class54 current = enumerator.Current;
+          TerminalVersion current = enumerator.Current;
           this.cbFileFormat.Items.Add((object) current);
         }
       }
@@ -635,7 +635,7 @@ namespace ns5
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(string.Format("{0} {1}", (object) Class27.CouldNotLoadMt4Settings, (object) ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        int num = (int) MessageBox.Show(string.Format("{0} {1}", (object) LocalizedStrings.CouldNotLoadMt4Settings, (object) ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
       this.ChangeSymbol();
     }
@@ -645,7 +645,7 @@ namespace ns5
     /// </summary>
     private void btnSettingsSaveAs_Click(object sender, EventArgs e)
     {
-      new Class48();
+      new ConfigItem();
       SaveFileDialog saveFileDialog = new SaveFileDialog();
       saveFileDialog.FileName = "";
       saveFileDialog.DefaultExt = ".mt4config";
@@ -660,7 +660,7 @@ namespace ns5
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(string.Format("{0} {1}", (object) Class27.ErrorOccurred, (object) ex.Message), Class27.ErrorLoadingFile, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        int num = (int) MessageBox.Show(string.Format("{0} {1}", (object) LocalizedStrings.ErrorOccurred, (object) ex.Message), LocalizedStrings.ErrorLoadingFile, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
     }
 
@@ -668,7 +668,7 @@ namespace ns5
     /// Populates from the new object, then replaces mt4Info. Unsaved edits held in the previous
     /// object are dropped.
     /// </summary>
-    private void SetMT4Info(Class48 mt4Info)
+    private void SetMT4Info(ConfigItem mt4Info)
     {
       this.PopulateMT4AccountInfo(mt4Info);
       this.mt4Info = mt4Info;
@@ -680,7 +680,7 @@ namespace ns5
     /// </summary>
     private void btnLoadSettings_Click(object sender, EventArgs e)
     {
-      Class48 mt4Info = new Class48();
+      ConfigItem mt4Info = new ConfigItem();
       OpenFileDialog openFileDialog = new OpenFileDialog();
       openFileDialog.FileName = "";
       openFileDialog.DefaultExt = ".mt4config";
@@ -695,7 +695,7 @@ namespace ns5
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(string.Format("{0} ({1})", (object) Class27.ErrorOccurred, (object) ex.Message), Class27.ErrorLoadingFile, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        int num = (int) MessageBox.Show(string.Format("{0} ({1})", (object) LocalizedStrings.ErrorOccurred, (object) ex.Message), LocalizedStrings.ErrorLoadingFile, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
     }
 
@@ -710,7 +710,7 @@ namespace ns5
       int num2 = this.ParseInt(this.txtSymbolDigits.Text, 0);
       if (num2 % 2 == 1)
         num1 /= 10.0;
-      string str = num1 > 1.0 || num1 <= 0.0 ? Class27.Pips : Class27.Pip;
+      string str = num1 > 1.0 || num1 <= 0.0 ? LocalizedStrings.Pips : LocalizedStrings.Pip;
       this.lblSpreadPips.Text = string.Format("({0} {1})", (object) num1, (object) str.ToLower());
     }
 
@@ -757,7 +757,7 @@ namespace ns5
     /// <summary>
     /// SetTerminal replaces the folder boxes and the format choice with the terminal's values.
     /// </summary>
-    public void PopulateTerminalInfo(Class57 tickExportInfo)
+    public void PopulateTerminalInfo(ExportSettings tickExportInfo)
     {
       this.SetTerminal(tickExportInfo.Terminal);
     }
@@ -765,7 +765,7 @@ namespace ns5
     /// <summary>
     /// Saves the account and symbol edits first so the Mt4Info handed over matches the screen.
     /// </summary>
-    public void PopulateTickExportInfo(Class57 tickExportInfo)
+    public void PopulateTickExportInfo(ExportSettings tickExportInfo)
     {
       this.SaveMT4AccountInfo(this.mt4Info);
       tickExportInfo.AdjustTimeZone = (TimeZoneInfo) this.cbTimezone.SelectedItem;
@@ -774,21 +774,21 @@ namespace ns5
       // when no timeframe is ticked.
       tickExportInfo.GenerationPeriods.Clear();
       if (this.cbGenTimeframeM1.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.Preset01);
+        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset01);
       if (this.cbGenTimeframeM5.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.Preset02);
+        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset02);
       if (this.cbGenTimeframeM15.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.Preset03);
+        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset03);
       if (this.cbGenTimeframeM30.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.Preset04);
+        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset04);
       if (this.cbGenTimeframeH1.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.Preset05);
+        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset05);
       if (this.cbGenTimeframeH4.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.Preset06);
+        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset06);
       if (this.cbGenTimeframeDaily.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.Preset07);
+        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset07);
       if (this.cbGenTimeframeWeekly.Checked)
-        tickExportInfo.GenerationPeriods.Add(Class40.Preset08);
+        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset08);
       // Typed folder paths are written into the terminal before Copy is called, so manual
       // edits to the folder boxes take effect.
       this.SetMt4Paths(this.mt4Terminal);
@@ -801,8 +801,8 @@ namespace ns5
       tickExportInfo.SuppressVolume = this.cbSuppressVolume.Checked;
       // cbFileFormat is a drop-down list whose index is set to 0 at start-up, so a format is
       // selected here.
-      tickExportInfo.HstVersion = ((Class54) this.cbFileFormat.SelectedItem).HstVersion;
-      tickExportInfo.FxtVersion = ((Class54) this.cbFileFormat.SelectedItem).FxtVersion;
+      tickExportInfo.HstVersion = ((TerminalVersion) this.cbFileFormat.SelectedItem).HstVersion;
+      tickExportInfo.FxtVersion = ((TerminalVersion) this.cbFileFormat.SelectedItem).FxtVersion;
       tickExportInfo.Mt4Info = this.mt4Info;
     }
 
@@ -842,7 +842,7 @@ namespace ns5
         string path3 = path1 + "\\" + "BeldelixInfoExpert.ex4";
         // The user is asked only when the target already exists. File.Copy is then called with
         // overwrite true because consent is already given.
-        if (File.Exists(path3) && MessageBox.Show((IWin32Window) this, Class27.OverwriteExistingFile, Class27.ConfirmOverwrite, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+        if (File.Exists(path3) && MessageBox.Show((IWin32Window) this, LocalizedStrings.OverwriteExistingFile, LocalizedStrings.ConfirmOverwrite, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
           flag1 = false;
         if (flag1)
         {
@@ -850,17 +850,17 @@ namespace ns5
           try
           {
             File.Copy(path2, path3, true);
-            int num1 = (int) MessageBox.Show((IWin32Window) this, string.Format(Class27.MQ4FileSuccessfullyDeployed, (object) path3), Class27.Complete, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            int num1 = (int) MessageBox.Show((IWin32Window) this, string.Format(LocalizedStrings.MQ4FileSuccessfullyDeployed, (object) path3), LocalizedStrings.Complete, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           }
           catch (Exception ex)
           {
-            int num2 = (int) MessageBox.Show((IWin32Window) this, string.Format(Class27.MQ4FileDeployError, (object) ex.Message), Class27.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            int num2 = (int) MessageBox.Show((IWin32Window) this, string.Format(LocalizedStrings.MQ4FileDeployError, (object) ex.Message), LocalizedStrings.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
           }
         }
       }
       else
       {
-        int num = (int) MessageBox.Show((IWin32Window) this, Class27.MQ4FileNotFound, Class27.FileNotFound, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        int num = (int) MessageBox.Show((IWin32Window) this, LocalizedStrings.MQ4FileNotFound, LocalizedStrings.FileNotFound, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
     }
 
@@ -891,13 +891,13 @@ namespace ns5
       {
         flag = false;
         this.txtExportDirHst.Focus();
-        int num = (int) MessageBox.Show((IWin32Window) this, Class27.HSTFolderNotFound, Class27.FolderDoesNotExist, MessageBoxButtons.OK);
+        int num = (int) MessageBox.Show((IWin32Window) this, LocalizedStrings.HSTFolderNotFound, LocalizedStrings.FolderDoesNotExist, MessageBoxButtons.OK);
       }
       else if (!this.ValidateFolderPath(this.txtExportDirFxt.Text))
       {
         flag = false;
         this.txtExportDirFxt.Focus();
-        int num = (int) MessageBox.Show((IWin32Window) this, Class27.FXTFolderNotFound, Class27.FolderDoesNotExist, MessageBoxButtons.OK);
+        int num = (int) MessageBox.Show((IWin32Window) this, LocalizedStrings.FXTFolderNotFound, LocalizedStrings.FolderDoesNotExist, MessageBoxButtons.OK);
       }
       return flag;
     }
@@ -930,7 +930,7 @@ namespace ns5
     {
       FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
       folderBrowserDialog.ShowNewFolderButton = true;
-      folderBrowserDialog.Description = Class27.SelectMetatraderFolder;
+      folderBrowserDialog.Description = LocalizedStrings.SelectMetatraderFolder;
       if (this.mt4Terminal != null && !string.IsNullOrEmpty(this.mt4Terminal.InstallDir))
         folderBrowserDialog.SelectedPath = this.mt4Terminal.InstallDir;
       if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
@@ -939,7 +939,7 @@ namespace ns5
       Mt4Terminal mt4Terminal = new Mt4Terminal(selectedPath);
       if (!mt4Terminal.IsValid)
       {
-        int num = (int) MessageBox.Show((IWin32Window) this, Class27.InvalidMetatraderFolder, Class27.InvalidLocation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        int num = (int) MessageBox.Show((IWin32Window) this, LocalizedStrings.InvalidMetatraderFolder, LocalizedStrings.InvalidLocation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
       else
         this.SetTerminal(mt4Terminal);
@@ -956,9 +956,9 @@ namespace ns5
       this.txtExportDirFxt.Text = mt4Terminal.FxtDir;
       this.txtExportDirHst.Text = mt4Terminal.HstDir;
       if (mt4Terminal.TerminalBuildNo >= 574)
-        this.cbFileFormat.SelectedItem = (object) Class54.ModernTerminal;
+        this.cbFileFormat.SelectedItem = (object) TerminalVersion.ModernTerminal;
       else
-        this.cbFileFormat.SelectedItem = (object) Class54.ClassicTerminal;
+        this.cbFileFormat.SelectedItem = (object) TerminalVersion.ClassicTerminal;
       this.mt4Terminal = mt4Terminal;
     }
 
@@ -992,7 +992,7 @@ namespace ns5
       if (this.cbTimezone.SelectedItem == null)
         return;
       TimeZoneInfo selectedItem = (TimeZoneInfo) this.cbTimezone.SelectedItem;
-      this.lblDaylightSavingsSupport.Text = selectedItem.SupportsDaylightSavingTime ? string.Format("{0} ({1})", (object) Class27.Yes, (object) Class27.AutoTimeAdjustment) : Class27.No;
+      this.lblDaylightSavingsSupport.Text = selectedItem.SupportsDaylightSavingTime ? string.Format("{0} ({1})", (object) LocalizedStrings.Yes, (object) LocalizedStrings.AutoTimeAdjustment) : LocalizedStrings.No;
     }
 
     private void btnShowTimeAdjustRules_Click(object sender, EventArgs e)

@@ -5,20 +5,9 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using ns17;
-using ns1;
-using ns14;
-using ns20;
-using ns19;
-using ns11;
-using ns7;
-using ns4;
-using ns16;
-using ns5;
-using ns18;
+using Beldelix.Model;
 
-
-namespace ns10
+namespace App
 {
 	internal sealed class Form1 : Form
 	{
@@ -43,7 +32,7 @@ namespace ns10
 		/// Stays null until the first click, so ticks arriving before then are dropped by
 		/// transport_OnData.
 		/// </summary>
-		Class41 generator = null;
+		HistoryExporter generator = null;
 
 		private IContainer components = null;
 
@@ -67,37 +56,37 @@ namespace ns10
 			transport.OnInfo += transport_OnInfo;
 			transport.OnDataComplete += transport_OnDataComplete;
 
-			Class48 config = new Class48();
+			ConfigItem config = new ConfigItem();
 			config.method_0("Mt4.Default.mt4config");
 
-			generator = new Class41(config);
+			generator = new HistoryExporter(config);
 			generator.AdjustTimezone = TimeZoneInfo.Local;
 
-			Class81 symbol = new Class81(comboSymbol.Text);
+			Symbol symbol = new Symbol(comboSymbol.Text);
 			DateTime dateFrom = dtFrom.Value;
 			DateTime dateTo = dtTo.Value;
 
 			// Only the ticked timeframes are generated; with none ticked the list stays empty.
 			generator.GenerationPeriods.Clear();
 
-			if (cbGenTimeframeM1.Checked) { generator.GenerationPeriods.Add(Class40.PERIOD_M1); }
-			if (cbGenTimeframeM5.Checked) { generator.GenerationPeriods.Add(Class40.PERIOD_M5); }
-			if (cbGenTimeframeM15.Checked) { generator.GenerationPeriods.Add(Class40.PERIOD_M15); }
-			if (cbGenTimeframeM30.Checked) { generator.GenerationPeriods.Add(Class40.PERIOD_M30); }
-			if (cbGenTimeframeH1.Checked) { generator.GenerationPeriods.Add(Class40.PERIOD_H1); }
-			if (cbGenTimeframeH4.Checked) { generator.GenerationPeriods.Add(Class40.PERIOD_H4); }
-			if (cbGenTimeframeDaily.Checked) { generator.GenerationPeriods.Add(Class40.PERIOD_D1); }
-			if (cbGenTimeframeWeekly.Checked) { generator.GenerationPeriods.Add(Class40.PERIOD_W1); }
+			if (cbGenTimeframeM1.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_M1); }
+			if (cbGenTimeframeM5.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_M5); }
+			if (cbGenTimeframeM15.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_M15); }
+			if (cbGenTimeframeM30.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_M30); }
+			if (cbGenTimeframeH1.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_H1); }
+			if (cbGenTimeframeH4.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_H4); }
+			if (cbGenTimeframeDaily.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_D1); }
+			if (cbGenTimeframeWeekly.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_W1); }
 
 			generator.Symbol = symbol;
 			// Runs after Symbol and the periods are set and before the download starts, so the
 			// first tick finds them in place.
 			generator.imethod_0();
 
-			transport.StartDownload(symbol, dateFrom, dateTo, Enum9.const_0, Enum10.PriceLast);
+			transport.StartDownload(symbol, dateFrom, dateTo, DownloadDataType.const_0, DownloadPriceType.PriceLast);
 		}
 
-		private void transport_OnInfo(Class52 info)
+		private void transport_OnInfo(ProgressReport info)
         {
             if (info != null)
             {
@@ -109,19 +98,19 @@ namespace ns10
 			Application.DoEvents();
 		}
 
-		private void transport_OnDataComplete(Class52 info)
+		private void transport_OnDataComplete(ProgressReport info)
 		{
 			generator.imethod_2();
 		}
 
-		private void transport_OnData(Class49 data)
+		private void transport_OnData(SymbolRequest data)
 		{
 			if (generator != null)
 			{
-				// Only Class51 payloads carry ticks; other Class49 kinds are ignored.
-				if (data is Class51)
+				// Only TickRequest payloads carry ticks; other SymbolRequest kinds are ignored.
+				if (data is TickRequest)
 				{
-					Class84 tick = ((Class51)data).Data;
+					Ticks tick = ((TickRequest)data).Data;
 					generator.imethod_1(tick);
 				}
 			}

@@ -5,12 +5,10 @@ using System.Drawing;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
-using ns10;
-using ns5;
-using ns8;
+using Beldelix.Model;
 using ZedGraphControl = ZedGraph.ZedGraphControl;
 
-namespace ns4
+namespace App
 {
 	internal sealed class ViewDataForm : Form
 	{
@@ -50,29 +48,29 @@ namespace ns4
 
 		private ListView lvData;
 
-		private Class81 symbol;
+		private Symbol symbol;
 
-		protected Class76 currentBar = null;
+		protected Bar currentBar = null;
 
-		protected Class77 bars = null;
+		protected Bars bars = null;
 
-		protected Class53 dataRequester = null;
+		protected TickDataCache dataRequester = null;
 
-		protected Class85 selectedTimeframe = null;
+		protected Timeframe selectedTimeframe = null;
 
 		private Thread requestThread = null;
 
 		private IContainer components = null;
 
-		private delegate void ShowTicksDelegate(Class84 ticks);
+		private delegate void ShowTicksDelegate(Ticks ticks);
 
-		private delegate void ShowBarDelegate(Class76 bar);
+		private delegate void ShowBarDelegate(Bar bar);
 
 		private delegate void BeginListUpdateDelegate();
 
 		private delegate void EndListUpdateDelegate();
 
-		public Class81 Symbol
+		public Symbol Symbol
 		{
 			get
 			{
@@ -163,30 +161,30 @@ namespace ns4
 			// request never mix with the new ones.
 			StopRequestThread();
 			lvData.Items.Clear();
-			bars = new Class77();
+			bars = new Bars();
 			currentBar = null;
-			selectedTimeframe = (Class85)cbTimeframe.SelectedItem;
+			selectedTimeframe = (Timeframe)cbTimeframe.SelectedItem;
 			SetStatus("Requesting data...");
 			requestThread = new Thread(RequestData);
 			requestThread.Start();
 		}
 
-		private void HandleData(Class49 data)
+		private void HandleData(SymbolRequest data)
 		{
-			if (data is Class51)
+			if (data is TickRequest)
 			{
-				Class51 tickData = (Class51)data;
-				Class85 timeframe = selectedTimeframe;
+				TickRequest tickData = (TickRequest)data;
+				Timeframe timeframe = selectedTimeframe;
 				// With no selection, this falls back to the same timeframe the combo box selects
 				// on load.
 				if (timeframe == null)
 				{
-					timeframe = Class85.FiveMinute;
+					timeframe = Timeframe.FiveMinute;
 				}
-				Class85 activeTimeframe = timeframe;
+				Timeframe activeTimeframe = timeframe;
 				// In tick mode rows are added as data arrives. Every other timeframe only
 				// aggregates into bars here, and those are listed once the request completes.
-				if (activeTimeframe == Class85.Tick)
+				if (activeTimeframe == Timeframe.Tick)
 				{
 					ShowTicks(tickData.Data);
 				}
@@ -194,12 +192,12 @@ namespace ns4
 				{
 					// The returned bar is fed back into the next call, which is why a new request
 					// resets it to null.
-					currentBar = Class32.BuildBar(tickData.Data, bars, currentBar, activeTimeframe.Period, true);
+					currentBar = BarAggregator.BuildBar(tickData.Data, bars, currentBar, activeTimeframe.Period, true);
 				}
 			}
 		}
 
-		private void UpdateBarItem(Class76 bar)
+		private void UpdateBarItem(Bar bar)
 		{
 			// The key is the bar's begin time, so a bar that arrives again with the same begin
 			// time overwrites its existing row instead of adding a second one.
@@ -235,15 +233,15 @@ namespace ns4
 			}
 		}
 
-		private void AddTickItems(Class84 ticks)
+		private void AddTickItems(Ticks ticks)
 		{
 			long duplicateIndex = 0L;
 			long count = 0L;
-			Class83 previousTick = null;
+			Tick previousTick = null;
 			try
 			{
 				lvData.BeginUpdate();
-				foreach (Class83 item in ticks)
+				foreach (Tick item in ticks)
 				{
 					// The index counts only consecutive ticks with the same timestamp and resets
 					// to 0 when the timestamp changes. Two ticks at the same instant get keys
@@ -285,7 +283,7 @@ namespace ns4
 			}
 		}
 
-		private void ShowTicks(Class84 ticks)
+		private void ShowTicks(Ticks ticks)
 		{
 			if (InvokeRequired)
 			{
@@ -298,7 +296,7 @@ namespace ns4
 			}
 		}
 
-		private void ShowBar(Class76 bar)
+		private void ShowBar(Bar bar)
 		{
 			if (InvokeRequired)
 			{
@@ -321,23 +319,23 @@ namespace ns4
 			lvData.EndUpdate();
 		}
 
-		private void HandleDataComplete(Class52 info)
+		private void HandleDataComplete(ProgressReport info)
 		{
 			try
 			{
-				SetStatus(Class27.PopulatingListStatus);
+				SetStatus(LocalizedStrings.PopulatingListStatus);
 				// One Begin/End pair around the whole loop avoids repainting once per bar.
 				Invoke(new BeginListUpdateDelegate(BeginListUpdate));
-				foreach (Class76 value in bars.Values)
+				foreach (Bar value in bars.Values)
 				{
 					ShowBar(value);
 				}
 				Invoke(new EndListUpdateDelegate(EndListUpdate));
-				SetStatus(Class27.ReadyStatus);
+				SetStatus(LocalizedStrings.ReadyStatus);
 			}
 			catch (Exception ex)
 			{
-				SetStatus(string.Format(Class27.ErrorLoadingData, ex.Message));
+				SetStatus(string.Format(LocalizedStrings.ErrorLoadingData, ex.Message));
 			}
 		}
 
@@ -346,7 +344,7 @@ namespace ns4
 			SetStatus(message);
 		}
 
-		private void HandleInfo(Class52 info)
+		private void HandleInfo(ProgressReport info)
 		{
 			SetStatus(info.Description);
 		}
@@ -354,21 +352,21 @@ namespace ns4
 		private void ViewDataForm_Load(object sender, EventArgs e)
 		{
 			// Column order must match the order in which sub-items are added for ticks and bars.
-			lvData.Columns.Add(string.Format("{0}/{1}", Class27.Date, Class27.Time), 160);
-			lvData.Columns.Add(Class27.Open, 80);
-			lvData.Columns.Add(Class27.High, 80);
-			lvData.Columns.Add(Class27.Low, 80);
-			lvData.Columns.Add(Class27.Close, 80);
-			lvData.Columns.Add(Class27.Volume, 120);
-			cbTimeframe.Items.AddRange(Class86.ToArray());
-			cbTimeframe.SelectedItem = Class85.FiveMinute;
+			lvData.Columns.Add(string.Format("{0}/{1}", LocalizedStrings.Date, LocalizedStrings.Time), 160);
+			lvData.Columns.Add(LocalizedStrings.Open, 80);
+			lvData.Columns.Add(LocalizedStrings.High, 80);
+			lvData.Columns.Add(LocalizedStrings.Low, 80);
+			lvData.Columns.Add(LocalizedStrings.Close, 80);
+			lvData.Columns.Add(LocalizedStrings.Volume, 120);
+			cbTimeframe.Items.AddRange(Timeframes.ToArray());
+			cbTimeframe.SelectedItem = Timeframe.FiveMinute;
 		}
 
 		private void ViewDataForm_Shown(object sender, EventArgs e)
 		{
 			if (Symbol != null)
 			{
-				Text = $"{Class27.DataInspector} {Symbol.SymbolName}";
+				Text = $"{LocalizedStrings.DataInspector} {Symbol.SymbolName}";
 			}
 		}
 
@@ -484,7 +482,7 @@ namespace ns4
 			dataRequester.OnDataComplete += HandleDataComplete;
 			dataRequester.OnData += HandleData;
 			// Handlers are attached before the call, so no event is missed.
-			dataRequester.method_1(Symbol, FromDate, ToDate, Enum9.const_0, Enum10.const_0);
+			dataRequester.method_1(Symbol, FromDate, ToDate, DownloadDataType.const_0, DownloadPriceType.const_0);
 		}
 	}
 }

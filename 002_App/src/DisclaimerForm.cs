@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-namespace ns10
+namespace App
 {
 	/// <summary>
 	/// Accept returns OK. Decline and Esc return Cancel through the button's DialogResult and

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace App
 {
-    public sealed partial class MainForm : Form
+    public sealed partial class Mt4DataEditor : Form
     {
         /// <summary>
         ///   Shows the stored values of the named symbol in the edit fields.

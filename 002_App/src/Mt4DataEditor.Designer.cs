@@ -1,6 +1,6 @@
 namespace App
 {
-    public sealed partial class MainForm
+    public sealed partial class Mt4DataEditor
     {
         protected override void Dispose(bool disposing)
         {
@@ -649,7 +649,7 @@ namespace App
             this.generalGroup.Size = new System.Drawing.Size(644, 536);
             this.generalGroup.Name = "generalGroup";
             this.generalGroup.Text = "Symbol and account";
-            // MainForm
+            // Mt4DataEditor
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(660, 688);
@@ -658,7 +658,7 @@ namespace App
             this.Controls.Add(this.toolbar);
             this.Controls.Add(this.mainMenu);
             this.MainMenuStrip = this.mainMenu;
-            this.Name = "MainForm";
+            this.Name = "Mt4DataEditor";
             this.Text = "MT4 Data Editor";
             this.accountGroup.ResumeLayout(false);
             this.accountGroup.PerformLayout();

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ns8
+namespace App
 {
 	/// <summary>
 	/// Asks for the date range of a download. As in the data viewer, the range starts a week ago and

@@ -3,8 +3,11 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using ZedGraph;
+using Beldelix.Model;
+using Bar = Beldelix.Model.Bar;
+using Symbol = Beldelix.Model.Symbol;
 
-namespace ns8
+namespace App
 {
 	/// <summary>
 	/// Draws one symbol's bars as candlesticks. The data is loaded as in the data viewer: a request
@@ -29,15 +32,15 @@ namespace ns8
 
 		private readonly ToolStripStatusLabel statusMain = new ToolStripStatusLabel();
 
-		private Class77 bars = new Class77();
+		private Bars bars = new Bars();
 
-		private Class76 currentBar;
+		private Bar currentBar;
 
-		private Class85 selectedTimeframe;
+		private Timeframe selectedTimeframe;
 
 		private Thread requestThread;
 
-		public Class81 Symbol { get; set; }
+		public Symbol Symbol { get; set; }
 
 		public ChartDataForm()
 		{
@@ -61,20 +64,20 @@ namespace ns8
 
 		private void ChartDataForm_Load(object sender, EventArgs e)
 		{
-			lblFrom.Text = Class27.Starts;
-			lblTo.Text = Class27.Ends;
-			btnRequest.Text = Class27.Request;
+			lblFrom.Text = LocalizedStrings.Starts;
+			lblTo.Text = LocalizedStrings.Ends;
+			btnRequest.Text = LocalizedStrings.Request;
 			// Candles need a bar period, so the tick timeframe is left out.
-			cbTimeframe.Items.AddRange(Class86.ToArray());
-			cbTimeframe.Items.Remove(Class85.Tick);
-			cbTimeframe.SelectedItem = Class85.FiveMinute;
+			cbTimeframe.Items.AddRange(Timeframes.ToArray());
+			cbTimeframe.Items.Remove(Timeframe.Tick);
+			cbTimeframe.SelectedItem = Timeframe.FiveMinute;
 		}
 
 		private void ChartDataForm_Shown(object sender, EventArgs e)
 		{
 			if (Symbol != null)
 			{
-				Text = $"{Class27.ChartTitle} {Symbol.SymbolName}";
+				Text = $"{LocalizedStrings.ChartTitle} {Symbol.SymbolName}";
 			}
 		}
 
@@ -107,46 +110,46 @@ namespace ns8
 			// The running request is stopped first, and aggregation then restarts from nothing, so
 			// bars of an earlier request never mix in.
 			StopRequestThread();
-			bars = new Class77();
+			bars = new Bars();
 			currentBar = null;
-			selectedTimeframe = (Class85)cbTimeframe.SelectedItem ?? Class85.FiveMinute;
+			selectedTimeframe = (Timeframe)cbTimeframe.SelectedItem ?? Timeframe.FiveMinute;
 			DateTime from = dtFrom.Value;
 			DateTime to = dtTo.Value;
-			statusMain.Text = Class27.RequestingDataStatus;
+			statusMain.Text = LocalizedStrings.RequestingDataStatus;
 			requestThread = new Thread(() => RequestData(from, to));
 			requestThread.Start();
 		}
 
 		private void RequestData(DateTime from, DateTime to)
 		{
-			Class53 dataRequester = MainForm.smethod_1();
+			TickDataCache dataRequester = MainForm.smethod_1();
 			dataRequester.OnInfo += info => SetStatus(info.Description);
 			dataRequester.OnError += SetStatus;
 			dataRequester.OnData += HandleData;
 			dataRequester.OnDataComplete += HandleDataComplete;
-			dataRequester.method_1(Symbol, from, to, Enum9.const_0, Enum10.const_0);
+			dataRequester.method_1(Symbol, from, to, DownloadDataType.const_0, DownloadPriceType.const_0);
 		}
 
-		private void HandleData(Class49 data)
+		private void HandleData(SymbolRequest data)
 		{
-			Class51 tickData = data as Class51;
+			TickRequest tickData = data as TickRequest;
 			if (tickData != null)
 			{
 				// The returned bar is fed back into the next call, until the request completes.
-				currentBar = Class32.BuildBar(tickData.Data, bars, currentBar, selectedTimeframe.Period, true);
+				currentBar = BarAggregator.BuildBar(tickData.Data, bars, currentBar, selectedTimeframe.Period, true);
 			}
 		}
 
-		private void HandleDataComplete(Class52 info)
+		private void HandleDataComplete(ProgressReport info)
 		{
 			try
 			{
 				Invoke(new MethodInvoker(DrawBars));
-				SetStatus(Class27.ReadyStatus);
+				SetStatus(LocalizedStrings.ReadyStatus);
 			}
 			catch (Exception ex)
 			{
-				SetStatus(string.Format(Class27.ErrorInChartStatus, ex.Message));
+				SetStatus(string.Format(LocalizedStrings.ErrorInChartStatus, ex.Message));
 			}
 		}
 
@@ -168,7 +171,7 @@ namespace ns8
 		private void DrawBars()
 		{
 			StockPointList points = new StockPointList();
-			foreach (Class76 bar in bars.Values)
+			foreach (Bar bar in bars.Values)
 			{
 				points.Add(new StockPt(new XDate(bar.BeginTime), (double)bar.High, (double)bar.Low, (double)bar.Open, (double)bar.Close, bar.Volume));
 			}
@@ -176,8 +179,8 @@ namespace ns8
 			pane.CurveList.Clear();
 			pane.Title.Text = Text;
 			pane.XAxis.Type = AxisType.DateAsOrdinal;
-			pane.XAxis.Title.Text = Class27.Date;
-			pane.YAxis.Title.Text = Class27.Price;
+			pane.XAxis.Title.Text = LocalizedStrings.Date;
+			pane.YAxis.Title.Text = LocalizedStrings.Price;
 			pane.AddJapaneseCandleStick(Symbol.SymbolName, points);
 			chart.AxisChange();
 			chart.Invalidate();
