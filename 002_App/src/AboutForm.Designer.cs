@@ -28,7 +28,7 @@ public sealed partial class AboutForm : System.Windows.Forms.Form {
         private System.Windows.Forms.Label detailLabel4;
         private System.Windows.Forms.Label detailLabel1;
         private System.Windows.Forms.Label detailLabel2;
-        private System.ComponentModel.IContainer components = StaticHolder25.Container;
+        private System.ComponentModel.IContainer components = NullContainerHolder.Container;
 
         public AboutForm() {
             InitializeComponent();
@@ -37,8 +37,8 @@ public sealed partial class AboutForm : System.Windows.Forms.Form {
         private void AboutForm_Load(object sender, System.EventArgs e) {
             string text = StringTable.ReadString(1);
 
-            SigmaToken.Call(infoLabel6, text);
-            SigmaToken.Call(infoLabel5, StaticHolder112.Invoke());
+            ControlTextSetter.Call(infoLabel6, text);
+            ControlTextSetter.Call(infoLabel5, ProductVersionGetter.Invoke());
         }
     
         private void detailLabel7_Click(object sender, System.EventArgs e) {}
@@ -52,13 +52,13 @@ public sealed partial class AboutForm : System.Windows.Forms.Form {
         }
     
         protected override void Dispose(bool disposing) {
-            if (disposing ? components != StaticHolder25.Container : BinaryResource.ReadInt(4) == 0) SingletonHolder004.Call(components);
+            if (disposing ? components != NullContainerHolder.Container : BinaryResource.ReadInt(4) == 0) ObjectDisposer.Call(components);
             base.Dispose(disposing);
         }
     
         private void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources = FrameHolder.Invoke(EncoderMarker.Invoke(TertiaryTypeHandle.GetTertiaryHandle())); groupBoxInfo = StaticHolder32.Invoke();
-            groupBoxDetails = StaticHolder32.Invoke();
+            System.ComponentModel.ComponentResourceManager resources = ComponentResourceManagerFactory.Invoke(TypeFromHandleResolver.Invoke(AboutFormTypeHandle.GetTertiaryHandle())); groupBoxInfo = GroupBoxFactory.Invoke();
+            groupBoxDetails = GroupBoxFactory.Invoke();
             detailLabel1 = LabelFactory.Invoke();
             detailLabel2 = LabelFactory.Invoke();
             detailLabel3 = LabelFactory.Invoke();
@@ -77,201 +77,201 @@ public sealed partial class AboutForm : System.Windows.Forms.Form {
             infoLabel4 = LabelFactory.Invoke();
             infoLabel5 = LabelFactory.Invoke();
             infoLabel6 = LabelFactory.Invoke();
-            infoLinkLabel1 = StaticHolder1352.Invoke();
-            infoLinkLabel2 = StaticHolder1352.Invoke();
+            infoLinkLabel1 = LinkLabelFactory.Invoke();
+            infoLinkLabel2 = LinkLabelFactory.Invoke();
             infoLabel7 = LabelFactory.Invoke();
             infoLabel8 = LabelFactory.Invoke();
             infoLabel9 = LabelFactory.Invoke();
             infoLabel10 = LabelFactory.Invoke();
-            closeButton = ItemRegistry.Invoke();
-            SingletonHolder129.Call(groupBoxInfo);
-            SingletonHolder129.Call(groupBoxDetails);
-            SingletonHolder129.Invoke(this); 
+            closeButton = ButtonFactory.Invoke();
+            LayoutSuspender.Call(groupBoxInfo);
+            LayoutSuspender.Call(groupBoxDetails);
+            LayoutSuspender.Invoke(this); 
             ResourceApplier.Call(resources, 
                 groupBoxInfo, StringTable.ReadString(20));
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 groupBoxDetails); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLabel1); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLabel2); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLabel3); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLabel4); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLabel5); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLabel6); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLinkLabel1); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLinkLabel2); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLabel7); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLabel8); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLabel9); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxInfo), 
                 infoLabel10); 
-            NameAssigner.Call(groupBoxInfo, StringTable.ReadString(20));
-            StaticHolder232.Call(groupBoxInfo, BinaryResource.ReadInt(8) != 0);
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            NameSetter.Call(groupBoxInfo, StringTable.ReadString(20));
+            GroupBoxTabStopSetter.Call(groupBoxInfo, BinaryResource.ReadInt(8) != 0);
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel1); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel2); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel3); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel4); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel5); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel6); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel7); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel8); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel9); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel10); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel11); 
-            ResolverHolder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
+            ControlAdder.Call(ControlCollectionAccessor.Call(groupBoxDetails), 
                 detailLabel12); 
              ResourceApplier.Call(resources, 
                 groupBoxDetails, StringTable.ReadString(39));
-            NameAssigner.Call(groupBoxDetails, StringTable.ReadString(39));
-            StaticHolder232.Call(groupBoxDetails, BinaryResource.ReadInt(12) != 0); 
+            NameSetter.Call(groupBoxDetails, StringTable.ReadString(39));
+            GroupBoxTabStopSetter.Call(groupBoxDetails, BinaryResource.ReadInt(12) != 0); 
             ResourceApplier.Call(resources, 
                 detailLabel1, StringTable.ReadString(58));
-            InstanceHolder100.Call(detailLabel1, 
-                ColorPalette.Invoke());
-            NameAssigner.Call(detailLabel1, StringTable.ReadString(58)); 
+            ForeColorSetter.Call(detailLabel1, 
+                ControlDarkDarkColorGetter.Invoke());
+            NameSetter.Call(detailLabel1, StringTable.ReadString(58)); 
             ResourceApplier.Call(resources, 
                 detailLabel2, StringTable.ReadString(73));
-            NameAssigner.Call(detailLabel2, StringTable.ReadString(73)); 
+            NameSetter.Call(detailLabel2, StringTable.ReadString(73)); 
             ResourceApplier.Call(resources, 
                 detailLabel3, StringTable.ReadString(88));
-            InstanceHolder100.Call(detailLabel3, 
-                ColorPalette.Invoke());
-            NameAssigner.Call(detailLabel3, StringTable.ReadString(88));
+            ForeColorSetter.Call(detailLabel3, 
+                ControlDarkDarkColorGetter.Invoke());
+            NameSetter.Call(detailLabel3, StringTable.ReadString(88));
             System.EventHandler detailLabel3Click = new System.EventHandler(detailLabel3_Click);
-            SingletonHolder072.Call(detailLabel3, detailLabel3Click); 
+            ClickHandlerAdder.Call(detailLabel3, detailLabel3Click); 
             ResourceApplier.Call(resources, 
                 detailLabel4, StringTable.ReadString(103));
-            NameAssigner.Call(detailLabel4, StringTable.ReadString(103)); 
+            NameSetter.Call(detailLabel4, StringTable.ReadString(103)); 
             ResourceApplier.Call(resources, 
                 detailLabel5, StringTable.ReadString(118));
-            InstanceHolder100.Call(detailLabel5, 
-                ColorPalette.Invoke());
-            NameAssigner.Call(detailLabel5, StringTable.ReadString(118));
+            ForeColorSetter.Call(detailLabel5, 
+                ControlDarkDarkColorGetter.Invoke());
+            NameSetter.Call(detailLabel5, StringTable.ReadString(118));
             ResourceApplier.Call(resources, 
                 detailLabel6, StringTable.ReadString(133));
-            NameAssigner.Call(detailLabel6, StringTable.ReadString(133)); 
+            NameSetter.Call(detailLabel6, StringTable.ReadString(133)); 
             ResourceApplier.Call(resources, 
                 detailLabel7, StringTable.ReadString(148));
-            InstanceHolder100.Call(detailLabel7, 
-                ColorPalette.Invoke());
-            NameAssigner.Call(detailLabel7, StringTable.ReadString(148));
+            ForeColorSetter.Call(detailLabel7, 
+                ControlDarkDarkColorGetter.Invoke());
+            NameSetter.Call(detailLabel7, StringTable.ReadString(148));
             System.EventHandler detailLabel7Click = new System.EventHandler(detailLabel7_Click);
-            SingletonHolder072.Call(detailLabel7, detailLabel7Click); 
+            ClickHandlerAdder.Call(detailLabel7, detailLabel7Click); 
             ResourceApplier.Call(resources, 
                 detailLabel8, StringTable.ReadString(163));
-            NameAssigner.Call(detailLabel8, StringTable.ReadString(163)); 
+            NameSetter.Call(detailLabel8, StringTable.ReadString(163)); 
             ResourceApplier.Call(resources, 
                 detailLabel9, StringTable.ReadString(178));
-            InstanceHolder100.Call(detailLabel9, 
-                ColorPalette.Invoke());
-            NameAssigner.Call(detailLabel9, StringTable.ReadString(178)); 
+            ForeColorSetter.Call(detailLabel9, 
+                ControlDarkDarkColorGetter.Invoke());
+            NameSetter.Call(detailLabel9, StringTable.ReadString(178)); 
             ResourceApplier.Call(resources, 
                 detailLabel10, StringTable.ReadString(193));
-            NameAssigner.Call(detailLabel10, StringTable.ReadString(193)); 
+            NameSetter.Call(detailLabel10, StringTable.ReadString(193)); 
             ResourceApplier.Call(resources, 
                 detailLabel11, StringTable.ReadString(206));
-            NameAssigner.Call(detailLabel11, StringTable.ReadString(206)); 
+            NameSetter.Call(detailLabel11, StringTable.ReadString(206)); 
             ResourceApplier.Call(resources, 
                 detailLabel12, StringTable.ReadString(221));
-            InstanceHolder100.Call(detailLabel12, 
-                ColorPalette.Invoke());
-            NameAssigner.Call(detailLabel12, StringTable.ReadString(221)); 
-            InstanceHolder100.Call(infoLabel1, 
-                ShortcutMap.Invoke());
+            ForeColorSetter.Call(detailLabel12, 
+                ControlDarkDarkColorGetter.Invoke());
+            NameSetter.Call(detailLabel12, StringTable.ReadString(221)); 
+            ForeColorSetter.Call(infoLabel1, 
+                HotTrackColorGetter.Invoke());
             ResourceApplier.Call(resources, 
                 infoLabel1, StringTable.ReadString(236));
-            NameAssigner.Call(infoLabel1, StringTable.ReadString(236)); 
-            InstanceHolder100.Call(infoLabel2, 
-                FacadeMarker.Invoke());
+            NameSetter.Call(infoLabel1, StringTable.ReadString(236)); 
+            ForeColorSetter.Call(infoLabel2, 
+                HotTrackColorGetter.Invoke());
             ResourceApplier.Call(resources, 
                 infoLabel2, StringTable.ReadString(249));
-            NameAssigner.Call(infoLabel2, StringTable.ReadString(249)); 
+            NameSetter.Call(infoLabel2, StringTable.ReadString(249)); 
             ResourceApplier.Call(resources, 
                 infoLabel3, StringTable.ReadString(262));
-            InstanceHolder100.Call(infoLabel3, 
-                ColorPalette.Invoke());
-            NameAssigner.Call(infoLabel3, StringTable.ReadString(262)); 
+            ForeColorSetter.Call(infoLabel3, 
+                ControlDarkDarkColorGetter.Invoke());
+            NameSetter.Call(infoLabel3, StringTable.ReadString(262)); 
             ResourceApplier.Call(resources, 
                 infoLabel4, StringTable.ReadString(275));
-            NameAssigner.Call(infoLabel4, StringTable.ReadString(275)); 
+            NameSetter.Call(infoLabel4, StringTable.ReadString(275)); 
             ResourceApplier.Call(resources, 
                 infoLabel5, StringTable.ReadString(288));
-            InstanceHolder100.Call(infoLabel5, 
-                ColorPalette.Invoke());
-            NameAssigner.Call(infoLabel5, StringTable.ReadString(288)); 
+            ForeColorSetter.Call(infoLabel5, 
+                ControlDarkDarkColorGetter.Invoke());
+            NameSetter.Call(infoLabel5, StringTable.ReadString(288)); 
             ResourceApplier.Call(resources, 
                 infoLabel6, StringTable.ReadString(323));
-            InstanceHolder100.Call(infoLabel6, 
-                ColorPalette.Invoke());
-            NameAssigner.Call(infoLabel6, StringTable.ReadString(323)); 
+            ForeColorSetter.Call(infoLabel6, 
+                ControlDarkDarkColorGetter.Invoke());
+            NameSetter.Call(infoLabel6, StringTable.ReadString(323)); 
             ResourceApplier.Call(resources, 
                 infoLinkLabel1, StringTable.ReadString(352));
-            NameAssigner.Call(infoLinkLabel1, StringTable.ReadString(352));
-            FilterSlot.Call(infoLinkLabel1, BinaryResource.ReadInt(16) != 0);
+            NameSetter.Call(infoLinkLabel1, StringTable.ReadString(352));
+            LinkLabelTabStopSetter.Call(infoLinkLabel1, BinaryResource.ReadInt(16) != 0);
             LinkClickedBinder.Call(infoLinkLabel1, 
                 new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnLinkClicked)); 
             ResourceApplier.Call(resources, 
                 infoLinkLabel2, StringTable.ReadString(373));
-            NameAssigner.Call(infoLinkLabel2, StringTable.ReadString(373));
-            FilterSlot.Call(infoLinkLabel2, BinaryResource.ReadInt(20) != 0);
+            NameSetter.Call(infoLinkLabel2, StringTable.ReadString(373));
+            LinkLabelTabStopSetter.Call(infoLinkLabel2, BinaryResource.ReadInt(20) != 0);
             LinkClickedBinder.Call(infoLinkLabel2, 
                 new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnLinkClicked)); 
             ResourceApplier.Call(resources, 
                 infoLabel7, StringTable.ReadString(394));
-            NameAssigner.Call(infoLabel7, StringTable.ReadString(394)); 
+            NameSetter.Call(infoLabel7, StringTable.ReadString(394)); 
             ResourceApplier.Call(resources, 
                 infoLabel8, StringTable.ReadString(407));
-            NameAssigner.Call(infoLabel8, StringTable.ReadString(407)); 
+            NameSetter.Call(infoLabel8, StringTable.ReadString(407)); 
             ResourceApplier.Call(resources, 
                 infoLabel9, StringTable.ReadString(420));
-            NameAssigner.Call(infoLabel9, StringTable.ReadString(420)); 
+            NameSetter.Call(infoLabel9, StringTable.ReadString(420)); 
             ResourceApplier.Call(resources, 
                 infoLabel10, StringTable.ReadString(433));
-            NameAssigner.Call(infoLabel10, StringTable.ReadString(433)); 
+            NameSetter.Call(infoLabel10, StringTable.ReadString(433)); 
             ResourceApplier.Call(resources, 
                 closeButton, StringTable.ReadString(446));
-            ZoomController.Call(closeButton, (System.Windows.Forms.DialogResult)BinaryResource.ReadInt(24));
-            NameAssigner.Call(closeButton, StringTable.ReadString(446)); 
-            SingletonHolder049.Call(closeButton, BinaryResource.ReadInt(28) != 0); 
+            DialogResultSetter.Call(closeButton, (System.Windows.Forms.DialogResult)BinaryResource.ReadInt(24));
+            NameSetter.Call(closeButton, StringTable.ReadString(446)); 
+            UseVisualStyleBackColorSetter.Call(closeButton, BinaryResource.ReadInt(28) != 0); 
             DefaultButtonAssigner.Invoke(this, closeButton); 
             ResourceApplier.Call(resources, 
                 this, StringTable.ReadString(457));
             ScaleModeAssigner.Invoke(this, (System.Windows.Forms.AutoScaleMode)BinaryResource.ReadInt(32));
-            PoolHolder.Invoke(this, closeButton); 
-            ResolverHolder.Call(ControlCollectionAccessor.Invoke(this), 
+            CancelButtonSetter.Invoke(this, closeButton); 
+            ControlAdder.Call(ControlCollectionAccessor.Invoke(this), 
                 closeButton); 
-            ResolverHolder.Call(ControlCollectionAccessor.Invoke(this), 
+            ControlAdder.Call(ControlCollectionAccessor.Invoke(this), 
                 groupBoxInfo); 
             BorderStyleAssigner.Invoke(this, (System.Windows.Forms.FormBorderStyle)BinaryResource.ReadInt(36));
-            NameAssigner.Invoke(this, StringTable.ReadString(468));
+            NameSetter.Invoke(this, StringTable.ReadString(468));
             System.EventHandler loadHandler = new System.EventHandler(AboutForm_Load);
-            InstanceHolder105.Invoke(this, loadHandler);
-             Holder093.Call(groupBoxInfo, BinaryResource.ReadInt(40) != 0);
-             InstanceHolder41.Call(groupBoxInfo);
-            Holder093.Call(groupBoxDetails, BinaryResource.ReadInt(44) != 0);
-            InstanceHolder41.Call(groupBoxDetails);
-            Holder093.Invoke(this, BinaryResource.ReadInt(48) != 0);
+            FormLoadBinder.Invoke(this, loadHandler);
+             LayoutResumer.Call(groupBoxInfo, BinaryResource.ReadInt(40) != 0);
+             LayoutPerformer.Call(groupBoxInfo);
+            LayoutResumer.Call(groupBoxDetails, BinaryResource.ReadInt(44) != 0);
+            LayoutPerformer.Call(groupBoxDetails);
+            LayoutResumer.Invoke(this, BinaryResource.ReadInt(48) != 0);
         }
     }
 }

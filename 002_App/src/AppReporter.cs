@@ -100,7 +100,7 @@ namespace Beldelix.Tracking
                         http.EndGetResponse(r).Close();
                     }
                     catch { }
-                }), Holder012.Resource);
+                }), NullObjectHolder.Resource);
             }
             catch (Exception) { }
         }

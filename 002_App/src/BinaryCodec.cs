@@ -54,10 +54,10 @@ public static void WriteInt16Pair (BinaryWriter writer, int value) {
 	ByteWriter.Invoke(writer, high);
 }
 public static void WriteInt64 (BinaryWriter writer, long value) {
-    FormatHolder.Invoke(writer, value);
+    Int64Writer.Invoke(writer, value);
 	}
 public static void ReadInt32 (BinaryReader reader, ref int value) {
-    value = StaticHolder342.Invoke(reader);
+    value = IntegerReader.Invoke(reader);
 	}
 public static void ReadInt32Skipped (BinaryReader reader, ref int value) {
 	}
@@ -88,7 +88,7 @@ public static void WriteDouble (BinaryWriter writer, double value) {
     DoubleWriter.Invoke(writer, value);
 	}
 public static void WriteSingle (BinaryWriter writer, double value) {
-    InstanceHolder61.Invoke(writer, (float) value);
+    SingleWriter.Invoke(writer, (float) value);
 	}
 public static void ReadDouble (BinaryReader reader, ref double value) {
     value = DoubleReader.Invoke(reader);
@@ -99,24 +99,24 @@ public static void ReadSingle (BinaryReader reader, ref float value) {
 /// <summary>
 /// Off stores an 8-byte double and On stores a 4-byte float; any other state writes nothing.
 /// </summary>
-public static void WriteDoubleWithMode (BinaryWriter writer, double value, ToggleState3 storage)
+public static void WriteDoubleWithMode (BinaryWriter writer, double value, SinglePrecisionMode storage)
     {
         switch (storage) {
-          case ToggleState3.Off:
+          case SinglePrecisionMode.Off:
             WriteDouble(writer, value);
             break;
-          case ToggleState3.On:
+          case SinglePrecisionMode.On:
             WriteSingle(writer, value);
             break;
         }
 	}
-public static void ReadDoubleWithMode (BinaryReader reader, ref double value, ToggleState3 storage)
+public static void ReadDoubleWithMode (BinaryReader reader, ref double value, SinglePrecisionMode storage)
     {
         switch (storage) {
-          case ToggleState3.Off:
+          case SinglePrecisionMode.Off:
             ReadDouble(reader, ref value);
             break;
-          case ToggleState3.On:
+          case SinglePrecisionMode.On:
             // The value was narrowed to float when written, so it comes back with only float
             // precision.
             float single = 0;
@@ -136,7 +136,7 @@ public static void ReadIntArray (BinaryReader reader, int[] values, int start, i
 	{
 		for (int index = start; index < end; index += 1)
 		{
-			int item = StaticHolder342.Invoke(reader);
+			int item = IntegerReader.Invoke(reader);
 			values[index] = item;
 		}
 	}
@@ -144,8 +144,8 @@ public static void WriteStringArray (BinaryWriter writer, string[] values, int s
 	{
 		for (int index = start; index < end; index += 1)
 		{
-			string text = ShadowHolder.Call(values[index], StringTable.ReadString(1175));
-            WriteEncodedString(writer, text, SharedInstance18.Invoke(text));
+			string text = StringPairConcatenator.Call(values[index], StringTable.ReadString(1175));
+            WriteEncodedString(writer, text, StringLengthGetter.Invoke(text));
 		}
 	}
 public static void ReadStringArray (BinaryReader reader, string[] values, int start, int end)
@@ -153,30 +153,30 @@ public static void ReadStringArray (BinaryReader reader, string[] values, int st
 		String text = string.Empty;
 		for (int index = start; index < end; index += 1)
 		{
-			text = ThetaToken.Invoke(reader);
+			text = BinaryStringReader.Invoke(reader);
 			values[index] = text;
 		}
 	}
 public static void WriteEncodedString (BinaryWriter writer, string text, int length)
 	{
-		byte[] bytes = ProgressHolder.Invoke(PluginHost2.Call(), ListHolder.Invoke(text, length, (char) (0)));
-        StaticHolder682.Invoke(writer, bytes);
+		byte[] bytes = StringBytesEncoder.Invoke(AsciiEncodingGetter.Call(), StringRightPadder.Invoke(text, length, (char) (0)));
+        ByteArrayWriter.Invoke(writer, bytes);
 	}
 public static void ReadEncodedString (BinaryReader reader, out String text, int length)
 	{
-        MemoryStream memStream = CursorHolder2.Call();
+        MemoryStream memStream = MemoryStreamFactory.Call();
 		text = String.Empty;
 		byte current = 0;
 		// Exactly length bytes are consumed whatever they hold, which keeps the stream aligned for
 		// the next field.
 		for (int index = 0; index < length; index += 1)
 		{
-			current = SingletonHolder108.Invoke(reader);
+			current = ByteReader.Invoke(reader);
 			// Zero bytes are dropped, so zero padding never shows up in the text.
 			if (current != 0)
-				Holder110.Invoke(memStream, current);
+				MemoryStreamByteWriter.Invoke(memStream, current);
 		}
-        text = InstanceHolder40.Invoke(PluginHost2.Call(), SharedHolder70.Invoke(memStream));
+        text = BytesDecoder.Invoke(AsciiEncodingGetter.Call(), MemoryStreamArrayCopier.Invoke(memStream));
 	}
 }
 }

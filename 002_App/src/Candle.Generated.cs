@@ -47,13 +47,13 @@ namespace App
 		private string name;
 
 		/// <summary>
-		/// The constructor assigns through InstanceHolder104 and SingletonHolder109 rather than
+		/// The constructor assigns through TimeframeNameSetter and TimeInMinsSetter rather than
 		/// through the setters.
 		/// </summary>
 		public Timeframe2(string e, int m)
 		{
-			InstanceHolder104.Assign(this, e);
-			SingletonHolder109.Assign(this, m);
+			TimeframeNameSetter.Assign(this, e);
+			TimeInMinsSetter.Assign(this, m);
 		}
 
 		/// <summary>

@@ -9,9 +9,9 @@ namespace App
     {
         internal readonly int Index;
         internal readonly int Count;
-        internal readonly PriorityLevel Kind;
+        internal readonly ListChangeKind Kind;
 
-        internal ChangeArgs(int index, int count, PriorityLevel kind)
+        internal ChangeArgs(int index, int count, ListChangeKind kind)
         {
             Index = index;
             Count = count;

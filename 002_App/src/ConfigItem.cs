@@ -12,7 +12,7 @@ namespace App
     public sealed class ConfigItem
     {
         public string Description { get; set; } = string.Empty;
-        public SymbolRow AccountInfo { get; set; } = new SymbolRow();
+        public AccountSettings AccountInfo { get; set; } = new AccountSettings();
         public NamedItemCollection MarketInfos { get; } = new NamedItemCollection();
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace App
         {
             return new XElement(name, from p in item.GetType().GetProperties() where p.CanWrite
                                       let value = p.GetValue(item, null)
-                                      select new XElement(p.Name, value is SymbolKey key ? key.Value : value));
+                                      select new XElement(p.Name, value is CommissionTypeCode key ? key.Value : value));
         }
 
         private static void ReadFields(XElement from, object item)
@@ -52,7 +52,7 @@ namespace App
             {
                 PropertyInfo p = item.GetType().GetProperty(element.Name.LocalName);
                 if (p != null)
-                    p.SetValue(item, p.PropertyType == typeof(SymbolKey) ? new SymbolKey((int)element)
+                    p.SetValue(item, p.PropertyType == typeof(CommissionTypeCode) ? new CommissionTypeCode((int)element)
                         : System.Convert.ChangeType(element.Value, p.PropertyType, CultureInfo.InvariantCulture), null);
             }
         }

@@ -2,7 +2,7 @@ namespace App
 {
     public sealed class CredentialsForm : System.Windows.Forms.Form
     {
-        private System.ComponentModel.IContainer components = StaticHolder25.Container;
+        private System.ComponentModel.IContainer components = NullContainerHolder.Container;
 
         public CredentialsForm()
         {
@@ -13,7 +13,7 @@ namespace App
         {
             try
             {
-                StaticHolder1242.Call(SidebarNav.Invoke(thirdValueTextBox));
+                ClipboardTextSetter.Call(ControlTextGetter.Invoke(thirdValueTextBox));
             }
             catch (System.Exception)
             {
@@ -24,7 +24,7 @@ namespace App
         {
             try
             {
-                StaticHolder1242.Call(SidebarNav.Invoke(secondValueTextBox));
+                ClipboardTextSetter.Call(ControlTextGetter.Invoke(secondValueTextBox));
             }
             catch (System.Exception)
             {
@@ -35,7 +35,7 @@ namespace App
         {
             try
             {
-                StaticHolder1242.Call(SidebarNav.Invoke(firstValueTextBox));
+                ClipboardTextSetter.Call(ControlTextGetter.Invoke(firstValueTextBox));
             }
             catch (System.Exception)
             {
@@ -44,9 +44,9 @@ namespace App
 
         protected override void Dispose(bool disposing)
         {
-            if ((byte)(disposing ? (ReferenceEquals(components, StaticHolder25.Container) ? 1 : 0) : BinaryResource.ReadInt(7116)) == 0)
+            if ((byte)(disposing ? (ReferenceEquals(components, NullContainerHolder.Container) ? 1 : 0) : BinaryResource.ReadInt(7116)) == 0)
             {
-                SingletonHolder004.Invoke(components);
+                ObjectDisposer.Invoke(components);
             }
             base.Dispose(disposing);
         }
@@ -54,82 +54,82 @@ namespace App
         #region Windows Form Designer generated code
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = FrameHolder.Call(EncoderMarker.Call(ResultTypeHandle.GetTypeHandle()));
-            groupBox = StaticHolder32.Call();
-            copyFirstButton = ItemRegistry.Call();
+            System.ComponentModel.ComponentResourceManager resources = ComponentResourceManagerFactory.Call(TypeFromHandleResolver.Call(CredentialsFormTypeHandle.GetTypeHandle()));
+            groupBox = GroupBoxFactory.Call();
+            copyFirstButton = ButtonFactory.Call();
             firstValueTextBox = TextBoxFactory.Call();
             firstPictureBox = PictureBoxFactory.Call();
             infoLabel = LabelFactory.Call();
-            copySecondButton = ItemRegistry.Call();
+            copySecondButton = ButtonFactory.Call();
             secondValueTextBox = TextBoxFactory.Call();
             secondPictureBox = PictureBoxFactory.Call();
             thirdPictureBox = PictureBoxFactory.Call();
-            copyThirdButton = ItemRegistry.Call();
+            copyThirdButton = ButtonFactory.Call();
             thirdValueTextBox = TextBoxFactory.Call();
-            SingletonHolder129.Invoke(groupBox);
+            LayoutSuspender.Invoke(groupBox);
             BeginInitProxy.Invoke(firstPictureBox);
             BeginInitProxy.Invoke(secondPictureBox);
             BeginInitProxy.Invoke(thirdPictureBox);
-            SingletonHolder129.Call(this);
+            LayoutSuspender.Call(this);
             ResourceApplier.Invoke(resources, groupBox, StringTable.ReadString(20));
-            ResolverHolder.Invoke(ControlsAccessor.Invoke(groupBox), copyFirstButton);
-            ResolverHolder.Invoke(ControlsAccessor.Invoke(groupBox), firstValueTextBox);
-            ResolverHolder.Invoke(ControlsAccessor.Invoke(groupBox), firstPictureBox);
-            ResolverHolder.Invoke(ControlsAccessor.Invoke(groupBox), infoLabel);
-            ResolverHolder.Invoke(ControlsAccessor.Invoke(groupBox), copySecondButton);
-            ResolverHolder.Invoke(ControlsAccessor.Invoke(groupBox), secondValueTextBox);
-            ResolverHolder.Invoke(ControlsAccessor.Invoke(groupBox), secondPictureBox);
-            ResolverHolder.Invoke(ControlsAccessor.Invoke(groupBox), thirdPictureBox);
-            ResolverHolder.Invoke(ControlsAccessor.Invoke(groupBox), copyThirdButton);
-            ResolverHolder.Invoke(ControlsAccessor.Invoke(groupBox), thirdValueTextBox);
+            ControlAdder.Invoke(ControlsAccessor.Invoke(groupBox), copyFirstButton);
+            ControlAdder.Invoke(ControlsAccessor.Invoke(groupBox), firstValueTextBox);
+            ControlAdder.Invoke(ControlsAccessor.Invoke(groupBox), firstPictureBox);
+            ControlAdder.Invoke(ControlsAccessor.Invoke(groupBox), infoLabel);
+            ControlAdder.Invoke(ControlsAccessor.Invoke(groupBox), copySecondButton);
+            ControlAdder.Invoke(ControlsAccessor.Invoke(groupBox), secondValueTextBox);
+            ControlAdder.Invoke(ControlsAccessor.Invoke(groupBox), secondPictureBox);
+            ControlAdder.Invoke(ControlsAccessor.Invoke(groupBox), thirdPictureBox);
+            ControlAdder.Invoke(ControlsAccessor.Invoke(groupBox), copyThirdButton);
+            ControlAdder.Invoke(ControlsAccessor.Invoke(groupBox), thirdValueTextBox);
             NameSetter.Invoke(groupBox, StringTable.ReadString(20));
-            StaticHolder232.Invoke(groupBox, BinaryResource.ReadInt(7120) != 0);
+            GroupBoxTabStopSetter.Invoke(groupBox, BinaryResource.ReadInt(7120) != 0);
             ResourceApplier.Invoke(resources, copyFirstButton, StringTable.ReadString(1180));
             NameSetter.Invoke(copyFirstButton, StringTable.ReadString(1180));
-            SingletonHolder049.Invoke(copyFirstButton, BinaryResource.ReadInt(7124) != 0);
-            SingletonHolder072.Invoke(copyFirstButton, new System.EventHandler(copyFirstButton_Click));
+            UseVisualStyleBackColorSetter.Invoke(copyFirstButton, BinaryResource.ReadInt(7124) != 0);
+            ClickHandlerAdder.Invoke(copyFirstButton, new System.EventHandler(copyFirstButton_Click));
             ResourceApplier.Invoke(resources, firstValueTextBox, StringTable.ReadString(1207));
-            BackColorSetter.Invoke(firstValueTextBox, Holder033.Call());
+            BackColorSetter.Invoke(firstValueTextBox, WindowColorGetter.Call());
             NameSetter.Invoke(firstValueTextBox, StringTable.ReadString(1207));
-            StaticHolder502.Invoke(firstValueTextBox, BinaryResource.ReadInt(7128) != 0);
+            ReadOnlySetter.Invoke(firstValueTextBox, BinaryResource.ReadInt(7128) != 0);
             ResourceApplier.Invoke(resources, firstPictureBox, StringTable.ReadString(1240));
             NameSetter.Invoke(firstPictureBox, StringTable.ReadString(1240));
-            LeafSlot.Invoke(firstPictureBox, BinaryResource.ReadInt(7132) != 0);
+            PictureBoxTabStopSetter.Invoke(firstPictureBox, BinaryResource.ReadInt(7132) != 0);
             ResourceApplier.Invoke(resources, infoLabel, StringTable.ReadString(433));
             NameSetter.Invoke(infoLabel, StringTable.ReadString(433));
             ResourceApplier.Invoke(resources, copySecondButton, StringTable.ReadString(1263));
             NameSetter.Invoke(copySecondButton, StringTable.ReadString(1263));
-            SingletonHolder049.Invoke(copySecondButton, BinaryResource.ReadInt(7136) != 0);
-            SingletonHolder072.Invoke(copySecondButton, new System.EventHandler(copySecondButton_Click));
+            UseVisualStyleBackColorSetter.Invoke(copySecondButton, BinaryResource.ReadInt(7136) != 0);
+            ClickHandlerAdder.Invoke(copySecondButton, new System.EventHandler(copySecondButton_Click));
             ResourceApplier.Invoke(resources, secondValueTextBox, StringTable.ReadString(1284));
-            BackColorSetter.Invoke(secondValueTextBox, Holder033.Call());
+            BackColorSetter.Invoke(secondValueTextBox, WindowColorGetter.Call());
             NameSetter.Invoke(secondValueTextBox, StringTable.ReadString(1284));
-            StaticHolder502.Invoke(secondValueTextBox, BinaryResource.ReadInt(7140) != 0);
+            ReadOnlySetter.Invoke(secondValueTextBox, BinaryResource.ReadInt(7140) != 0);
             ResourceApplier.Invoke(resources, secondPictureBox, StringTable.ReadString(1311));
             NameSetter.Invoke(secondPictureBox, StringTable.ReadString(1311));
-            LeafSlot.Invoke(secondPictureBox, BinaryResource.ReadInt(7144) != 0);
+            PictureBoxTabStopSetter.Invoke(secondPictureBox, BinaryResource.ReadInt(7144) != 0);
             ResourceApplier.Invoke(resources, thirdPictureBox, StringTable.ReadString(510));
             NameSetter.Invoke(thirdPictureBox, StringTable.ReadString(510));
-            LeafSlot.Invoke(thirdPictureBox, BinaryResource.ReadInt(7148) != 0);
+            PictureBoxTabStopSetter.Invoke(thirdPictureBox, BinaryResource.ReadInt(7148) != 0);
             ResourceApplier.Invoke(resources, copyThirdButton, StringTable.ReadString(1334));
             NameSetter.Invoke(copyThirdButton, StringTable.ReadString(1334));
-            SingletonHolder049.Invoke(copyThirdButton, BinaryResource.ReadInt(7152) != 0);
-            SingletonHolder072.Invoke(copyThirdButton, new System.EventHandler(copyThirdButton_Click));
+            UseVisualStyleBackColorSetter.Invoke(copyThirdButton, BinaryResource.ReadInt(7152) != 0);
+            ClickHandlerAdder.Invoke(copyThirdButton, new System.EventHandler(copyThirdButton_Click));
             ResourceApplier.Invoke(resources, thirdValueTextBox, StringTable.ReadString(1355));
-            BackColorSetter.Invoke(thirdValueTextBox, Holder033.Call());
+            BackColorSetter.Invoke(thirdValueTextBox, WindowColorGetter.Call());
             NameSetter.Invoke(thirdValueTextBox, StringTable.ReadString(1355));
-            StaticHolder502.Invoke(thirdValueTextBox, BinaryResource.ReadInt(7156) != 0);
+            ReadOnlySetter.Invoke(thirdValueTextBox, BinaryResource.ReadInt(7156) != 0);
             ResourceApplier.Invoke(resources, this, StringTable.ReadString(457));
             AutoScaleSetter.Call(this, (System.Windows.Forms.AutoScaleMode)BinaryResource.ReadInt(7160));
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), groupBox);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), groupBox);
             BorderStyleSetter.Call(this, (System.Windows.Forms.FormBorderStyle)BinaryResource.ReadInt(7164));
             NameSetter.Call(this, StringTable.ReadString(1382));
-            Holder093.Invoke(groupBox, BinaryResource.ReadInt(7168) != 0);
-            InstanceHolder41.Invoke(groupBox);
-            FontHolder.Invoke(firstPictureBox);
-            FontHolder.Invoke(secondPictureBox);
-            FontHolder.Invoke(thirdPictureBox);
-            Holder093.Call(this, BinaryResource.ReadInt(7172) != 0);
+            LayoutResumer.Invoke(groupBox, BinaryResource.ReadInt(7168) != 0);
+            LayoutPerformer.Invoke(groupBox);
+            EndInitProxy.Invoke(firstPictureBox);
+            EndInitProxy.Invoke(secondPictureBox);
+            EndInitProxy.Invoke(thirdPictureBox);
+            LayoutResumer.Call(this, BinaryResource.ReadInt(7172) != 0);
         }
         #endregion
         private System.Windows.Forms.GroupBox groupBox;

@@ -15,7 +15,7 @@ namespace App
         /// </summary>
         private void PopulateControls(ConfigItem config)
         {
-            SymbolRow settings = config.Settings;
+            AccountSettings settings = config.Settings;
             compressionBox.Text = config.Compression;
             folderBox.Text = settings.Folder;
             currencyBox.Text = settings.Currency;
@@ -56,7 +56,7 @@ namespace App
         /// </summary>
         private void CollectControls(ConfigItem config)
         {
-            SymbolRow settings = config.Settings;
+            AccountSettings settings = config.Settings;
             config.Compression = compressionBox.Text;
             settings.Folder = folderBox.Text;
             settings.Currency = currencyBox.Text;
@@ -65,9 +65,9 @@ namespace App
             settings.Delimiter = ParseInt(delimiterBox.Text);
             settings.Price = ParseDouble(priceTextBox.Text);
             settings.High = ParseInt(highTextBox.Text);
-            // Low is held as a SymbolKey, so the parsed integer is wrapped here, and
+            // Low is held as a CommissionTypeCode, so the parsed integer is wrapped here, and
             // PopulateControls reads it back through Value.
-            settings.Low = new SymbolKey(ParseInt(lowTextBox.Text));
+            settings.Low = new CommissionTypeCode(ParseInt(lowTextBox.Text));
             settings.Header = ParseInt(headerBox.Text);
             settings.IncludeHeader = includeHeaderCheck.Checked;
             settings.DateFormat = ParseInt(dateFormatBox.Text);

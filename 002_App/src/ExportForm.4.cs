@@ -16,8 +16,8 @@ namespace App
         /// </summary>
         private void UpdateServerLabel()
         {
-            var value = ParseDouble(SidebarNav.Invoke(pageTitleBox), BinaryResource.ReadInt(13016));
-            var offset = ParseInt(SidebarNav.Invoke(offsetBox), BinaryResource.ReadInt(13020));
+            var value = ParseDouble(ControlTextGetter.Invoke(pageTitleBox), BinaryResource.ReadInt(13016));
+            var offset = ParseInt(ControlTextGetter.Invoke(offsetBox), BinaryResource.ReadInt(13020));
             if (!((offset % BinaryResource.ReadInt(13024) == BinaryResource.ReadInt(13028) ? 1 : 0) == BinaryResource.ReadInt(13032)))
             {
                 value /= BinaryResource.ReadDouble(13036);
@@ -27,7 +27,7 @@ namespace App
             // upper bound. NaN fails both comparisons, so it always takes the first suffix.
             if (!(value <= BinaryResource.ReadDouble(13044)) || !(value > BinaryResource.ReadDouble(13052))) suffix = StaticHolder742.Call(); else suffix = AlternateSuffix.Call();
             var unit = suffix;
-            SigmaToken.Invoke(serverLabel, StaticHolder1342.Call(StringTable.ReadString(1932), value, TaskSlot.Invoke(unit)));
+            ControlTextSetter.Invoke(serverLabel, StaticHolder1342.Call(StringTable.ReadString(1932), value, TaskSlot.Invoke(unit)));
         }
 
         private void OnPageTitleChanged(object sender, System.EventArgs e)
@@ -56,7 +56,7 @@ namespace App
             if (!(((int)result == BinaryResource.ReadInt(13064) ? 1 : 0) == BinaryResource.ReadInt(13068)))
             {
                 var selectedPath = Holder134.Invoke(dialog);
-                SigmaToken.Invoke(logBox, selectedPath);
+                ControlTextSetter.Invoke(logBox, selectedPath);
             }
         }
 
@@ -74,7 +74,7 @@ namespace App
             if (!(((int)result == BinaryResource.ReadInt(13076) ? 1 : 0) == BinaryResource.ReadInt(13080)))
             {
                 var selectedPath = Holder134.Invoke(dialog);
-                SigmaToken.Invoke(loginTextBox, selectedPath);
+                ControlTextSetter.Invoke(loginTextBox, selectedPath);
             }
         }
 
@@ -93,7 +93,7 @@ namespace App
         public void PopulateTerminal(ExportSettings settings)
         {
             CollectControls(currentConfig);
-            StaticHolder28.Invoke(settings, TimeZoneCast.ToTimeZone(StaticHolder72.Invoke(intervalCombo)));
+            StaticHolder28.Invoke(settings, TimeZoneCast.ToTimeZone(SelectedItemGetter.Invoke(intervalCombo)));
             StaticHolder04.Invoke(settings, ChannelSlot.Invoke(verboseCheck));
             // This call runs before any preset is added for the include checkboxes below.
             SingletonHolder089.Invoke(Holder081.Invoke(settings));
@@ -127,11 +127,11 @@ namespace App
             UpdateChecker.Invoke(settings, ChannelSlot.Invoke(quietCheck));
             SymbolBinder.Invoke(settings, ChannelSlot.Invoke(compressCheck));
             StaticHolder19.Invoke(settings, ChannelSlot.Invoke(debugCheck));
-            comment = ParseInt(SidebarNav.Invoke(commentBox));
+            comment = ParseInt(ControlTextGetter.Invoke(commentBox));
             ServerSlot.Invoke(settings, comment);
             // modeCombo's selection is read separately for each of these two calls.
-            Holder104.Invoke(settings, SharedHolder61.Invoke(RowCast.ToRow(StaticHolder72.Invoke(modeCombo))));
-            BranchTracker.Invoke(settings, TickConverter.Invoke(RowCast.ToRow(StaticHolder72.Invoke(modeCombo))));
+            Holder104.Invoke(settings, SharedHolder61.Invoke(RowCast.ToRow(SelectedItemGetter.Invoke(modeCombo))));
+            BranchTracker.Invoke(settings, TickConverter.Invoke(RowCast.ToRow(SelectedItemGetter.Invoke(modeCombo))));
             StaticHolder352.Invoke(settings, currentConfig);
         }
 
@@ -152,10 +152,10 @@ namespace App
         /// </summary>
         protected void ExportData()
         {
-            var sourcePath = ShadowHolder.Call(InstanceHolder57.Call(), StringTable.ReadString(17107));
+            var sourcePath = StringPairConcatenator.Call(InstanceHolder57.Call(), StringTable.ReadString(17107));
             var proceed = BinaryResource.ReadInt(13116) != 0;
             var folder = string.Empty;
-            if (!((QueryMarker.Call(sourcePath) ? 1 : 0) == BinaryResource.ReadInt(13120)))
+            if (!((ProcessRunningChecker.Call(sourcePath) ? 1 : 0) == BinaryResource.ReadInt(13120)))
             {
                 if (!((FruitToken.Invoke(terminal) ? 1 : 0) == BinaryResource.ReadInt(13124)))
                 {
@@ -177,8 +177,8 @@ namespace App
                 }
                 // Every path through the branch above reaches this line, so folder can still be
                 // empty here. Whether targetPath is used depends on proceed.
-                var targetPath = ShadowHolder.Call(folder, StringTable.ReadString(17107));
-                if (!((QueryMarker.Call(targetPath) ? 1 : 0) == BinaryResource.ReadInt(13144)))
+                var targetPath = StringPairConcatenator.Call(folder, StringTable.ReadString(17107));
+                if (!((ProcessRunningChecker.Call(targetPath) ? 1 : 0) == BinaryResource.ReadInt(13144)))
                 {
                     // The user is asked only when the target passes the same existence check as
                     // the source. The answer can reset proceed before the copy.
@@ -222,7 +222,7 @@ namespace App
             if (!((ValidateFolders() ? 1 : 0) == BinaryResource.ReadInt(13200)))
             {
                 VerseToken.Call(this, (System.Windows.Forms.DialogResult)BinaryResource.ReadInt(13204));
-                SliderHolder.Call(this);
+                FormCloser.Call(this);
             }
         }
 
@@ -233,7 +233,7 @@ namespace App
         private bool ValidateFolders()
         {
             var valid = BinaryResource.ReadInt(13208) != 0;
-            var exists = FolderExists(SidebarNav.Invoke(logBox));
+            var exists = FolderExists(ControlTextGetter.Invoke(logBox));
             if (!exists)
             {
                 valid = BinaryResource.ReadInt(13212) != 0;
@@ -242,7 +242,7 @@ namespace App
             }
             else
             {
-                exists = FolderExists(SidebarNav.Invoke(loginTextBox));
+                exists = FolderExists(ControlTextGetter.Invoke(loginTextBox));
                 if (!exists)
                 {
                     valid = BinaryResource.ReadInt(13220) != 0;
@@ -263,7 +263,7 @@ namespace App
             try
             {
                 var directory = SignalMarker.Call(path);
-                if (!ModelHolder.Invoke(directory))
+                if (!FileExistsChecker.Invoke(directory))
                 {
                     exists = BinaryResource.ReadInt(13232) != 0;
                 }
@@ -280,19 +280,19 @@ namespace App
         /// </summary>
         private void LoadTerminal(Beldelix.DataExport.Mt4.Mt4Terminal mt4Terminal)
         {
-            SigmaToken.Invoke(linkHintLabel, SessionHolder.Invoke(mt4Terminal));
-            SigmaToken.Invoke(statusLabel, PointHolder.Invoke(mt4Terminal));
-            SigmaToken.Invoke(loginTextBox, SharedHolder23.Invoke(mt4Terminal));
-            SigmaToken.Invoke(logBox, AvatarCache.Invoke(mt4Terminal));
+            ControlTextSetter.Invoke(linkHintLabel, SessionHolder.Invoke(mt4Terminal));
+            ControlTextSetter.Invoke(statusLabel, PointHolder.Invoke(mt4Terminal));
+            ControlTextSetter.Invoke(loginTextBox, SharedHolder23.Invoke(mt4Terminal));
+            ControlTextSetter.Invoke(logBox, AvatarCache.Invoke(mt4Terminal));
             // ModernTerminal is chosen only when the version read is not below the stored
             // threshold. Otherwise ClassicTerminal is chosen.
             if (!(TerminalVersionReader.Invoke(mt4Terminal) < BinaryResource.ReadInt(13264)))
             {
-                ErrorNotifier.Invoke(modeCombo, TerminalVersion.ModernTerminal);
+                SelectedItemSetter.Invoke(modeCombo, TerminalVersion.ModernTerminal);
             }
             else
             {
-                ErrorNotifier.Invoke(modeCombo, TerminalVersion.ClassicTerminal);
+                SelectedItemSetter.Invoke(modeCombo, TerminalVersion.ClassicTerminal);
             }
             // Stored last so ExportData and PopulateTerminal use this terminal from now on.
             terminal = mt4Terminal;

@@ -36,7 +36,7 @@ namespace App
             exportSettings.OutputDirectory = filePathTextBox.Text;
 
             // The branch is picked by comparing the single-file option with a stored value. In the
-            // first branch the name and layout text come from TextStore rather than the text
+            // first branch the name and layout text come from EmptyText rather than the text
             // boxes, and formatComboBox must have a selected ExportFormat, or format.Name throws.
             if ((singleFileRadioButton.Checked ? 1 : 0) != BinaryResource.ReadInt(9200))
             {
@@ -45,8 +45,8 @@ namespace App
                 exportSettings.FormatName = format.Name;
                 exportSettings.IsCustomFormat = BinaryResource.ReadInt(9208) != 0;
                 exportSettings.IncludeHeader = BinaryResource.ReadInt(9212) != 0;
-                exportSettings.FileNameTemplate = TextStore.Text;
-                exportSettings.DataFormat = TextStore.Text;
+                exportSettings.FileNameTemplate = EmptyText.Text;
+                exportSettings.DataFormat = EmptyText.Text;
             }
             else if ((commaRadio.Checked ? 1 : 0) != BinaryResource.ReadInt(9216))
             {
@@ -55,7 +55,7 @@ namespace App
                 exportSettings.FileNameTemplate = fileNameTextBox.Text;
                 exportSettings.DataFormat = formatTextBox.Text;
                 exportSettings.IsTemplateFormat = BinaryResource.ReadInt(9224) != 0;
-                exportSettings.FormatName = TextStore.Text;
+                exportSettings.FormatName = EmptyText.Text;
             }
         }
 

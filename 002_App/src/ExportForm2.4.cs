@@ -115,7 +115,7 @@ namespace App {
             exportButton.UseVisualStyleBackColor = BinaryResource.ReadInt(9324) != 0;
             exportButton.Click += new EventHandler(ShowTimeZonePicker);
             resources.ApplyResources(previewLabel, StringTable.ReadString(9795));
-            previewLabel.ForeColor = ColorPalette.GetColor();
+            previewLabel.ForeColor = ControlDarkDarkColorGetter.GetColor();
             previewLabel.Name = StringTable.ReadString(9795);
             resources.ApplyResources(sampleLabel, StringTable.ReadString(433));
             sampleLabel.Name = StringTable.ReadString(433);
@@ -147,9 +147,9 @@ namespace App {
             resources.ApplyResources(previewGroup, StringTable.ReadString(3300));
             previewGroup.Name = StringTable.ReadString(3300);
             previewGroup.TabStop = BinaryResource.ReadInt(9348) != 0;
-            previewBox.BackColor = FilterHolder.GetColor();
+            previewBox.BackColor = WindowColorGetter.GetColor();
             previewBox.BorderStyle = (BorderStyle)BinaryResource.ReadInt(9352);
-            previewBox.ForeColor = ColorPalette.GetColor();
+            previewBox.ForeColor = ControlDarkDarkColorGetter.GetColor();
             resources.ApplyResources(previewBox, StringTable.ReadString(9867));
             previewBox.Name = StringTable.ReadString(9867);
             previewBox.ReadOnly = BinaryResource.ReadInt(9356) != 0;
@@ -318,7 +318,7 @@ namespace App {
             outputGroup.Name = StringTable.ReadString(11049);
             outputGroup.TabStop = BinaryResource.ReadInt(9528) != 0;
             resources.ApplyResources(folderLabel, StringTable.ReadString(11068));
-            folderLabel.ForeColor = ColorPalette.GetColor();
+            folderLabel.ForeColor = ControlDarkDarkColorGetter.GetColor();
             folderLabel.Name = StringTable.ReadString(11068);
             resources.ApplyResources(formatLabel, StringTable.ReadString(11105));
             formatLabel.Name = StringTable.ReadString(11105);

@@ -93,7 +93,7 @@ namespace App
         {
 
             InitializeComponent();
-            StaticHolder018.Invoke(this, StaticHolder127.Invoke());
+            FormatCultureSetter.Invoke(this, InvariantCultureGetter.Invoke());
             exportConfig = e;
         }
 
@@ -238,7 +238,7 @@ namespace App
 
         private void PopulateTimeframes()
         {
-            timeframeComboBox.Items.AddRange(HashHolder.Invoke());
+            timeframeComboBox.Items.AddRange(TimeframeArrayGetter.Invoke());
             timeframeComboBox.SelectedItem = Timeframe.FifteenMinute;
         }
 
@@ -325,7 +325,7 @@ namespace App
         {
             e.AdjustTimeZone = TimeZoneCast.ToTimeZone(
                 symbolComboBox.SelectedItem);
-            e.Timeframe = TimeframeCast2.ToTimeframe(
+            e.Timeframe = TimeframeDirectCast.ToTimeframe(
                 timeframeComboBox.SelectedItem);
             e.OutputFilename = filePathTextBox.Text;
             e.Format.IncludeHeader = includeHeaderCheckBox.Checked;

@@ -57,18 +57,18 @@ namespace App
         /// </summary>
         static ExportFormat()
         {
-            TimestampColumn = new ExportFormat(QuietToken.Get(), BinaryResource.ReadInt(9636) != 0, StringTable.ReadString(11469), StringTable.ReadString(11572), (OutputKind)BinaryResource.ReadInt(9640));
-            OpenColumn = new ExportFormat(EventMarker.Get(), BinaryResource.ReadInt(9644) != 0, StringTable.ReadString(11756), StringTable.ReadString(11839), (OutputKind)BinaryResource.ReadInt(9648));
-            HighColumn = new ExportFormat(BlankToken.Get(), BinaryResource.ReadInt(9652) != 0, StringTable.ReadString(12009), StringTable.ReadString(12145), (OutputKind)BinaryResource.ReadInt(9656));
-            LowColumn = new ExportFormat(LowSource.Get(), BinaryResource.ReadInt(9660) != 0, StringTable.ReadString(12361), StringTable.ReadString(12493), (OutputKind)BinaryResource.ReadInt(9664));
-            CloseColumn = new ExportFormat(CloseSource.Get(), BinaryResource.ReadInt(9668) != 0, StringTable.ReadString(12711), StringTable.ReadString(12814), (OutputKind)BinaryResource.ReadInt(9672));
-            VolumeColumn = new ExportFormat(SettingsMigrator.Get(), BinaryResource.ReadInt(9676) != 0, StringTable.ReadString(12978), StringTable.ReadString(13091), (OutputKind)BinaryResource.ReadInt(9680));
-            BidColumn = new ExportFormat(AnimationTimer.Get(), BinaryResource.ReadInt(9684) != 0, StringTable.ReadString(13198), StringTable.ReadString(13281), (OutputKind)BinaryResource.ReadInt(9688));
-            AskColumn = new ExportFormat(AskSource.Get(), BinaryResource.ReadInt(9692) != 0, StringTable.ReadString(13453), StringTable.ReadString(13512), (OutputKind)BinaryResource.ReadInt(9696));
-            BidVolumeColumn = new ExportFormat(InstanceHolder33.Get(), BinaryResource.ReadInt(9700) != 0, StringTable.ReadString(13660), StringTable.ReadString(13733), (OutputKind)BinaryResource.ReadInt(9704));
-            AskVolumeColumn = new ExportFormat(RibbonState.Get(), BinaryResource.ReadInt(9708) != 0, StringTable.ReadString(13660), StringTable.ReadString(13925), (OutputKind)BinaryResource.ReadInt(9712));
-            TradeColumn = new ExportFormat(StreamHolder.Get(), BinaryResource.ReadInt(9716) != 0, StringTable.ReadString(14091), StringTable.ReadString(14216), (OutputKind)BinaryResource.ReadInt(9720));
-            TradeVolumeColumn = new ExportFormat(InstanceHolder34.Get(), BinaryResource.ReadInt(9724) != 0, StringTable.ReadString(13660), StringTable.ReadString(14406), (OutputKind)BinaryResource.ReadInt(9728));
+            TimestampColumn = new ExportFormat(GenericTickCommaFormatGetter.Get(), BinaryResource.ReadInt(9636) != 0, StringTable.ReadString(11469), StringTable.ReadString(11572), (OutputKind)BinaryResource.ReadInt(9640));
+            OpenColumn = new ExportFormat(CommaBarFormatGetter.Get(), BinaryResource.ReadInt(9644) != 0, StringTable.ReadString(11756), StringTable.ReadString(11839), (OutputKind)BinaryResource.ReadInt(9648));
+            HighColumn = new ExportFormat(GenericTickFormatTabDelimitedGetter.Get(), BinaryResource.ReadInt(9652) != 0, StringTable.ReadString(12009), StringTable.ReadString(12145), (OutputKind)BinaryResource.ReadInt(9656));
+            LowColumn = new ExportFormat(GenericTabDelimitedBarFormatGetter.Get(), BinaryResource.ReadInt(9660) != 0, StringTable.ReadString(12361), StringTable.ReadString(12493), (OutputKind)BinaryResource.ReadInt(9664));
+            CloseColumn = new ExportFormat(AmibrokerTickFormatGetter.Get(), BinaryResource.ReadInt(9668) != 0, StringTable.ReadString(12711), StringTable.ReadString(12814), (OutputKind)BinaryResource.ReadInt(9672));
+            VolumeColumn = new ExportFormat(ForexStrategyBuilderBarFormatGetter.Get(), BinaryResource.ReadInt(9676) != 0, StringTable.ReadString(12978), StringTable.ReadString(13091), (OutputKind)BinaryResource.ReadInt(9680));
+            BidColumn = new ExportFormat(NeuroshellTraderFormatGetter.Get(), BinaryResource.ReadInt(9684) != 0, StringTable.ReadString(13198), StringTable.ReadString(13281), (OutputKind)BinaryResource.ReadInt(9688));
+            AskColumn = new ExportFormat(BirtsCsvToFxtFormatGetter.Get(), BinaryResource.ReadInt(9692) != 0, StringTable.ReadString(13453), StringTable.ReadString(13512), (OutputKind)BinaryResource.ReadInt(9696));
+            BidVolumeColumn = new ExportFormat(NinjaBarFormatGetter.Get(), BinaryResource.ReadInt(9700) != 0, StringTable.ReadString(13660), StringTable.ReadString(13733), (OutputKind)BinaryResource.ReadInt(9704));
+            AskVolumeColumn = new ExportFormat(NinjaTickFormatGetter.Get(), BinaryResource.ReadInt(9708) != 0, StringTable.ReadString(13660), StringTable.ReadString(13925), (OutputKind)BinaryResource.ReadInt(9712));
+            TradeColumn = new ExportFormat(AmibrokerBarFormatGetter.Get(), BinaryResource.ReadInt(9716) != 0, StringTable.ReadString(14091), StringTable.ReadString(14216), (OutputKind)BinaryResource.ReadInt(9720));
+            TradeVolumeColumn = new ExportFormat(ForexTesterBarFormatGetter.Get(), BinaryResource.ReadInt(9724) != 0, StringTable.ReadString(13660), StringTable.ReadString(14406), (OutputKind)BinaryResource.ReadInt(9728));
         }
         public string Name
         {

@@ -469,7 +469,7 @@ namespace App
     /// </summary>
     private void PopulateMT4AccountInfo(ConfigItem mt4Info)
     {
-      SymbolRow accountInfo = mt4Info.AccountInfo;
+      AccountSettings accountInfo = mt4Info.AccountInfo;
       this.txtDescription.Text = mt4Info.Description;
       this.txtAccountCompany.Text = accountInfo.AccountCompany;
       this.txtAccountMarginCurrency.Text = accountInfo.MarginCurrency;
@@ -499,7 +499,7 @@ namespace App
     /// </summary>
     private void SaveMT4AccountInfo(ConfigItem mt4Info)
     {
-      SymbolRow accountInfo = mt4Info.AccountInfo;
+      AccountSettings accountInfo = mt4Info.AccountInfo;
       mt4Info.Description = this.txtDescription.Text;
       accountInfo.AccountCompany = this.txtAccountCompany.Text;
       accountInfo.MarginCurrency = this.txtAccountMarginCurrency.Text;
@@ -508,7 +508,7 @@ namespace App
       accountInfo.MarginStopoutMode = this.ParseInt(this.txtAccountStopoutMode.Text);
       accountInfo.BaseCommission = this.ParseDouble(this.txtAccountBaseComm.Text);
       accountInfo.CommissionChargeType = this.ParseInt(this.txtAccountCommLots.Text);
-      accountInfo.CommissionType = new SymbolKey(this.ParseInt(this.txtAccountCommType.Text));
+      accountInfo.CommissionType = new CommissionTypeCode(this.ParseInt(this.txtAccountCommType.Text));
       accountInfo.FreeMarginMode = this.ParseInt(this.txtAccountFreeMarginMode.Text);
       accountInfo.GtcPendings = this.cbGTCPending.Checked;
       accountInfo.Leverage = this.ParseInt(this.txtAccountLeverage.Text);

@@ -23,7 +23,7 @@ namespace App
         public bool IncludeWeekends { get; set; }
 
         public HstFormatVersion HstVersion { get; set; }
-        public ErrorCode FxtVersion { get; set; }
+        public FxtFormatVersion FxtVersion { get; set; }
 
         /// <summary>
         /// Collections and nested objects start non-null, so callers can add periods or read
@@ -38,7 +38,7 @@ namespace App
             // Defaults match ClassicTerminal's formats; change both together or new settings will
             // target neither terminal.
             HstVersion = HstFormatVersion.Hst400;
-            FxtVersion = ErrorCode.Version402;
+            FxtVersion = FxtFormatVersion.Version402;
 
             // Weekend data is exported unless the caller turns it off.
             IncludeWeekends = true;

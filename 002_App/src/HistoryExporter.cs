@@ -95,7 +95,7 @@ namespace App
         bool embedSpread;
         int spreadPadding;
         HstFormatVersion hstVersion;
-        ErrorCode fxtVersion;
+        FxtFormatVersion fxtVersion;
         List<Timeframe2> generationPeriods;
         TimeZoneInfo adjustTimezone;
 
@@ -193,7 +193,7 @@ namespace App
         public bool EmbedSpread { get { return embedSpread; } set { embedSpread = value; } }
         public int SpreadPadding { get { return spreadPadding; } set { spreadPadding = value; } }
         public HstFormatVersion HstVersion { get { return hstVersion; } set { hstVersion = value; } }
-        public ErrorCode FxtVersion { get { return fxtVersion; } set { fxtVersion = value; } }
+        public FxtFormatVersion FxtVersion { get { return fxtVersion; } set { fxtVersion = value; } }
         public List<Timeframe2> GenerationPeriods { get { return generationPeriods; } set { generationPeriods = value; } }
         public Symbol Symbol { get; set; }
 
@@ -370,36 +370,36 @@ namespace App
             bars = BinaryResource.ReadInt(9916);
             currency = Info.MarketInfos[name].BaseCurrency;
             EmbedSpread = Info.MarketInfos[name].EmbedRealSpread;
-            spread = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9924));
-            digits = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9928));
-            point = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9932));
+            spread = (int)GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9924));
+            digits = (int)GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9928));
+            point = GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9932));
             // Lot values are scaled by a stored factor and truncated to int, not rounded. With a
             // factor of 100, a minimum lot of 0.01 becomes 1, while 0.019 also becomes 1.
-            lotMin = (int)(GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9936)) * BinaryResource.ReadDouble(9940));
-            lotMax = (int)(GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9948)) * BinaryResource.ReadDouble(9952));
-            lotStep = (int)(GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9960)) * BinaryResource.ReadDouble(9964));
-            stopsLevel = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9972));
-            contractSize = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9976));
-            tickValue = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9980));
-            tickSize = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9984));
-            profitMode = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9988));
-            swapType = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9992));
-            swapLong = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(9996));
-            swapShort = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(10000));
+            lotMin = (int)(GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9936)) * BinaryResource.ReadDouble(9940));
+            lotMax = (int)(GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9948)) * BinaryResource.ReadDouble(9952));
+            lotStep = (int)(GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9960)) * BinaryResource.ReadDouble(9964));
+            stopsLevel = (int)GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9972));
+            contractSize = GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9976));
+            tickValue = GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9980));
+            tickSize = GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9984));
+            profitMode = (int)GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9988));
+            swapType = (int)GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9992));
+            swapLong = GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(9996));
+            swapShort = GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(10000));
             freeMarginMode = GetFreeMarginMode();
-            marginMode = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(10004));
+            marginMode = (int)GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(10004));
             stopoutLevel = GetStopoutLevel();
             stopoutMode = GetStopoutMode();
-            marginInitial = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(10008));
-            marginMaintenance = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(10012));
-            marginHedged = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(10016));
-            marginDivider = GetSymbolValue(name, (PageState)BinaryResource.ReadInt(10020));
+            marginInitial = GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(10008));
+            marginMaintenance = GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(10012));
+            marginHedged = GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(10016));
+            marginDivider = GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(10020));
             marginCurrency = GetMarginCurrency();
             volumeDigits = GetVolumeDigits();
             flags = GetFlags();
-            swapRollover = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(10024));
+            swapRollover = (int)GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(10024));
             symbolEnabled = IsSymbolEnabled();
-            freezeLevel = (int)GetSymbolValue(name, (PageState)BinaryResource.ReadInt(10028));
+            freezeLevel = (int)GetSymbolValue(name, (SymbolInfoCode)BinaryResource.ReadInt(10028));
         }
 
         public TimeZoneInfo AdjustTimezone { get { return adjustTimezone; } set { adjustTimezone = value; } }
@@ -567,12 +567,12 @@ namespace App
             // Several header fields are written straight from stored constants instead of from
             // symbol or account settings.
             BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10440), (IntStorageType)BinaryResource.ReadInt(10444));
-            BinaryCodec.WriteDoubleWithMode(writer, modelQuality, (ToggleState3)BinaryResource.ReadInt(10448));
+            BinaryCodec.WriteDoubleWithMode(writer, modelQuality, (SinglePrecisionMode)BinaryResource.ReadInt(10448));
             BinaryCodec.WriteEncodedString(writer, currency, BinaryResource.ReadInt(10452));
             BinaryCodec.WriteIntWithMode(writer, spread, (IntStorageType)BinaryResource.ReadInt(10456));
             BinaryCodec.WriteIntWithMode(writer, digits, (IntStorageType)BinaryResource.ReadInt(10460));
             BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10464), (IntStorageType)BinaryResource.ReadInt(10468));
-            BinaryCodec.WriteDoubleWithMode(writer, point, (ToggleState3)BinaryResource.ReadInt(10472));
+            BinaryCodec.WriteDoubleWithMode(writer, point, (SinglePrecisionMode)BinaryResource.ReadInt(10472));
             BinaryCodec.WriteIntWithMode(writer, lotMin, (IntStorageType)BinaryResource.ReadInt(10476));
             BinaryCodec.WriteIntWithMode(writer, lotMax, (IntStorageType)BinaryResource.ReadInt(10480));
             BinaryCodec.WriteIntWithMode(writer, lotStep, (IntStorageType)BinaryResource.ReadInt(10484));
@@ -580,28 +580,28 @@ namespace App
             // Boolean settings are written as one of two stored integers, not as a raw bool.
             BinaryCodec.WriteIntWithMode(writer, symbolEnabled ? BinaryResource.ReadInt(10496) : BinaryResource.ReadInt(10492), (IntStorageType)BinaryResource.ReadInt(10500));
             BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10504), (IntStorageType)BinaryResource.ReadInt(10508));
-            BinaryCodec.WriteDoubleWithMode(writer, contractSize, (ToggleState3)BinaryResource.ReadInt(10512));
-            BinaryCodec.WriteDoubleWithMode(writer, tickValue, (ToggleState3)BinaryResource.ReadInt(10516));
-            BinaryCodec.WriteDoubleWithMode(writer, tickSize, (ToggleState3)BinaryResource.ReadInt(10520));
+            BinaryCodec.WriteDoubleWithMode(writer, contractSize, (SinglePrecisionMode)BinaryResource.ReadInt(10512));
+            BinaryCodec.WriteDoubleWithMode(writer, tickValue, (SinglePrecisionMode)BinaryResource.ReadInt(10516));
+            BinaryCodec.WriteDoubleWithMode(writer, tickSize, (SinglePrecisionMode)BinaryResource.ReadInt(10520));
             BinaryCodec.WriteIntWithMode(writer, profitMode, (IntStorageType)BinaryResource.ReadInt(10524));
             BinaryCodec.WriteIntWithMode(writer, swapEnabled ? BinaryResource.ReadInt(10532) : BinaryResource.ReadInt(10528), (IntStorageType)BinaryResource.ReadInt(10536));
             BinaryCodec.WriteIntWithMode(writer, swapType, (IntStorageType)BinaryResource.ReadInt(10540));
             BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10544), (IntStorageType)BinaryResource.ReadInt(10548));
-            BinaryCodec.WriteDoubleWithMode(writer, swapLong, (ToggleState3)BinaryResource.ReadInt(10552));
-            BinaryCodec.WriteDoubleWithMode(writer, swapShort, (ToggleState3)BinaryResource.ReadInt(10556));
+            BinaryCodec.WriteDoubleWithMode(writer, swapLong, (SinglePrecisionMode)BinaryResource.ReadInt(10552));
+            BinaryCodec.WriteDoubleWithMode(writer, swapShort, (SinglePrecisionMode)BinaryResource.ReadInt(10556));
             BinaryCodec.WriteIntWithMode(writer, swapRollover, (IntStorageType)BinaryResource.ReadInt(10560));
             BinaryCodec.WriteIntWithMode(writer, leverage, (IntStorageType)BinaryResource.ReadInt(10564));
             BinaryCodec.WriteIntWithMode(writer, freeMarginMode, (IntStorageType)BinaryResource.ReadInt(10568));
             BinaryCodec.WriteIntWithMode(writer, marginMode, (IntStorageType)BinaryResource.ReadInt(10572));
             BinaryCodec.WriteIntWithMode(writer, stopoutLevel, (IntStorageType)BinaryResource.ReadInt(10576));
             BinaryCodec.WriteIntWithMode(writer, stopoutMode, (IntStorageType)BinaryResource.ReadInt(10580));
-            BinaryCodec.WriteDoubleWithMode(writer, marginInitial, (ToggleState3)BinaryResource.ReadInt(10584));
-            BinaryCodec.WriteDoubleWithMode(writer, marginMaintenance, (ToggleState3)BinaryResource.ReadInt(10588));
-            BinaryCodec.WriteDoubleWithMode(writer, marginHedged, (ToggleState3)BinaryResource.ReadInt(10592));
-            BinaryCodec.WriteDoubleWithMode(writer, marginDivider, (ToggleState3)BinaryResource.ReadInt(10596));
+            BinaryCodec.WriteDoubleWithMode(writer, marginInitial, (SinglePrecisionMode)BinaryResource.ReadInt(10584));
+            BinaryCodec.WriteDoubleWithMode(writer, marginMaintenance, (SinglePrecisionMode)BinaryResource.ReadInt(10588));
+            BinaryCodec.WriteDoubleWithMode(writer, marginHedged, (SinglePrecisionMode)BinaryResource.ReadInt(10592));
+            BinaryCodec.WriteDoubleWithMode(writer, marginDivider, (SinglePrecisionMode)BinaryResource.ReadInt(10596));
             BinaryCodec.WriteEncodedString(writer, marginCurrency, BinaryResource.ReadInt(10600));
             BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10604), (IntStorageType)BinaryResource.ReadInt(10608));
-            BinaryCodec.WriteDoubleWithMode(writer, commissionBase, (ToggleState3)BinaryResource.ReadInt(10612));
+            BinaryCodec.WriteDoubleWithMode(writer, commissionBase, (SinglePrecisionMode)BinaryResource.ReadInt(10612));
             BinaryCodec.WriteIntWithMode(writer, volumeDigits, (IntStorageType)BinaryResource.ReadInt(10616));
             BinaryCodec.WriteIntWithMode(writer, flags, (IntStorageType)BinaryResource.ReadInt(10620));
             BinaryCodec.WriteIntWithMode(writer, fromBar, (IntStorageType)BinaryResource.ReadInt(10624));
@@ -666,13 +666,13 @@ namespace App
             {
                 BinaryWriter writer = hstWriters[period];
                 BinaryCodec.WriteIntWithMode(writer, (int)BinaryCodec.ToUnixSeconds(barTimes[period]), (IntStorageType)BinaryResource.ReadInt(10716));
-                BinaryCodec.WriteDoubleWithMode(writer, barOpens[period], (ToggleState3)BinaryResource.ReadInt(10720));
+                BinaryCodec.WriteDoubleWithMode(writer, barOpens[period], (SinglePrecisionMode)BinaryResource.ReadInt(10720));
                 // The older bar layout writes Low before High, while WriteHstBar401 writes High
                 // before Low. Each order is fixed by its format.
-                BinaryCodec.WriteDoubleWithMode(writer, barLows[period], (ToggleState3)BinaryResource.ReadInt(10724));
-                BinaryCodec.WriteDoubleWithMode(writer, barHighs[period], (ToggleState3)BinaryResource.ReadInt(10728));
-                BinaryCodec.WriteDoubleWithMode(writer, barCloses[period], (ToggleState3)BinaryResource.ReadInt(10732));
-                BinaryCodec.WriteDoubleWithMode(writer, barVolumes[period], (ToggleState3)BinaryResource.ReadInt(10736));
+                BinaryCodec.WriteDoubleWithMode(writer, barLows[period], (SinglePrecisionMode)BinaryResource.ReadInt(10724));
+                BinaryCodec.WriteDoubleWithMode(writer, barHighs[period], (SinglePrecisionMode)BinaryResource.ReadInt(10728));
+                BinaryCodec.WriteDoubleWithMode(writer, barCloses[period], (SinglePrecisionMode)BinaryResource.ReadInt(10732));
+                BinaryCodec.WriteDoubleWithMode(writer, barVolumes[period], (SinglePrecisionMode)BinaryResource.ReadInt(10736));
             }
         }
 
@@ -687,10 +687,10 @@ namespace App
                 // The newer bar layout uses a 64-bit time and a 64-bit volume. Volume is truncated
                 // toward zero by the long cast. Two stored constant fields close each record.
                 BinaryCodec.WriteInt64(writer, BinaryCodec.ToUnixSeconds(barTimes[period]));
-                BinaryCodec.WriteDoubleWithMode(writer, barOpens[period], (ToggleState3)BinaryResource.ReadInt(10744));
-                BinaryCodec.WriteDoubleWithMode(writer, barHighs[period], (ToggleState3)BinaryResource.ReadInt(10748));
-                BinaryCodec.WriteDoubleWithMode(writer, barLows[period], (ToggleState3)BinaryResource.ReadInt(10752));
-                BinaryCodec.WriteDoubleWithMode(writer, barCloses[period], (ToggleState3)BinaryResource.ReadInt(10756));
+                BinaryCodec.WriteDoubleWithMode(writer, barOpens[period], (SinglePrecisionMode)BinaryResource.ReadInt(10744));
+                BinaryCodec.WriteDoubleWithMode(writer, barHighs[period], (SinglePrecisionMode)BinaryResource.ReadInt(10748));
+                BinaryCodec.WriteDoubleWithMode(writer, barLows[period], (SinglePrecisionMode)BinaryResource.ReadInt(10752));
+                BinaryCodec.WriteDoubleWithMode(writer, barCloses[period], (SinglePrecisionMode)BinaryResource.ReadInt(10756));
                 // Fractional volume is dropped, so 12.7 is written as 12.
                 BinaryCodec.WriteInt64(writer, (long)barVolumes[period]);
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(10760), (IntStorageType)BinaryResource.ReadInt(10764));
@@ -728,7 +728,7 @@ namespace App
             return Info.AccountInfo.BaseCommission;
         }
 
-        private double GetSymbolValue(string name, PageState field)
+        private double GetSymbolValue(string name, SymbolInfoCode field)
         {
             return Info.MarketInfos[name].GetDouble(field);
         }

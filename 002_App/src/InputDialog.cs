@@ -10,7 +10,7 @@ namespace App
         private Label promptLabel;
         private Button okButton;
         private Button cancelButton;
-        private IContainer components = StaticHolder25.Container;
+        private IContainer components = NullContainerHolder.Container;
         private TextBox inputTextBox;
 
         public InputDialog()
@@ -20,7 +20,7 @@ namespace App
 
         private void InputDialog_Load(object e, EventArgs m)
         {
-            SigmaToken.Invoke(this.inputTextBox, HostHooks.LicenseCode);
+            ControlTextSetter.Invoke(this.inputTextBox, HostHooks.LicenseCode);
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace App
 
         private void CancelButton_Click(object e, EventArgs m)
         {
-            SliderHolder.Invoke(this);
+            FormCloser.Invoke(this);
         }
 
         private static bool MatchesHookName(string e)
@@ -47,10 +47,10 @@ namespace App
         protected override void Dispose(bool disposing)
         {
             // When disposing is true, components are disposed only if they no longer equal the
-            // shared StaticHolder25 container; otherwise the decision comes from a stored integer.
-            if ((!disposing ? BinaryResource.ReadInt(7288) : (this.components == StaticHolder25.Container ? 1 : 0)) == 0)
+            // shared NullContainerHolder container; otherwise the decision comes from a stored integer.
+            if ((!disposing ? BinaryResource.ReadInt(7288) : (this.components == NullContainerHolder.Container ? 1 : 0)) == 0)
             {
-                SingletonHolder004.InvokeWith(this.components);
+                ObjectDisposer.InvokeWith(this.components);
             }
             // Base disposal runs on every path, after any component disposal.
             base.Dispose(disposing);
@@ -58,37 +58,37 @@ namespace App
 
         private void InitializeComponent()
         {
-            ComponentResourceManager e = FrameHolder.Invoke(EncoderMarker.Invoke(ProviderTypeHandle.GetTypeHandle()));
+            ComponentResourceManager e = ComponentResourceManagerFactory.Invoke(TypeFromHandleResolver.Invoke(InputDialogTypeHandle.GetTypeHandle()));
             this.promptLabel = LabelFactory.Invoke();
-            this.okButton = ItemRegistry.Invoke();
-            this.cancelButton = ItemRegistry.Invoke();
+            this.okButton = ButtonFactory.Invoke();
+            this.cancelButton = ButtonFactory.Invoke();
             this.inputTextBox = TextBoxFactory.Invoke();
-            SingletonHolder129.Invoke(this);
+            LayoutSuspender.Invoke(this);
             ResourceApplier.InvokeWith(e, this.promptLabel, StringTable.ReadString(433));
-            TextSetter.InvokeWith(this.promptLabel, StringTable.ReadString(433));
+            ControlNameSetter.InvokeWith(this.promptLabel, StringTable.ReadString(433));
             ResourceApplier.InvokeWith(e, this.okButton, StringTable.ReadString(446));
-            TextSetter.InvokeWith(this.okButton, StringTable.ReadString(446));
-            SingletonHolder049.InvokeWith(this.okButton, BinaryResource.ReadInt(7292) != 0);
-            SingletonHolder072.InvokeWith(this.okButton, new EventHandler(this.OkButton_Click));
+            ControlNameSetter.InvokeWith(this.okButton, StringTable.ReadString(446));
+            UseVisualStyleBackColorSetter.InvokeWith(this.okButton, BinaryResource.ReadInt(7292) != 0);
+            ClickHandlerAdder.InvokeWith(this.okButton, new EventHandler(this.OkButton_Click));
             ResourceApplier.InvokeWith(e, this.cancelButton, StringTable.ReadString(1478));
-            TextSetter.InvokeWith(this.cancelButton, StringTable.ReadString(1478));
-            SingletonHolder049.InvokeWith(this.cancelButton, BinaryResource.ReadInt(7296) != 0);
-            SingletonHolder072.InvokeWith(this.cancelButton, new EventHandler(this.CancelButton_Click));
+            ControlNameSetter.InvokeWith(this.cancelButton, StringTable.ReadString(1478));
+            UseVisualStyleBackColorSetter.InvokeWith(this.cancelButton, BinaryResource.ReadInt(7296) != 0);
+            ClickHandlerAdder.InvokeWith(this.cancelButton, new EventHandler(this.CancelButton_Click));
             ResourceApplier.InvokeWith(e, this.inputTextBox, StringTable.ReadString(1534));
-            TextSetter.InvokeWith(this.inputTextBox, StringTable.ReadString(1534));
+            ControlNameSetter.InvokeWith(this.inputTextBox, StringTable.ReadString(1534));
             AcceptButtonSetter.Invoke(this, this.okButton);
             ResourceApplier.InvokeWith(e, this, StringTable.ReadString(457));
             AutoScaleModeSetter.Invoke(this, (AutoScaleMode) BinaryResource.ReadInt(7300));
-            ResolverHolder.InvokeWith(ControlsGetter.Invoke(this), this.inputTextBox);
-            ResolverHolder.InvokeWith(ControlsGetter.Invoke(this), this.cancelButton);
-            ResolverHolder.InvokeWith(ControlsGetter.Invoke(this), this.okButton);
-            ResolverHolder.InvokeWith(ControlsGetter.Invoke(this), this.promptLabel);
+            ControlAdder.InvokeWith(ControlsGetter.Invoke(this), this.inputTextBox);
+            ControlAdder.InvokeWith(ControlsGetter.Invoke(this), this.cancelButton);
+            ControlAdder.InvokeWith(ControlsGetter.Invoke(this), this.okButton);
+            ControlAdder.InvokeWith(ControlsGetter.Invoke(this), this.promptLabel);
             BorderStyleSetter.Invoke(this, (FormBorderStyle) BinaryResource.ReadInt(7304));
-            TextSetter.Invoke(this, StringTable.ReadString(1555));
-            InstanceHolder112.Invoke(this, BinaryResource.ReadInt(7308) != 0);
-            InstanceHolder105.Invoke(this, new EventHandler(this.InputDialog_Load));
-            Holder093.Invoke(this, BinaryResource.ReadInt(7312) != 0);
-            InstanceHolder41.Invoke(this);
+            ControlNameSetter.Invoke(this, StringTable.ReadString(1555));
+            ShowInTaskbarSetter.Invoke(this, BinaryResource.ReadInt(7308) != 0);
+            FormLoadBinder.Invoke(this, new EventHandler(this.InputDialog_Load));
+            LayoutResumer.Invoke(this, BinaryResource.ReadInt(7312) != 0);
+            LayoutPerformer.Invoke(this);
         }
     }
 }

@@ -173,20 +173,20 @@ namespace App
         {
             IpInfoClient client = new IpInfoClient
             {
-                Locale = StaticHolder772.Invoke(AxisHolder.Invoke(SingletonHolder040.Invoke(context)), StringTable.ReadString(40444)),
-                Hostname = StaticHolder772.Invoke(AxisHolder.Invoke(SingletonHolder040.Invoke(context)), StringTable.ReadString(40463))
+                Locale = NamedValueGetter.Invoke(ServerVariablesGetter.Invoke(HttpRequestGetter.Invoke(context)), StringTable.ReadString(40444)),
+                Hostname = NamedValueGetter.Invoke(ServerVariablesGetter.Invoke(HttpRequestGetter.Invoke(context)), StringTable.ReadString(40463))
             };
 
             // When this lookup returns null, the same fallback text used by the other overloads is
             // stored instead, so Source is never null from this path.
-            string source = StaticHolder772.Invoke(AxisHolder.Invoke(SingletonHolder040.Invoke(context)), StringTable.ReadString(40476));
+            string source = NamedValueGetter.Invoke(ServerVariablesGetter.Invoke(HttpRequestGetter.Invoke(context)), StringTable.ReadString(40476));
             if (source == null)
             {
                 source = StringTable.ReadString(40481);
             }
 
             client.Source = source;
-            client.Referrer = StaticHolder772.Invoke(AxisHolder.Invoke(SingletonHolder040.Invoke(context)), StringTable.ReadString(40508));
+            client.Referrer = NamedValueGetter.Invoke(ServerVariablesGetter.Invoke(HttpRequestGetter.Invoke(context)), StringTable.ReadString(40508));
             return client;
         }
 
@@ -198,10 +198,10 @@ namespace App
         {
             return new IpInfoClient
             {
-                Locale = TemplateEngine.Invoke(request),
+                Locale = LocaleGetter.Invoke(request),
                 Hostname = HostnameAccessor.Invoke(request),
                 Source = StringTable.ReadString(40481),
-                Referrer = InstanceHolder87.Invoke(request)
+                Referrer = ReferrerGetter.Invoke(request)
             };
         }
 

@@ -23,7 +23,7 @@ namespace App
                     {
                         // The check time is stored before the reminder is raised, so it stays
                         // recorded even if the reminder handler throws.
-                        SettingsWriter.Invoke(SettingsAccessor.Invoke(CurrentSettings), InstanceHolder04.Run());
+                        SettingsWriter.Invoke(SettingsAccessor.Invoke(CurrentSettings), CurrentTimeGetter.Run());
                         OnLicenseCheckDue();
                     }
                 }

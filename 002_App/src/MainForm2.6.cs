@@ -40,7 +40,7 @@ namespace App
         TickDataCache x;
 
         e =
-          DelegateCast.AsDelegate (
+          SymbolDownloadStateCast.AsDelegate (
             LocaleTable.Invoke (
               Item));
         m = ToolHolder.Invoke (e);
@@ -95,7 +95,7 @@ namespace App
               TracerHolder.Invoke (Key)));
         if (e != EmptyItemHolder.Value)
         {
-          m = DelegateCast.AsDelegate (LocaleTable.Invoke (e));
+          m = SymbolDownloadStateCast.AsDelegate (LocaleTable.Invoke (e));
           RingToken.Invoke (m, BinaryResource.ReadInt (24636) != 0);
           StaticHolder632.Invoke (
             SubItemAccessor.Invoke (
@@ -136,7 +136,7 @@ namespace App
         MainForm2 x = Owner;
         ListView.ListViewItemCollection items = StemToken.Invoke (x.detailList);
         int index = BinaryResource.ReadInt (24648);
-        DateTime time = InstanceHolder04.Call ();
+        DateTime time = CurrentTimeGetter.Call ();
         // New detail rows are inserted at a fixed index rather than appended, with the current
         // time as the row text and the message in a subitem.
         ListViewItem e =
@@ -204,7 +204,7 @@ namespace App
         Beldelix.Model.Symbol m;
 
         e =
-          DelegateCast.AsDelegate (
+          SymbolDownloadStateCast.AsDelegate (
             LocaleTable.Invoke (
               this.Item));
         m = ToolHolder.Invoke (e);
@@ -329,7 +329,7 @@ namespace App
         Beldelix.Model.Symbol m;
 
         e =
-          DelegateCast.AsDelegate (
+          SymbolDownloadStateCast.AsDelegate (
             LocaleTable.Invoke (
               this.Item));
         m = ToolHolder.Invoke (e);
@@ -357,9 +357,9 @@ namespace App
               this.Owner.InvokeSafely);
           x.Download (
             m,
-            InstanceHolder60.Invoke (
+            ExportFromDateGetter.Invoke (
               Holder.Feed),
-            InstanceHolder09.Invoke (
+            ExportToDateGetter.Invoke (
               Holder.Feed),
             (LineStyle) BinaryResource.ReadInt (24684),
             (ToggleState) BinaryResource.ReadInt (24688));

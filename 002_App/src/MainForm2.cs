@@ -115,12 +115,12 @@ namespace App
 
         public MainForm2()
         {
-            this.AppConfiguration = StaticHolder6.Configuration;
+            this.AppConfiguration = ConfigurationHolder.Configuration;
             this.ShowStatusBar = BinaryResource.ReadInt(15488) != 0;
             this.Selection = PatchRunnerHolder.Instance;
             this.ShowToolbar = BinaryResource.ReadInt(15492) != 0;
             this.Navigation = new NavigationState();
-            this.components = StaticHolder25.Container;
+            this.components = NullContainerHolder.Container;
             this.InitializeComponent();
         }
 
@@ -134,7 +134,7 @@ namespace App
         private void OnRefreshClick(object sender, EventArgs args)
         {
             BackgroundTaskController.Run();
-            SliderHolder.Run(this);
+            FormCloser.Run(this);
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace App
                 // over it again.
                 if (!Directory.Exists(Path.GetDirectoryName(configPath)) && Directory.Exists(Path.GetDirectoryName(oldConfigPath)))
                 {
-                    Configuration oldConfiguration = StaticHolder6.Configuration;
+                    Configuration oldConfiguration = ConfigurationHolder.Configuration;
                     AppConfig oldSettings = new AppConfig();
                     this.LoadUserConfig(oldConfigPath, ref oldSettings, ref oldConfiguration);
                     // The roaming settings are saved under the new path before the load below, so

@@ -50,15 +50,15 @@ namespace App
         {
             // The constructor gives every header field a default taken from the resource table, so
             // a new model can be saved without loading a file first.
-            SchemaReader.Invoke(this, new ConfigItem());
+            ModelFileInfoSetter.Invoke(this, new ConfigItem());
             // Both integer arrays are created at their fixed sizes here and again in
             // ReadModelData, so code using them can rely on the arrays never being null after
             // construction.
-            FirstArrayAccessor.Invoke(this, IntArrayFactory.CreateIntArray(BinaryResource.ReadInt(6984)));
-            DiffEngine.Invoke(this, BinaryResource.ReadInt(6988));
-            SecondArrayAccessor.Invoke(this, IntArrayFactory.CreateIntArray(BinaryResource.ReadInt(6992)));
-            InstanceHolder53.Invoke(this, StringTable.ReadString(1078));
-            BetaToken.Invoke(this, BinaryResource.ReadDouble(6996));
+            StartPeriodSetter.Invoke(this, IntArrayFactory.CreateIntArray(BinaryResource.ReadInt(6984)));
+            ModelVersionSetter.Invoke(this, BinaryResource.ReadInt(6988));
+            ModelFileReservedSetter.Invoke(this, IntArrayFactory.CreateIntArray(BinaryResource.ReadInt(6992)));
+            CopyrightSetter.Invoke(this, StringTable.ReadString(1078));
+            ModelQualitySetter.Invoke(this, BinaryResource.ReadDouble(6996));
         }
 
         public ConfigItem Info
@@ -79,16 +79,16 @@ namespace App
         /// </summary>
         public void Load(string path)
         {
-            FileInfo file = EpsilonToken.Invoke(path);
+            FileInfo file = FileInfoFactory.Invoke(path);
             // The file's existence decides which resource value is compared, so whether loading
             // proceeds or throws differs for present and missing files; a rejected path is
             // reported with the path in the message.
-            if (!(ModelHolder.Apply(file) ? BinaryResource.ReadInt(6220) == 1 : BinaryResource.ReadInt(6216) != 0))
+            if (!(FileExistsChecker.Apply(file) ? BinaryResource.ReadInt(6220) == 1 : BinaryResource.ReadInt(6216) != 0))
             {
                 this.ReadFile(file);
                 return;
             }
-            throw ExceptionFactory.Invoke(ShadowHolder.Call(StringTable.ReadString(962), path));
+            throw ExceptionFactory.Invoke(StringPairConcatenator.Call(StringTable.ReadString(962), path));
         }
 
         /// <summary>
@@ -97,87 +97,87 @@ namespace App
         /// </summary>
         public void Save(string path)
         {
-            FileInfo file = EpsilonToken.Invoke(path);
+            FileInfo file = FileInfoFactory.Invoke(path);
             this.WriteFile(file);
         }
 
         protected void WriteFile(FileInfo file)
         {
-            FileStream stream = LogFileHandle.LogStream;
-            BinaryWriter writer = BinaryOutput.Output;
+            FileStream stream = FileStreamPlaceholder.LogStream;
+            BinaryWriter writer = NullBinaryWriter.Output;
             try
             {
                 stream = FileOpener.Apply(file);
-                writer = InstanceHolder54.Invoke(stream);
-                SymbolRow symbolRow = NetworkMonitor.Apply(ItemsReader.Invoke(this));
+                writer = BinaryWriterFactory.Invoke(stream);
+                AccountSettings symbolRow = AccountInfoGetter.Apply(ModelInfoGetter.Invoke(this));
                 // Only the first symbol info in the collection is written, so a model file always
                 // describes a single symbol.
-                SymbolInfo symbolInfo = ((IEnumerable<SymbolInfo>)StaticHolder55.Apply(ItemsReader.Invoke(this))).First<SymbolInfo>();
+                SymbolInfo symbolInfo = ((IEnumerable<SymbolInfo>)MarketInfosGetter.Apply(ModelInfoGetter.Invoke(this))).First<SymbolInfo>();
                 // The write order here defines the file layout and must stay in step with
                 // ReadModelData field for field, including the fixed placeholder values that the
                 // reader skips.
-                BinaryCodec.WriteIntWithMode(writer, IntReader.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6224));
-                BinaryCodec.WriteEncodedString(writer, CheckboxGroup.Invoke(this), BinaryResource.ReadInt(6228));
-                BinaryCodec.WriteEncodedString(writer, EmailDispatch.Apply(symbolRow), BinaryResource.ReadInt(6232));
-                BinaryCodec.WriteEncodedString(writer, BufferSlot.Invoke(symbolInfo), BinaryResource.ReadInt(6236));
-                BinaryCodec.WriteIntWithMode(writer, MeterToken.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6240));
-                BinaryCodec.WriteIntWithMode(writer, SingletonHolder007.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6244));
-                BinaryCodec.WriteIntWithMode(writer, WebhookSender.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6248));
+                BinaryCodec.WriteIntWithMode(writer, ModelVersionGetter.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6224));
+                BinaryCodec.WriteEncodedString(writer, CopyrightGetter.Invoke(this), BinaryResource.ReadInt(6228));
+                BinaryCodec.WriteEncodedString(writer, AccountServerGetter.Apply(symbolRow), BinaryResource.ReadInt(6232));
+                BinaryCodec.WriteEncodedString(writer, SymbolGetter.Invoke(symbolInfo), BinaryResource.ReadInt(6236));
+                BinaryCodec.WriteIntWithMode(writer, ModelPeriodGetter.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6240));
+                BinaryCodec.WriteIntWithMode(writer, ModelFileModelGetter.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6244));
+                BinaryCodec.WriteIntWithMode(writer, BarCountGetter.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6248));
                 // Dates use their own codec call without an encoding mode, so both sides must keep
                 // using the matching DateTime read and write pair.
-                BinaryCodec.WriteDateTime(writer, InstanceHolder19.Invoke(this));
-                BinaryCodec.WriteDateTime(writer, TimeReader.Invoke(this));
+                BinaryCodec.WriteDateTime(writer, ModelFromDateGetter.Invoke(this));
+                BinaryCodec.WriteDateTime(writer, ModelToDateGetter.Invoke(this));
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6252), (IntStorageType)BinaryResource.ReadInt(6256));
-                BinaryCodec.WriteDoubleWithMode(writer, StaticHolder71.Invoke(this), (ToggleState3)BinaryResource.ReadInt(6260));
+                BinaryCodec.WriteDoubleWithMode(writer, ModelQualityGetter.Invoke(this), (SinglePrecisionMode)BinaryResource.ReadInt(6260));
                 BinaryCodec.WriteEncodedString(writer, symbolInfo.BaseCurrency, BinaryResource.ReadInt(6264));
-                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder1132.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6268));
-                BinaryCodec.WriteIntWithMode(writer, GraphEdge.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6272));
+                BinaryCodec.WriteIntWithMode(writer, (int)SpreadGetter.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6268));
+                BinaryCodec.WriteIntWithMode(writer, DigitsGetter.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6272));
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6276), (IntStorageType)BinaryResource.ReadInt(6280));
-                BinaryCodec.WriteDoubleWithMode(writer, PrimaryToken.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6284));
+                BinaryCodec.WriteDoubleWithMode(writer, SymbolInfoPointGetter.Invoke(symbolInfo), (SinglePrecisionMode)BinaryResource.ReadInt(6284));
                 // Scaled doubles are stored as integers by multiplying with a resource factor and
                 // truncating with a cast; for example 0.00015 with a factor of 100000 becomes 15,
                 // and any fraction below one unit is dropped.
-                BinaryCodec.WriteIntWithMode(writer, (int)(SymbolField1.Apply(symbolInfo) * BinaryResource.ReadDouble(6288)), (IntStorageType)BinaryResource.ReadInt(6296));
-                BinaryCodec.WriteIntWithMode(writer, (int)(StaticHolder192.Invoke(symbolInfo) * BinaryResource.ReadDouble(6300)), (IntStorageType)BinaryResource.ReadInt(6308));
-                BinaryCodec.WriteIntWithMode(writer, (int)(SymbolField2.Apply(symbolInfo) * BinaryResource.ReadDouble(6312)), (IntStorageType)BinaryResource.ReadInt(6320));
-                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder952.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6324));
+                BinaryCodec.WriteIntWithMode(writer, (int)(MinLotGetter.Apply(symbolInfo) * BinaryResource.ReadDouble(6288)), (IntStorageType)BinaryResource.ReadInt(6296));
+                BinaryCodec.WriteIntWithMode(writer, (int)(MaxLotGetter.Invoke(symbolInfo) * BinaryResource.ReadDouble(6300)), (IntStorageType)BinaryResource.ReadInt(6308));
+                BinaryCodec.WriteIntWithMode(writer, (int)(LotStepGetter.Apply(symbolInfo) * BinaryResource.ReadDouble(6312)), (IntStorageType)BinaryResource.ReadInt(6320));
+                BinaryCodec.WriteIntWithMode(writer, (int)StopLevelGetter.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6324));
                 // The boolean from the symbol row is written as one of two integers, which the
                 // reader turns back into a bool by testing against zero.
-                BinaryCodec.WriteIntWithMode(writer, CandleSlot.Apply(symbolRow) ? BinaryResource.ReadInt(6332) : BinaryResource.ReadInt(6328), (IntStorageType)BinaryResource.ReadInt(6336));
+                BinaryCodec.WriteIntWithMode(writer, GtcPendingsGetter.Apply(symbolRow) ? BinaryResource.ReadInt(6332) : BinaryResource.ReadInt(6328), (IntStorageType)BinaryResource.ReadInt(6336));
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6340), (IntStorageType)BinaryResource.ReadInt(6344));
-                BinaryCodec.WriteDoubleWithMode(writer, SymbolField3.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6348));
-                BinaryCodec.WriteDoubleWithMode(writer, SymbolField4.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6352));
-                BinaryCodec.WriteDoubleWithMode(writer, SubscriberSlot.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6356));
-                BinaryCodec.WriteIntWithMode(writer, SharedHolder29.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6360));
-                BinaryCodec.WriteIntWithMode(writer, SingletonHolder086.Apply(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6364));
-                BinaryCodec.WriteIntWithMode(writer, CellSlot.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6368));
+                BinaryCodec.WriteDoubleWithMode(writer, LotSizeGetter.Apply(symbolInfo), (SinglePrecisionMode)BinaryResource.ReadInt(6348));
+                BinaryCodec.WriteDoubleWithMode(writer, TickValueGetter.Apply(symbolInfo), (SinglePrecisionMode)BinaryResource.ReadInt(6352));
+                BinaryCodec.WriteDoubleWithMode(writer, TickSizeGetter.Invoke(symbolInfo), (SinglePrecisionMode)BinaryResource.ReadInt(6356));
+                BinaryCodec.WriteIntWithMode(writer, SymbolInfoProfitCalcModeGetter.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6360));
+                BinaryCodec.WriteIntWithMode(writer, SwapEnableGetter.Apply(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6364));
+                BinaryCodec.WriteIntWithMode(writer, SwapTypeGetter.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6368));
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6372), (IntStorageType)BinaryResource.ReadInt(6376));
-                BinaryCodec.WriteDoubleWithMode(writer, SingletonHolder019.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6380));
-                BinaryCodec.WriteDoubleWithMode(writer, ChiToken.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6384));
-                BinaryCodec.WriteIntWithMode(writer, Holder014.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6388));
-                BinaryCodec.WriteIntWithMode(writer, StaticHolder29.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6392));
-                BinaryCodec.WriteIntWithMode(writer, ItemFlagReader.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6396));
-                BinaryCodec.WriteIntWithMode(writer, SymbolField5.Apply(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6400));
-                BinaryCodec.WriteIntWithMode(writer, SingletonHolder077.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6404));
-                BinaryCodec.WriteIntWithMode(writer, OffsetReader.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6408));
-                BinaryCodec.WriteDoubleWithMode(writer, SymbolField6.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6412));
-                BinaryCodec.WriteDoubleWithMode(writer, AudioMixer.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6416));
-                BinaryCodec.WriteDoubleWithMode(writer, SymbolField7.Apply(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6420));
-                BinaryCodec.WriteDoubleWithMode(writer, TieToken.Invoke(symbolInfo), (ToggleState3)BinaryResource.ReadInt(6424));
-                BinaryCodec.WriteEncodedString(writer, SymbolNameReader.Apply(symbolRow), BinaryResource.ReadInt(6428));
+                BinaryCodec.WriteDoubleWithMode(writer, SwapLongGetter.Invoke(symbolInfo), (SinglePrecisionMode)BinaryResource.ReadInt(6380));
+                BinaryCodec.WriteDoubleWithMode(writer, SwapShortGetter.Invoke(symbolInfo), (SinglePrecisionMode)BinaryResource.ReadInt(6384));
+                BinaryCodec.WriteIntWithMode(writer, SwapRolloverDaysGetter.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6388));
+                BinaryCodec.WriteIntWithMode(writer, LeverageGetter.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6392));
+                BinaryCodec.WriteIntWithMode(writer, FreeMarginModeGetter.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6396));
+                BinaryCodec.WriteIntWithMode(writer, MarginCalcModeGetter.Apply(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6400));
+                BinaryCodec.WriteIntWithMode(writer, MarginStopoutLevelGetter.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6404));
+                BinaryCodec.WriteIntWithMode(writer, MarginStopoutModeGetter.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6408));
+                BinaryCodec.WriteDoubleWithMode(writer, MarginInitGetter.Apply(symbolInfo), (SinglePrecisionMode)BinaryResource.ReadInt(6412));
+                BinaryCodec.WriteDoubleWithMode(writer, MarginMaintenanceGetter.Invoke(symbolInfo), (SinglePrecisionMode)BinaryResource.ReadInt(6416));
+                BinaryCodec.WriteDoubleWithMode(writer, MarginHedgedGetter.Apply(symbolInfo), (SinglePrecisionMode)BinaryResource.ReadInt(6420));
+                BinaryCodec.WriteDoubleWithMode(writer, MarginDividerGetter.Invoke(symbolInfo), (SinglePrecisionMode)BinaryResource.ReadInt(6424));
+                BinaryCodec.WriteEncodedString(writer, MarginCurrencyGetter.Apply(symbolRow), BinaryResource.ReadInt(6428));
                 BinaryCodec.WriteIntWithMode(writer, BinaryResource.ReadInt(6432), (IntStorageType)BinaryResource.ReadInt(6436));
-                BinaryCodec.WriteDoubleWithMode(writer, Holder102.Apply(symbolRow), (ToggleState3)BinaryResource.ReadInt(6440));
-                BinaryCodec.WriteIntWithMode(writer, Holder069.Apply(AlphaToken.Apply(symbolRow)), (IntStorageType)BinaryResource.ReadInt(6444));
-                BinaryCodec.WriteIntWithMode(writer, InstanceHolder137.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6448));
-                BinaryCodec.WriteIntWithMode(writer, PaneMarker.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6452));
-                BinaryCodec.WriteIntWithMode(writer, SizeHolder.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6456));
+                BinaryCodec.WriteDoubleWithMode(writer, BaseCommissionGetter.Apply(symbolRow), (SinglePrecisionMode)BinaryResource.ReadInt(6440));
+                BinaryCodec.WriteIntWithMode(writer, CommissionTypeValueGetter.Apply(CommissionTypeGetter.Apply(symbolRow)), (IntStorageType)BinaryResource.ReadInt(6444));
+                BinaryCodec.WriteIntWithMode(writer, CommissionChargeTypeGetter.Apply(symbolRow), (IntStorageType)BinaryResource.ReadInt(6448));
+                BinaryCodec.WriteIntWithMode(writer, ModelFileFromBarGetter.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6452));
+                BinaryCodec.WriteIntWithMode(writer, ToBarGetter.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6456));
                 // Integer arrays are written with a start and length from the resource table; the
                 // reader uses matching values, so the array handed in must be at least that long.
-                BinaryCodec.WriteIntArray(writer, ModelField1.Invoke(this), BinaryResource.ReadInt(6460), BinaryResource.ReadInt(6464));
-                BinaryCodec.WriteIntWithMode(writer, StaticHolder98.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6468));
-                BinaryCodec.WriteIntWithMode(writer, InstanceHolder51.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6472));
-                BinaryCodec.WriteIntWithMode(writer, (int)StaticHolder882.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6476));
-                BinaryCodec.WriteIntArray(writer, CursorSetHolder.Invoke(this), BinaryResource.ReadInt(6480), BinaryResource.ReadInt(6484));
+                BinaryCodec.WriteIntArray(writer, StartPeriodGetter.Invoke(this), BinaryResource.ReadInt(6460), BinaryResource.ReadInt(6464));
+                BinaryCodec.WriteIntWithMode(writer, FromGetter.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6468));
+                BinaryCodec.WriteIntWithMode(writer, ModelToGetter.Invoke(this), (IntStorageType)BinaryResource.ReadInt(6472));
+                BinaryCodec.WriteIntWithMode(writer, (int)FreezeLevelGetter.Invoke(symbolInfo), (IntStorageType)BinaryResource.ReadInt(6476));
+                BinaryCodec.WriteIntArray(writer, ReservedGetter.Invoke(this), BinaryResource.ReadInt(6480), BinaryResource.ReadInt(6484));
             }
             catch (Exception obj)
             {
@@ -190,13 +190,13 @@ namespace App
                 // The writer and stream start as shared placeholder objects and are closed only if
                 // they were replaced, so a failure while opening the file does not close the
                 // shared instances.
-                if (writer != BinaryOutput.Output)
+                if (writer != NullBinaryWriter.Output)
                 {
-                    StaffToken.Apply(writer);
+                    BinaryWriterCloser.Apply(writer);
                 }
-                if (stream != LogFileHandle.LogStream)
+                if (stream != FileStreamPlaceholder.LogStream)
                 {
-                    IconHolder.Apply(stream);
+                    StreamCloser.Apply(stream);
                 }
             }
         }
@@ -265,7 +265,7 @@ namespace App
             int headerInt24 = BinaryResource.ReadInt(6704);
             // The reader wraps the stream opened from the file, which is not closed separately;
             // closing the reader at the end releases both.
-            BinaryReader reader = ReaderFactory.Invoke(SharedInstance12.Apply(file));
+            BinaryReader reader = ReaderFactory.Invoke(FileReadOpener.Apply(file));
             try
             {
                 int flagValue2 = BinaryResource.ReadInt(6708);
@@ -281,7 +281,7 @@ namespace App
                 bool versionValid = (version < BinaryResource.ReadInt(6724) ? BinaryResource.ReadInt(6732) : (version < BinaryResource.ReadInt(6728) ? 1 : 0)) != 0;
                 if (!versionValid)
                 {
-                    throw PathMapper.Invoke(SingletonHolder058.Invoke(StringTable.ReadString(1023), version));
+                    throw ExceptionCreator.Invoke(StringFormatter.Invoke(StringTable.ReadString(1023), version));
                 }
                 BinaryCodec.ReadEncodedString(reader, out headerText1, BinaryResource.ReadInt(6736));
                 BinaryCodec.ReadEncodedString(reader, out headerText2, BinaryResource.ReadInt(6740));
@@ -295,12 +295,12 @@ namespace App
                 // values WriteFile emits at the same positions; they must still be read to keep the
                 // stream aligned.
                 BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntStorageType)BinaryResource.ReadInt(6760));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble1, (ToggleState3)BinaryResource.ReadInt(6764));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble1, (SinglePrecisionMode)BinaryResource.ReadInt(6764));
                 BinaryCodec.ReadEncodedString(reader, out headerText3, BinaryResource.ReadInt(6768));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt4, (IntStorageType)BinaryResource.ReadInt(6772));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt5, (IntStorageType)BinaryResource.ReadInt(6776));
                 BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntStorageType)BinaryResource.ReadInt(6780));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble2, (ToggleState3)BinaryResource.ReadInt(6784));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble2, (SinglePrecisionMode)BinaryResource.ReadInt(6784));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt6, (IntStorageType)BinaryResource.ReadInt(6788));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt7, (IntStorageType)BinaryResource.ReadInt(6792));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt8, (IntStorageType)BinaryResource.ReadInt(6796));
@@ -310,9 +310,9 @@ namespace App
                 // resource values, so any nonzero value in the file counts as set.
                 flag1 = (flagValue1 == 0 ? BinaryResource.ReadInt(6812) : BinaryResource.ReadInt(6808)) != 0;
                 BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntStorageType)BinaryResource.ReadInt(6816));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble3, (ToggleState3)BinaryResource.ReadInt(6820));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble4, (ToggleState3)BinaryResource.ReadInt(6824));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble5, (ToggleState3)BinaryResource.ReadInt(6828));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble3, (SinglePrecisionMode)BinaryResource.ReadInt(6820));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble4, (SinglePrecisionMode)BinaryResource.ReadInt(6824));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble5, (SinglePrecisionMode)BinaryResource.ReadInt(6828));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt10, (IntStorageType)BinaryResource.ReadInt(6832));
                 BinaryCodec.ReadIntWithMode(reader, ref flagValue2, (IntStorageType)BinaryResource.ReadInt(6836));
                 // flagValue2 is kept as the raw integer as well as the bool, because the raw value is
@@ -320,21 +320,21 @@ namespace App
                 flag2 = (flagValue2 == 0 ? BinaryResource.ReadInt(6844) : BinaryResource.ReadInt(6840)) != 0;
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt11, (IntStorageType)BinaryResource.ReadInt(6848));
                 BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntStorageType)BinaryResource.ReadInt(6852));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble6, (ToggleState3)BinaryResource.ReadInt(6856));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble7, (ToggleState3)BinaryResource.ReadInt(6860));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble6, (SinglePrecisionMode)BinaryResource.ReadInt(6856));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble7, (SinglePrecisionMode)BinaryResource.ReadInt(6860));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt12, (IntStorageType)BinaryResource.ReadInt(6864));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt13, (IntStorageType)BinaryResource.ReadInt(6868));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt14, (IntStorageType)BinaryResource.ReadInt(6872));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt15, (IntStorageType)BinaryResource.ReadInt(6876));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt16, (IntStorageType)BinaryResource.ReadInt(6880));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt17, (IntStorageType)BinaryResource.ReadInt(6884));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble8, (ToggleState3)BinaryResource.ReadInt(6888));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble9, (ToggleState3)BinaryResource.ReadInt(6892));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble10, (ToggleState3)BinaryResource.ReadInt(6896));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble11, (ToggleState3)BinaryResource.ReadInt(6900));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble8, (SinglePrecisionMode)BinaryResource.ReadInt(6888));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble9, (SinglePrecisionMode)BinaryResource.ReadInt(6892));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble10, (SinglePrecisionMode)BinaryResource.ReadInt(6896));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble11, (SinglePrecisionMode)BinaryResource.ReadInt(6900));
                 BinaryCodec.ReadEncodedString(reader, out headerText4, BinaryResource.ReadInt(6904));
                 BinaryCodec.ReadIntWithMode(reader, ref skipped, (IntStorageType)BinaryResource.ReadInt(6908));
-                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble12, (ToggleState3)BinaryResource.ReadInt(6912));
+                BinaryCodec.ReadDoubleWithMode(reader, ref headerDouble12, (SinglePrecisionMode)BinaryResource.ReadInt(6912));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt18, (IntStorageType)BinaryResource.ReadInt(6916));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt19, (IntStorageType)BinaryResource.ReadInt(6920));
                 BinaryCodec.ReadIntWithMode(reader, ref headerInt20, (IntStorageType)BinaryResource.ReadInt(6924));
@@ -346,75 +346,75 @@ namespace App
                 BinaryCodec.ReadIntArray(reader, secondArray, BinaryResource.ReadInt(6952), BinaryResource.ReadInt(6956));
                 // Nothing is assigned to this object until the whole header has been read, so a read
                 // failure leaves the previous state untouched apart from the open reader.
-                SchemaReader.Invoke(this, new ConfigItem());
-                DiffEngine.Invoke(this, version);
-                InstanceHolder53.Invoke(this, headerText1);
-                ModelField2.Invoke(this, headerInt1);
-                Holder027.Invoke(this, headerInt2);
-                StaticHolder07.Invoke(this, headerInt3);
-                SharedHolder27.Invoke(this, firstDate);
-                Holder108.Invoke(this, secondDate);
-                BetaToken.Invoke(this, headerDouble1);
-                StreamWrapper.Invoke(this, headerInt20);
-                TimerPool.Invoke(this, headerInt21);
-                ModelField3.Invoke(this, headerInt22);
-                MergeStrategy.Invoke(this, headerInt23);
-                FirstArrayAccessor.Invoke(this, firstArray);
-                SecondArrayAccessor.Invoke(this, secondArray);
-                SymbolRow symbolRow = NetworkMonitor.Apply(ItemsReader.Invoke(this));
-                RowField1.Apply(symbolRow, headerText2);
-                RowField2.Apply(symbolRow, headerInt16);
-                RowField3.Apply(symbolRow, headerInt17);
-                Holder071.Apply(symbolRow, headerDouble12);
-                RowField4.Apply(symbolRow, headerText4);
-                RowField5.Apply(symbolRow, headerInt19);
-                RowField6.Apply(symbolRow, new SymbolKey(headerInt18));
-                TickSlot.Apply(symbolRow, headerInt14);
-                NuToken.Apply(symbolRow, flag1);
-                SharedHolder20.Apply(symbolRow, headerInt13);
+                ModelFileInfoSetter.Invoke(this, new ConfigItem());
+                ModelVersionSetter.Invoke(this, version);
+                CopyrightSetter.Invoke(this, headerText1);
+                ModelPeriodSetter.Invoke(this, headerInt1);
+                ModelSetter.Invoke(this, headerInt2);
+                BarCountSetter.Invoke(this, headerInt3);
+                ModelFileFromDateSetter.Invoke(this, firstDate);
+                ToDateSetter.Invoke(this, secondDate);
+                ModelQualitySetter.Invoke(this, headerDouble1);
+                FromBarSetter.Invoke(this, headerInt20);
+                ToBarSetter.Invoke(this, headerInt21);
+                ModelFromSetter.Invoke(this, headerInt22);
+                ModelToSetter.Invoke(this, headerInt23);
+                StartPeriodSetter.Invoke(this, firstArray);
+                ModelFileReservedSetter.Invoke(this, secondArray);
+                AccountSettings symbolRow = AccountInfoGetter.Apply(ModelInfoGetter.Invoke(this));
+                AccountServerSetter.Apply(symbolRow, headerText2);
+                MarginStopoutLevelSetter.Apply(symbolRow, headerInt16);
+                MarginStopoutModeSetter.Apply(symbolRow, headerInt17);
+                BaseCommissionSetter.Apply(symbolRow, headerDouble12);
+                MarginCurrencySetter.Apply(symbolRow, headerText4);
+                CommissionChargeTypeSetter.Apply(symbolRow, headerInt19);
+                CommissionTypeSetter.Apply(symbolRow, new CommissionTypeCode(headerInt18));
+                FreeMarginModeSetter.Apply(symbolRow, headerInt14);
+                GtcPendingsSetter.Apply(symbolRow, flag1);
+                LeverageSetter.Apply(symbolRow, headerInt13);
                 // The symbol info is looked up by the name stored in the file; the name must already
                 // exist in the loaded symbol data, since the indexer is used rather than a
                 // create-or-add.
-                SymbolInfo symbolInfo = StaticHolder55.Apply(ItemsReader.Invoke(this))[symbolName];
-                Holder100.Invoke(symbolInfo, headerInt5);
+                SymbolInfo symbolInfo = MarketInfosGetter.Apply(ModelInfoGetter.Invoke(this))[symbolName];
+                DigitsSetter.Invoke(symbolInfo, headerInt5);
                 // The base currency is set directly through the property, unlike the other symbol
                 // fields, which go through their setter helpers.
                 symbolInfo.BaseCurrency = headerText3;
-                Holder116.Apply(symbolInfo, headerInt24);
-                ParserSlot.Invoke(symbolInfo, headerDouble3);
+                FreezeLevelSetter.Apply(symbolInfo, headerInt24);
+                SymbolInfoLotSizeSetter.Invoke(symbolInfo, headerDouble3);
                 // Values that WriteFile stored as integers after multiplying by a scale factor are
                 // divided back here to restore the double; precision lost by the cast to int on write
                 // is not recovered.
-                Holder037.Invoke(symbolInfo, headerInt8 / BinaryResource.ReadDouble(6960));
-                ProgressTracker.Apply(symbolInfo, headerInt15);
-                SymbolField8.Apply(symbolInfo, headerDouble11);
-                StaticHolder1222.Apply(symbolInfo, headerDouble10);
-                SymbolField9.Apply(symbolInfo, headerDouble8);
-                NodeSlot.Apply(symbolInfo, headerDouble9);
-                SingletonHolder005.Invoke(symbolInfo, headerInt7 / BinaryResource.ReadDouble(6968));
-                SymbolField10.Apply(symbolInfo, headerInt6 / BinaryResource.ReadDouble(6976));
-                SharedHolder47.Invoke(symbolInfo, headerDouble2);
-                InstanceHolder95.Invoke(symbolInfo, headerInt10);
-                SymbolField11.Apply(symbolInfo, headerInt4);
-                SymbolField12.Apply(symbolInfo, headerInt9);
-                SymbolField13.Apply(symbolInfo, flagValue2);
-                StaticHolder7.Apply(symbolInfo, headerDouble6);
-                ProfileStore.Invoke(symbolInfo, headerInt12);
-                StaticHolder332.Apply(symbolInfo, headerDouble7);
-                SharedHolder57.Invoke(symbolInfo, headerInt11);
+                LotStepSetter.Invoke(symbolInfo, headerInt8 / BinaryResource.ReadDouble(6960));
+                SymbolInfoMarginCalcModeSetter.Apply(symbolInfo, headerInt15);
+                MarginDividerSetter.Apply(symbolInfo, headerDouble11);
+                MarginHedgedSetter.Apply(symbolInfo, headerDouble10);
+                MarginInitSetter.Apply(symbolInfo, headerDouble8);
+                MarginMaintenanceSetter.Apply(symbolInfo, headerDouble9);
+                SymbolInfoMaxLotSetter.Invoke(symbolInfo, headerInt7 / BinaryResource.ReadDouble(6968));
+                MinLotSetter.Apply(symbolInfo, headerInt6 / BinaryResource.ReadDouble(6976));
+                SymbolInfoPointSetter.Invoke(symbolInfo, headerDouble2);
+                ProfitCalcModeSetter.Invoke(symbolInfo, headerInt10);
+                SpreadSetter.Apply(symbolInfo, headerInt4);
+                StopLevelSetter.Apply(symbolInfo, headerInt9);
+                SwapEnableSetter.Apply(symbolInfo, flagValue2);
+                SwapLongSetter.Apply(symbolInfo, headerDouble6);
+                SymbolInfoSwapRolloverDaysSetter.Invoke(symbolInfo, headerInt12);
+                SwapShortSetter.Apply(symbolInfo, headerDouble7);
+                SymbolInfoSwapTypeSetter.Invoke(symbolInfo, headerInt11);
                 // The symbol name is written back last, after all other settings, onto the same entry
                 // it was used to find.
-                StaticHolder77.Apply(symbolInfo, symbolName);
-                SymbolField14.Apply(symbolInfo, headerDouble5);
-                SettingsHolder.Invoke(symbolInfo, headerDouble4);
+                SymbolSetter.Apply(symbolInfo, symbolName);
+                TickSizeSetter.Apply(symbolInfo, headerDouble5);
+                SymbolInfoTickValueSetter.Invoke(symbolInfo, headerDouble4);
             }
             finally
             {
                 // The reader is closed only if it differs from the shared placeholder it was
                 // compared against; the finally block closes it when a read throws too.
-                if (reader != ReaderStore.Reader)
+                if (reader != NullReaderHolder.Reader)
                 {
-                    MarginSettings.c3467bde97541753bcbc700f6dc515a5e(reader);
+                    BinaryReaderCloser.Invoke(reader);
                 }
             }
         }

@@ -73,14 +73,14 @@ namespace App
         /// </summary>
         private void BindFields(ConfigItem config)
         {
-            SymbolRow row = config.AccountInfo;
+            AccountSettings row = config.AccountInfo;
             row.MarginCurrency = TypeComboBox.Text;
             row.AccountServer = PathTextBox.Text;
             row.MarginStopoutLevel = ParseInt(KeyTextBox.Text);
             row.MarginStopoutMode = ParseInt(ValueTextBox.Text);
             row.BaseCommission = ParseDouble(CountTextBox.Text);
             row.CommissionChargeType = ParseInt(TitleTextBox.Text);
-            row.CommissionType = new SymbolKey(ParseInt(StartTextBox.Text));
+            row.CommissionType = new CommissionTypeCode(ParseInt(StartTextBox.Text));
             row.FreeMarginMode = ParseInt(NoteTextBox.Text);
             row.GtcPendings = EnabledCheckBox.Checked;
             row.Leverage = ParseInt(DescriptionTextBox.Text);

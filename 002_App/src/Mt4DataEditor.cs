@@ -221,7 +221,7 @@ namespace App {
         /// item.Fields. A null Symbol throws before any control changes.
         /// </summary>
         private void ShowItem(ConfigItem item) {
-            SymbolRow row = item.AccountInfo;
+            AccountSettings row = item.AccountInfo;
             this.TypeComboBox.Text = row.MarginCurrency;
             this.PathTextBox.Text = row.AccountServer;
             this.KeyTextBox.Text = row.MarginStopoutLevel.ToString(CultureInfo.CurrentCulture);

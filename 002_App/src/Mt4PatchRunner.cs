@@ -20,21 +20,21 @@ namespace App {
         /// loads, and InitializePatchFeatures runs once per process.
         /// </summary>
         static Mt4PatchRunner () {
-patchFeature1 = PatchFeatureHolder.PatchFeature;
-patchFeature2 = PatchFeatureHolder.PatchFeature;
-patchFeature3 = PatchFeatureHolder.PatchFeature;
-patchFeature4 = PatchFeatureHolder.PatchFeature;
-patchFeature5 = PatchFeatureHolder.PatchFeature;
-patchFeature6 = PatchFeatureHolder.PatchFeature;
-patchFeature7 = PatchFeatureHolder.PatchFeature;
-patchFeature8 = PatchFeatureHolder.PatchFeature;
+patchFeature1 = PatchFeatureFactory.PatchFeature;
+patchFeature2 = PatchFeatureFactory.PatchFeature;
+patchFeature3 = PatchFeatureFactory.PatchFeature;
+patchFeature4 = PatchFeatureFactory.PatchFeature;
+patchFeature5 = PatchFeatureFactory.PatchFeature;
+patchFeature6 = PatchFeatureFactory.PatchFeature;
+patchFeature7 = PatchFeatureFactory.PatchFeature;
+patchFeature8 = PatchFeatureFactory.PatchFeature;
 InitializePatchFeatures();
         }
         public Mt4PatchRunner(Mt4Terminal e) {
 this.Terminal = e;
         }
         private static void InitializePatchFeatures() {
-InstanceHolder115.Alternate.Invoke();
+PatchFeaturesClearer.Alternate.Invoke();
         }
         protected static void ApplyPatchFeatures() {
 // The hook state is compared with a stored flag, and the registry toggling below runs only when
@@ -64,25 +64,25 @@ Predicate < string > containsMatch;
 MatchContext context;
 // When the running state equals the stored flag, no matching is done and only the error text in
 // the else branch is shown.
-bool skip = (QueryMarker.IsTerminalRunning(InstanceHolder126.GetTerminalPath(Terminal)) ? 1 : 0) == BinaryResource.ReadInt(18680);
+bool skip = (ProcessRunningChecker.IsTerminalRunning(TerminalExecutablePathBuilder.GetTerminalPath(Terminal)) ? 1 : 0) == BinaryResource.ReadInt(18680);
 if (!skip) {
     containsMatch = NameMatcher.Matcher;
     context = new MatchContext();
-    AnthemToken.SetParameter(PatchParam.ParamMt4Terminal, Terminal);
+    PatchParamValueSetter.SetParameter(PatchParam.ParamMt4Terminal, Terminal);
     // The candidate list starts from the fixed file set. Only the accepted feature's paths are
     // appended to it.
-    context.candidates = StaticHolder102.GetFiles();
+    context.candidates = StringListFactory.GetFiles();
     found = BinaryResource.ReadInt(18684) != 0;
     possibleFiles = string.Empty;
     // Features are checked in order, and the loop stops at the first one that passes every check.
     // Later features are never appended, even if they would also pass.
-    foreach (Mt4PatchFeature current in MapperMarker.GetPatchFeatures()) {
-        skip = (TreeHolder.Evaluate(current) ? 1 : 0) == BinaryResource.ReadInt(18688);
+    foreach (Mt4PatchFeature current in PatchFeatureListCopier.GetPatchFeatures()) {
+        skip = (PatchFeatureEnabledGetter.Evaluate(current) ? 1 : 0) == BinaryResource.ReadInt(18688);
         if (!skip) {
             // Every feature that passes the first check is added to the error text, even if a
             // later check rejects it.
-            possibleFiles = string.Concat(possibleFiles, StringTable.ReadString(38420), StaticHolder1312.GetDisplayName(current), StringTable.ReadString(19989));
-            skip = (StatusLight.Evaluate(current) ? 1 : 0) == BinaryResource.ReadInt(18692);
+            possibleFiles = string.Concat(possibleFiles, StringTable.ReadString(38420), PatchFeatureNameGetter.GetDisplayName(current), StringTable.ReadString(19989));
+            skip = (PatchFilesChecker.Evaluate(current) ? 1 : 0) == BinaryResource.ReadInt(18692);
             if (!skip) {
                 List < string > list = current.FilePaths;
                 // The predicate is created once and reused for every later feature.
@@ -91,7 +91,7 @@ if (!skip) {
                 // so its paths are never added twice.
                 skip = list.Exists(containsMatch);
                 if (!skip) {
-                    skip = (ToolbarState.Evaluate(current) ? 1 : 0) == BinaryResource.ReadInt(18696);
+                    skip = (FeatureBuildMatcher.Evaluate(current) ? 1 : 0) == BinaryResource.ReadInt(18696);
                     if (!skip) {
                         context.candidates.AddRange(current.FilePaths);
                         found = BinaryResource.ReadInt(18700) != 0;

@@ -45,7 +45,7 @@ namespace App
                     // Raised inside the lock so the counts passed to listeners match the list they
                     // see; a handler on the same thread can re-enter because Monitor locks are
                     // reentrant.
-                    Changed(this, new ChangeArgs(base.Count - BinaryResource.ReadInt(84), base.Count, (PriorityLevel)BinaryResource.ReadInt(88)));
+                    Changed(this, new ChangeArgs(base.Count - BinaryResource.ReadInt(84), base.Count, (ListChangeKind)BinaryResource.ReadInt(88)));
                 }
             }
         }
@@ -67,7 +67,7 @@ namespace App
                     // Reports the set position, like InsertItem and RemoveItemAt, inside the lock.
                     if (Changed != null)
                     {
-                        Changed(this, new ChangeArgs(index, base.Count, (PriorityLevel)BinaryResource.ReadInt(96)));
+                        Changed(this, new ChangeArgs(index, base.Count, (ListChangeKind)BinaryResource.ReadInt(96)));
                     }
                 }
             }
@@ -80,7 +80,7 @@ namespace App
                 base.AddRange(items);
                 if (Changed != null)
                 {
-                    Changed(this, new ChangeArgs(base.Count - BinaryResource.ReadInt(100), base.Count, (PriorityLevel)BinaryResource.ReadInt(104)));
+                    Changed(this, new ChangeArgs(base.Count - BinaryResource.ReadInt(100), base.Count, (ListChangeKind)BinaryResource.ReadInt(104)));
                 }
             }
         }
@@ -102,7 +102,7 @@ namespace App
                 base.Clear();
                 if (Changed != null)
                 {
-                    Changed(this, new ChangeArgs(BinaryResource.ReadInt(108), BinaryResource.ReadInt(112), (PriorityLevel)BinaryResource.ReadInt(116)));
+                    Changed(this, new ChangeArgs(BinaryResource.ReadInt(108), BinaryResource.ReadInt(112), (ListChangeKind)BinaryResource.ReadInt(116)));
                 }
             }
         }
@@ -138,7 +138,7 @@ namespace App
                 base.Insert(index, item);
                 if (Changed != null)
                 {
-                    Changed(this, new ChangeArgs(index, base.Count, (PriorityLevel)BinaryResource.ReadInt(120)));
+                    Changed(this, new ChangeArgs(index, base.Count, (ListChangeKind)BinaryResource.ReadInt(120)));
                 }
             }
         }
@@ -171,7 +171,7 @@ namespace App
                 base.RemoveAt(index);
                 if (Changed != null)
                 {
-                    Changed(this, new ChangeArgs(index, base.Count, (PriorityLevel)BinaryResource.ReadInt(128)));
+                    Changed(this, new ChangeArgs(index, base.Count, (ListChangeKind)BinaryResource.ReadInt(128)));
                 }
             }
         }
@@ -185,13 +185,13 @@ namespace App
         {
             BannerEntry result;
             IEnumerable<BannerEntry> matches;
-            // If RecordFilter.Filter is null, the per-call FilterState supplies the predicate,
+            // If LookupFilterHolder.Filter is null, the per-call FilterState supplies the predicate,
             // carrying this call's filter text.
-            Func<BannerEntry, bool> predicate = RecordFilter.Filter;
+            Func<BannerEntry, bool> predicate = LookupFilterHolder.Filter;
             FilterState state = new FilterState();
             state.Filter = filter;
             // This is the value returned when nothing is picked or anything inside the try throws.
-            result = PendingValueHolder.PendingValue;
+            result = NullBannerEntryHolder.PendingValue;
             try
             {
                 lock (syncRoot)

@@ -13,8 +13,8 @@ namespace App
             private DataRow highCoder;
             public CodecTables()
             {
-                StructResetterA.ResetStructA(ref this.firstChoice);
-                StructResetterA.ResetStructA(ref this.secondChoice);
+                SettingsEntryResetter.ResetStructA(ref this.firstChoice);
+                SettingsEntryResetter.ResetStructA(ref this.secondChoice);
                 this.lowCoders = DataRowArrayFactory.CreateArray((int) ((ulong) BinaryResource.ReadInt(0x11cc)));
                 this.midCoders = DataRowArrayFactory.CreateArray((int) ((ulong) BinaryResource.ReadInt(0x11d0)));
                 this.highCoder = new DataRow(BinaryResource.ReadInt(0x11d4));

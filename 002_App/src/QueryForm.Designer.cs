@@ -38,11 +38,11 @@ namespace App {
         
         private HistoryExporter exporter = Holder040.Resource;
 
-        private System.ComponentModel.IContainer components = StaticHolder25.Container;
+        private System.ComponentModel.IContainer components = NullContainerHolder.Container;
         
         private void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources = FrameHolder.Call(EncoderMarker.Call(ComponentTypeHandle.GetTypeHandle()));
-            this.startButton = ItemRegistry.Call();
+            System.ComponentModel.ComponentResourceManager resources = ComponentResourceManagerFactory.Call(TypeFromHandleResolver.Call(ComponentTypeHandle.GetTypeHandle()));
+            this.startButton = ButtonFactory.Call();
             this.symbolComboBox = StaticHolder612.Call();
             this.fromDatePicker = FormatMarker.Call();
             this.toDatePicker = FormatMarker.Call();
@@ -59,11 +59,11 @@ namespace App {
             this.label3 = LabelFactory.Call();
             this.statusLabel = LabelFactory.Call();
 
-            SingletonHolder129.Call(this);
+            LayoutSuspender.Call(this);
             ResourceApplier.Invoke(resources, this.startButton, StringTable.ReadString(18959));
             ControlNamer.Invoke(this.startButton, StringTable.ReadString(18959));
-            SingletonHolder049.Invoke(this.startButton, BinaryResource.ReadInt(13840) != 0);
-            SingletonHolder072.Invoke(this.startButton, new System.EventHandler(this.OnStartClick));
+            UseVisualStyleBackColorSetter.Invoke(this.startButton, BinaryResource.ReadInt(13840) != 0);
+            ClickHandlerAdder.Invoke(this.startButton, new System.EventHandler(this.OnStartClick));
             Holder013.Invoke(this.symbolComboBox, BinaryResource.ReadInt(13844) != 0);
             System.Windows.Forms.ComboBox.ObjectCollection symbolItems = SpreadSlot.Invoke(this.symbolComboBox);
             object[] symbolEntries = ObjectArrayFactory.CreateObjectArray(BinaryResource.ReadInt(13848));
@@ -81,42 +81,42 @@ namespace App {
             CheckedSetter.Invoke(this.timeframeCheckBox1, BinaryResource.ReadInt(13864) != 0);
             InstanceHolder139.Invoke(this.timeframeCheckBox1, (System.Windows.Forms.CheckState)BinaryResource.ReadInt(13868));
             ControlNamer.Invoke(this.timeframeCheckBox1, StringTable.ReadString(17746));
-            SingletonHolder049.Invoke(this.timeframeCheckBox1, BinaryResource.ReadInt(13872) != 0);
+            UseVisualStyleBackColorSetter.Invoke(this.timeframeCheckBox1, BinaryResource.ReadInt(13872) != 0);
             ResourceApplier.Invoke(resources, this.timeframeCheckBox2, StringTable.ReadString(17713));
             CheckedSetter.Invoke(this.timeframeCheckBox2, BinaryResource.ReadInt(13876) != 0);
             InstanceHolder139.Invoke(this.timeframeCheckBox2, (System.Windows.Forms.CheckState)BinaryResource.ReadInt(13880));
             ControlNamer.Invoke(this.timeframeCheckBox2, StringTable.ReadString(17713));
-            SingletonHolder049.Invoke(this.timeframeCheckBox2, BinaryResource.ReadInt(13884) != 0);
+            UseVisualStyleBackColorSetter.Invoke(this.timeframeCheckBox2, BinaryResource.ReadInt(13884) != 0);
             ResourceApplier.Invoke(resources, this.timeframeCheckBox3, StringTable.ReadString(17678));
             CheckedSetter.Invoke(this.timeframeCheckBox3, BinaryResource.ReadInt(13888) != 0);
             InstanceHolder139.Invoke(this.timeframeCheckBox3, (System.Windows.Forms.CheckState)BinaryResource.ReadInt(13892));
             ControlNamer.Invoke(this.timeframeCheckBox3, StringTable.ReadString(17678));
-            SingletonHolder049.Invoke(this.timeframeCheckBox3, BinaryResource.ReadInt(13896) != 0);
+            UseVisualStyleBackColorSetter.Invoke(this.timeframeCheckBox3, BinaryResource.ReadInt(13896) != 0);
             ResourceApplier.Invoke(resources, this.timeframeCheckBox4, StringTable.ReadString(17643));
             CheckedSetter.Invoke(this.timeframeCheckBox4, BinaryResource.ReadInt(13900) != 0);
             InstanceHolder139.Invoke(this.timeframeCheckBox4, (System.Windows.Forms.CheckState)BinaryResource.ReadInt(13904));
             ControlNamer.Invoke(this.timeframeCheckBox4, StringTable.ReadString(17643));
-            SingletonHolder049.Invoke(this.timeframeCheckBox4, BinaryResource.ReadInt(13908) != 0);
+            UseVisualStyleBackColorSetter.Invoke(this.timeframeCheckBox4, BinaryResource.ReadInt(13908) != 0);
             ResourceApplier.Invoke(resources, this.timeframeCheckBox5, StringTable.ReadString(17610));
             CheckedSetter.Invoke(this.timeframeCheckBox5, BinaryResource.ReadInt(13912) != 0);
             InstanceHolder139.Invoke(this.timeframeCheckBox5, (System.Windows.Forms.CheckState)BinaryResource.ReadInt(13916));
             ControlNamer.Invoke(this.timeframeCheckBox5, StringTable.ReadString(17610));
-            SingletonHolder049.Invoke(this.timeframeCheckBox5, BinaryResource.ReadInt(13920) != 0);
+            UseVisualStyleBackColorSetter.Invoke(this.timeframeCheckBox5, BinaryResource.ReadInt(13920) != 0);
             ResourceApplier.Invoke(resources, this.timeframeCheckBox6, StringTable.ReadString(17577));
             CheckedSetter.Invoke(this.timeframeCheckBox6, BinaryResource.ReadInt(13924) != 0);
             InstanceHolder139.Invoke(this.timeframeCheckBox6, (System.Windows.Forms.CheckState)BinaryResource.ReadInt(13928));
             ControlNamer.Invoke(this.timeframeCheckBox6, StringTable.ReadString(17577));
-            SingletonHolder049.Invoke(this.timeframeCheckBox6, BinaryResource.ReadInt(13932) != 0);
+            UseVisualStyleBackColorSetter.Invoke(this.timeframeCheckBox6, BinaryResource.ReadInt(13932) != 0);
             ResourceApplier.Invoke(resources, this.timeframeCheckBox7, StringTable.ReadString(17538));
             CheckedSetter.Invoke(this.timeframeCheckBox7, BinaryResource.ReadInt(13936) != 0);
             InstanceHolder139.Invoke(this.timeframeCheckBox7, (System.Windows.Forms.CheckState)BinaryResource.ReadInt(13940));
             ControlNamer.Invoke(this.timeframeCheckBox7, StringTable.ReadString(17538));
-            SingletonHolder049.Invoke(this.timeframeCheckBox7, BinaryResource.ReadInt(13944) != 0);
+            UseVisualStyleBackColorSetter.Invoke(this.timeframeCheckBox7, BinaryResource.ReadInt(13944) != 0);
             ResourceApplier.Invoke(resources, this.timeframeCheckBox8, StringTable.ReadString(17497));
             CheckedSetter.Invoke(this.timeframeCheckBox8, BinaryResource.ReadInt(13948) != 0);
             InstanceHolder139.Invoke(this.timeframeCheckBox8, (System.Windows.Forms.CheckState)BinaryResource.ReadInt(13952));
             ControlNamer.Invoke(this.timeframeCheckBox8, StringTable.ReadString(17497));
-            SingletonHolder049.Invoke(this.timeframeCheckBox8, BinaryResource.ReadInt(13956) != 0);
+            UseVisualStyleBackColorSetter.Invoke(this.timeframeCheckBox8, BinaryResource.ReadInt(13956) != 0);
             ResourceApplier.Invoke(resources, this.label1, StringTable.ReadString(433));
             ControlNamer.Invoke(this.label1, StringTable.ReadString(433));
             ResourceApplier.Invoke(resources, this.label2, StringTable.ReadString(420));
@@ -127,31 +127,31 @@ namespace App {
             ControlNamer.Invoke(this.statusLabel, StringTable.ReadString(19032));
             ResourceApplier.Invoke(resources, this, StringTable.ReadString(457));
             ScaleModeSetter.Call(this, (System.Windows.Forms.AutoScaleMode)BinaryResource.ReadInt(13960));
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.statusLabel);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.label3);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.label2);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.label1);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox8);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox7);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox6);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox5);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox4);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox3);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox2);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox1);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.toDatePicker);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.fromDatePicker);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.symbolComboBox);
-            ResolverHolder.Invoke(ControlsAccessor.Call(this), this.startButton);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.statusLabel);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.label3);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.label2);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.label1);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox8);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox7);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox6);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox5);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox4);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox3);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox2);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.timeframeCheckBox1);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.toDatePicker);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.fromDatePicker);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.symbolComboBox);
+            ControlAdder.Invoke(ControlsAccessor.Call(this), this.startButton);
             ControlNamer.Call(this, StringTable.ReadString(19047));
-            InstanceHolder105.Call(this, new System.EventHandler(this.OnFormLoad));
-            Holder093.Call(this, BinaryResource.ReadInt(13964) != 0);
-            InstanceHolder41.Call(this);
+            FormLoadBinder.Call(this, new System.EventHandler(this.OnFormLoad));
+            LayoutResumer.Call(this, BinaryResource.ReadInt(13964) != 0);
+            LayoutPerformer.Call(this);
         }
         
         private void OnProgress(ProgressReport report) {
             if ((report != WriterHolder.Writer)) {
-                SigmaToken.Invoke(this.statusLabel, StaticHolder1342.Call(StringTable.ReadString(9731), SharedInstance24.Invoke(report), StaticHolder20.Invoke(report)));
+                ControlTextSetter.Invoke(this.statusLabel, StaticHolder1342.Call(StringTable.ReadString(9731), SharedInstance24.Invoke(report), StaticHolder20.Invoke(report)));
             }
             EventPump.Call();
         }
@@ -178,7 +178,7 @@ namespace App {
             settings.Configure(StringTable.ReadString(18916));
             this.exporter = new HistoryExporter(settings);
             QueueHolder.Invoke(this.exporter, StaticHolder109.Call());
-            Beldelix.Model.Symbol symbol = InstanceHolder65.Call(SidebarNav.Invoke(this.symbolComboBox));
+            Beldelix.Model.Symbol symbol = SymbolFactory.Call(ControlTextGetter.Invoke(this.symbolComboBox));
             System.DateTime from = BoxToken.Invoke(this.fromDatePicker);
             System.DateTime to = BoxToken.Invoke(this.toDatePicker);
             SingletonHolder089.Invoke(InstanceHolder49.Invoke(this.exporter));
@@ -212,17 +212,17 @@ namespace App {
         }
 
         private void OnFormLoad(object sender, System.EventArgs e) {
-            System.DateTime now = InstanceHolder04.Call();
+            System.DateTime now = CurrentTimeGetter.Call();
             System.DateTime from = ToolStripState.Call(ref now, BinaryResource.ReadInt(13824));
-            now = InstanceHolder04.Call();
+            now = CurrentTimeGetter.Call();
             System.DateTime to = DateOffset.Call(ref now, BinaryResource.ReadDouble(13828));
-            ModelSlot.Invoke(this.fromDatePicker, from);
-            ModelSlot.Invoke(this.toDatePicker, to);
+            DateTimePickerValueSetter.Invoke(this.fromDatePicker, from);
+            DateTimePickerValueSetter.Invoke(this.toDatePicker, to);
         }
 
         protected override void Dispose(bool disposing) {
-            if ((disposing && ((object)this.components != (object)StaticHolder25.Container))) {
-                SingletonHolder004.Invoke(this.components);
+            if ((disposing && ((object)this.components != (object)NullContainerHolder.Container))) {
+                ObjectDisposer.Invoke(this.components);
             }
             base.Dispose(disposing);
         }

@@ -43,24 +43,24 @@ namespace App
         {
             // The resource integer is turned into a bool by comparing it with zero, so any nonzero
             // stored value means true.
-            StaticHolder113.Invoke(this, BinaryResource.ReadInt(15836) != 0);
-            ValueProxy01.Invoke(this, BinaryResource.ReadDouble(15840));
-            Holder100.Invoke(this, BinaryResource.ReadInt(15848));
-            SharedHolder47.Invoke(this, BinaryResource.ReadDouble(15852));
-            ValueProxy02.Invoke(this, BinaryResource.ReadDouble(15860));
-            SingletonHolder005.Invoke(this, BinaryResource.ReadDouble(15868));
-            Holder037.Invoke(this, BinaryResource.ReadDouble(15876));
-            ValueProxy03.Invoke(this, BinaryResource.ReadDouble(15884));
-            ParserSlot.Invoke(this, BinaryResource.ReadDouble(15892));
-            SettingsHolder.Invoke(this, BinaryResource.ReadDouble(15900));
-            ValueProxy04.Invoke(this, BinaryResource.ReadDouble(15908));
-            InstanceHolder95.Invoke(this, BinaryResource.ReadInt(15916));
-            ValueProxy05.Invoke(this, BinaryResource.ReadInt(15920));
-            SharedHolder57.Invoke(this, BinaryResource.ReadInt(15924));
-            ProfileStore.Invoke(this, BinaryResource.ReadInt(15928));
-            ValueProxy06.Invoke(this, BinaryResource.ReadDouble(15932));
-            ValueProxy07.Invoke(this, BinaryResource.ReadDouble(15940));
-            StaticHolder462.Invoke(this, string.Empty);
+            EmbedRealSpreadSetter.Invoke(this, BinaryResource.ReadInt(15836) != 0);
+            SpreadSetter.Invoke(this, BinaryResource.ReadDouble(15840));
+            DigitsSetter.Invoke(this, BinaryResource.ReadInt(15848));
+            SymbolInfoPointSetter.Invoke(this, BinaryResource.ReadDouble(15852));
+            MinLotSetter.Invoke(this, BinaryResource.ReadDouble(15860));
+            SymbolInfoMaxLotSetter.Invoke(this, BinaryResource.ReadDouble(15868));
+            LotStepSetter.Invoke(this, BinaryResource.ReadDouble(15876));
+            StopLevelSetter.Invoke(this, BinaryResource.ReadDouble(15884));
+            SymbolInfoLotSizeSetter.Invoke(this, BinaryResource.ReadDouble(15892));
+            SymbolInfoTickValueSetter.Invoke(this, BinaryResource.ReadDouble(15900));
+            TickSizeSetter.Invoke(this, BinaryResource.ReadDouble(15908));
+            ProfitCalcModeSetter.Invoke(this, BinaryResource.ReadInt(15916));
+            SwapEnableSetter.Invoke(this, BinaryResource.ReadInt(15920));
+            SymbolInfoSwapTypeSetter.Invoke(this, BinaryResource.ReadInt(15924));
+            SymbolInfoSwapRolloverDaysSetter.Invoke(this, BinaryResource.ReadInt(15928));
+            SwapLongSetter.Invoke(this, BinaryResource.ReadDouble(15932));
+            SwapShortSetter.Invoke(this, BinaryResource.ReadDouble(15940));
+            SymbolMapsToSetter.Invoke(this, string.Empty);
         }
 
         public string Symbol
@@ -86,13 +86,13 @@ namespace App
                 // The first check looks at the name already cached. When its result matches the
                 // resource integer, the cached name is returned as it is and no further work is
                 // done.
-                bool keepCurrent = (InstanceHolder97.Invoke(baseName) ? 1 : 0) == BinaryResource.ReadInt(15812);
+                bool keepCurrent = (NullOrEmptyChecker.Invoke(baseName) ? 1 : 0) == BinaryResource.ReadInt(15812);
                 if (!keepCurrent)
                 {
                     // This is the second way out before any recomputation. When the helper's
                     // result for this instance falls below the resource threshold, the current
                     // baseName is kept, even if it is still the initial empty string.
-                    keepCurrent = SharedInstance18.Invoke(BufferSlot.Invoke(this)) < BinaryResource.ReadInt(15816);
+                    keepCurrent = StringLengthGetter.Invoke(SymbolGetter.Invoke(this)) < BinaryResource.ReadInt(15816);
                     if (!keepCurrent)
                     {
                         // The first table string is tested first. If it matches, the resource flag
@@ -100,9 +100,9 @@ namespace App
                         // table string tested, and its result is compared with another resource
                         // integer. Changing this order changes which test wins when both strings
                         // match.
-                        bool cutSymbol = SingletonHolder063.Invoke(BufferSlot.Invoke(this), StringTable.ReadString(25099))
+                        bool cutSymbol = SingletonHolder063.Invoke(SymbolGetter.Invoke(this), StringTable.ReadString(25099))
                             ? BinaryResource.ReadInt(15824) != 0
-                            : (SingletonHolder063.Invoke(BufferSlot.Invoke(this), StringTable.ReadString(25112)) ? 1 : 0) == BinaryResource.ReadInt(15820);
+                            : (SingletonHolder063.Invoke(SymbolGetter.Invoke(this), StringTable.ReadString(25112)) ? 1 : 0) == BinaryResource.ReadInt(15820);
                         if (!cutSymbol)
                         {
                             // When no cut applies, the name becomes a fixed table string and no
@@ -114,7 +114,7 @@ namespace App
                             // The name is cut from the value returned for this instance, using two
                             // bounds read from the resource. The bounds must fit that value's
                             // length, or the cut may fail at run time.
-                            baseName = ZetaToken.Call(BufferSlot.Invoke(this), BinaryResource.ReadInt(15828), BinaryResource.ReadInt(15832));
+                            baseName = SubstringExtractor.Call(SymbolGetter.Invoke(this), BinaryResource.ReadInt(15828), BinaryResource.ReadInt(15832));
                         }
                     }
                 }
@@ -423,58 +423,58 @@ namespace App
         /// through its own helper for this instance. Integer and boolean settings come back widened
         /// to double.
         /// </summary>
-        public double GetDouble(PageState mode)
+        public double GetDouble(SymbolInfoCode mode)
         {
             switch (mode)
             {
                 // Each case is a separate lookup with no shared state, so adding a code takes only
                 // one more case and its helper.
-                case PageState.Idle:
-                    return GraphEdge.Invoke(this);
-                case PageState.Loading:
-                    return PrimaryToken.Invoke(this);
-                case PageState.Archived:
-                    return StaticHolder882.Invoke(this);
-                case PageState.Stale:
-                    return ValueProxy08.Invoke(this);
-                case PageState.Evicted:
-                    return ValueProxy09.Invoke(this);
-                case PageState.Closed:
-                    return ValueProxy10.Invoke(this);
-                case PageState.Flushed:
-                    return ValueProxy11.Invoke(this);
-                case PageState.Opened:
-                    return ValueProxy12.Invoke(this);
-                case PageState.Reset:
-                    return AudioMixer.Invoke(this);
-                case PageState.Synced:
-                    return TieToken.Invoke(this);
-                case PageState.Expired:
-                    return StaticHolder192.Invoke(this);
-                case PageState.Failed:
-                    return ValueProxy13.Invoke(this);
-                case PageState.Paused:
-                    return SharedHolder29.Invoke(this);
-                case PageState.Loaded:
-                    return StaticHolder1132.Invoke(this);
-                case PageState.Pinned:
-                    return StaticHolder952.Invoke(this);
-                case PageState.Cancelled:
-                    return SingletonHolder019.Invoke(this);
-                case PageState.Retrying:
-                    return ChiToken.Invoke(this);
-                case PageState.Resumed:
-                    return CellSlot.Invoke(this);
-                case PageState.Queued:
-                    return SubscriberSlot.Invoke(this);
-                case PageState.Locked:
-                    return ValueProxy14.Invoke(this);
-                case PageState.Timeout:
-                    return Holder014.Invoke(this);
+                case SymbolInfoCode.Idle:
+                    return DigitsGetter.Invoke(this);
+                case SymbolInfoCode.Loading:
+                    return SymbolInfoPointGetter.Invoke(this);
+                case SymbolInfoCode.Archived:
+                    return FreezeLevelGetter.Invoke(this);
+                case SymbolInfoCode.Stale:
+                    return LotSizeGetter.Invoke(this);
+                case SymbolInfoCode.Evicted:
+                    return LotStepGetter.Invoke(this);
+                case SymbolInfoCode.Closed:
+                    return MarginCalcModeGetter.Invoke(this);
+                case SymbolInfoCode.Flushed:
+                    return MarginHedgedGetter.Invoke(this);
+                case SymbolInfoCode.Opened:
+                    return MarginInitGetter.Invoke(this);
+                case SymbolInfoCode.Reset:
+                    return MarginMaintenanceGetter.Invoke(this);
+                case SymbolInfoCode.Synced:
+                    return MarginDividerGetter.Invoke(this);
+                case SymbolInfoCode.Expired:
+                    return MaxLotGetter.Invoke(this);
+                case SymbolInfoCode.Failed:
+                    return MinLotGetter.Invoke(this);
+                case SymbolInfoCode.Paused:
+                    return SymbolInfoProfitCalcModeGetter.Invoke(this);
+                case SymbolInfoCode.Loaded:
+                    return SpreadGetter.Invoke(this);
+                case SymbolInfoCode.Pinned:
+                    return StopLevelGetter.Invoke(this);
+                case SymbolInfoCode.Cancelled:
+                    return SwapLongGetter.Invoke(this);
+                case SymbolInfoCode.Retrying:
+                    return SwapShortGetter.Invoke(this);
+                case SymbolInfoCode.Resumed:
+                    return SwapTypeGetter.Invoke(this);
+                case SymbolInfoCode.Queued:
+                    return TickSizeGetter.Invoke(this);
+                case SymbolInfoCode.Locked:
+                    return TickValueGetter.Invoke(this);
+                case SymbolInfoCode.Timeout:
+                    return SwapRolloverDaysGetter.Invoke(this);
                 // Any code not listed, including values cast into the enum, raises the exception
                 // built from the table message. The method never returns a default value.
                 default:
-                    throw PathMapper.Invoke(StringTable.ReadString(25125));
+                    throw ExceptionCreator.Invoke(StringTable.ReadString(25125));
             }
         }
     }

@@ -1,11 +1,11 @@
 namespace App {
-    internal sealed class StaticHolder6 {
+    internal sealed class ConfigurationHolder {
         internal static System.Configuration.Configuration Configuration;
     }
-    internal sealed class StaticHolder9 {
+    internal sealed class CallbackHolder {
         internal static System.Delegate Callback;
     }
-    internal sealed class StaticHolder142 {
+    internal sealed class CurrentSymbolHolder {
         internal static Beldelix.Model.Symbol CurrentSymbol;
     }
     /// <summary>
@@ -15,13 +15,13 @@ namespace App {
     public interface IStreamCopier {
         void CopyRange(System.IO.Stream source, System.IO.Stream destination, long offset, long length, ProviderBase provider);
     }
-    internal sealed class StaticHolder962 {
+    internal sealed class RecordEnumeratorHolder {
         internal static System.Collections.Generic.IEnumerator<RecordBase> Items;
     }
     /// <summary>
     /// Off is declared first, so it is the default value.
     /// </summary>
-    internal enum ToggleState2 {
+    internal enum OnOffState {
         Off,
         On
     }

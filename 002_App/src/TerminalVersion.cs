@@ -10,10 +10,10 @@ namespace App
     public sealed class TerminalVersion
     {
         public string Name { get; set; }
-        public ErrorCode FxtVersion { get; set; }
+        public FxtFormatVersion FxtVersion { get; set; }
         public HstFormatVersion HstVersion { get; set; }
 
-        public TerminalVersion(string name, HstFormatVersion ver, ErrorCode fverFxtVersion)
+        public TerminalVersion(string name, HstFormatVersion ver, FxtFormatVersion fverFxtVersion)
         {
             Name = name;
             HstVersion = ver;
@@ -24,8 +24,8 @@ namespace App
         /// The format pair here matches the defaults set in ExportSettings, so a fresh settings
         /// object targets this terminal.
         /// </summary>
-        public static TerminalVersion ClassicTerminal = new TerminalVersion("Mt4 build 509 and earlier", HstFormatVersion.Hst400, ErrorCode.Version402);
-        public static TerminalVersion ModernTerminal = new TerminalVersion("Mt4 build 600 and later", HstFormatVersion.Hst401, ErrorCode.Version506);
+        public static TerminalVersion ClassicTerminal = new TerminalVersion("Mt4 build 509 and earlier", HstFormatVersion.Hst400, FxtFormatVersion.Version402);
+        public static TerminalVersion ModernTerminal = new TerminalVersion("Mt4 build 600 and later", HstFormatVersion.Hst401, FxtFormatVersion.Version506);
 
         public override string ToString()
         {

@@ -50,7 +50,7 @@ namespace App {
                 activationKey.StorageScope = (LoadScope)BinaryResource.ReadInt(12600);
                 activationKey.FilePath = AppPaths.LicenseFile;
                 activationKey.Validate();
-                activationKey.MachineId = TeamPairing.GetMachineId();
+                activationKey.MachineId = MachineNameReader.GetMachineId();
             } catch {
             }
         }
@@ -87,7 +87,7 @@ namespace App {
                         OnDataReceived(new TickRequest(symbol, ticks));
                     }
                     hoursDone++;
-                    OnProgress(new ProgressReport(this, symbol, string.Format(Constants.PROGRESS_FORMAT, symbol, hourStart),
+                    OnProgress(new ProgressReport(this, symbol, string.Format(DownloadProgressText.PROGRESS_FORMAT, symbol, hourStart),
                         hoursDone * 100 / hourCount, from, to));
                 }
             }

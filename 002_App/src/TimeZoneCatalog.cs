@@ -22,9 +22,9 @@ namespace App
 		/// </summary>
 		static TimeZoneCatalog()
 		{
-			zones = FileIndexer.cbaf39102d607c0b3de0254e277c272c9();
+			zones = TimeZoneListFactory.Create();
 			zonesLoaded = BinaryResource.ReadInt(24412) != 0;
-			CustomUtcZone = Holder016.cbaf39102d607c0b3de0254e277c272c9(c799bae44972752e4f33a252e1b25ce65.cbaf39102d607c0b3de0254e277c272c9(), new TimeSpan(BinaryResource.ReadInt(24416), BinaryResource.ReadInt(24420), BinaryResource.ReadInt(24424)), c799bae44972752e4f33a252e1b25ce65.cbaf39102d607c0b3de0254e277c272c9(), c799bae44972752e4f33a252e1b25ce65.cbaf39102d607c0b3de0254e277c272c9());
+			CustomUtcZone = CustomTimeZoneFactory.Create(UtcZoneIdGetter.Invoke(), new TimeSpan(BinaryResource.ReadInt(24416), BinaryResource.ReadInt(24420), BinaryResource.ReadInt(24424)), UtcZoneIdGetter.Invoke(), UtcZoneIdGetter.Invoke());
 		}
 
 		/// <summary>
@@ -37,7 +37,7 @@ namespace App
 			{
 				LoadZones();
 			}
-			return Holder121.cbaf39102d607c0b3de0254e277c272c9(zones);
+			return ReadOnlyTimeZoneListFactory.Create(zones);
 		}
 
 		/// <summary>
@@ -52,13 +52,13 @@ namespace App
 			// CustomUtcZone are still added.
 			try
 			{
-				var adjustmentRule = InstanceHolder22.cbaf39102d607c0b3de0254e277c272c9(StringTable.ReadString(45380));
-				timeZoneInfo = MenuFactory.cbaf39102d607c0b3de0254e277c272c9(StringTable.ReadString(45423), new TimeSpan(BinaryResource.ReadInt(24388), BinaryResource.ReadInt(24392), BinaryResource.ReadInt(24396)), StringTable.ReadString(45456), StringTable.ReadString(45527), StringTable.ReadString(45572), cc22e54dce8e2c52a0481bc96c533b049.c3467bde97541753bcbc700f6dc515a5e(adjustmentRule));
+				var adjustmentRule = TimeZoneDeserializer.Invoke(StringTable.ReadString(45380));
+				timeZoneInfo = CustomTimeZoneFactory.Create(StringTable.ReadString(45423), new TimeSpan(BinaryResource.ReadInt(24388), BinaryResource.ReadInt(24392), BinaryResource.ReadInt(24396)), StringTable.ReadString(45456), StringTable.ReadString(45527), StringTable.ReadString(45572), AdjustmentRulesGetter.Invoke(adjustmentRule));
 				// This is a reference comparison. If the variable still holds the placeholder
 				// zone, creation failed and nothing is added.
 				if ((object)timeZoneInfo != (object)TimeZoneHolder.TimeZone)
 				{
-					SupplierDirectory.c3467bde97541753bcbc700f6dc515a5e(zones, timeZoneInfo);
+					TimeZoneListAdder.Invoke(zones, timeZoneInfo);
 				}
 			}
 			catch (Exception)
@@ -67,18 +67,18 @@ namespace App
 			TimeZoneInfo timeZoneInfo2 = TimeZoneHolder.TimeZone;
 			try
 			{
-				var adjustmentRule2 = InstanceHolder22.cbaf39102d607c0b3de0254e277c272c9(StringTable.ReadString(45643));
-				timeZoneInfo2 = MenuFactory.cbaf39102d607c0b3de0254e277c272c9(StringTable.ReadString(45678), new TimeSpan(BinaryResource.ReadInt(24400), BinaryResource.ReadInt(24404), BinaryResource.ReadInt(24408)), StringTable.ReadString(45709), StringTable.ReadString(45678), StringTable.ReadString(45709), cc22e54dce8e2c52a0481bc96c533b049.c3467bde97541753bcbc700f6dc515a5e(adjustmentRule2));
+				var adjustmentRule2 = TimeZoneDeserializer.Invoke(StringTable.ReadString(45643));
+				timeZoneInfo2 = CustomTimeZoneFactory.Create(StringTable.ReadString(45678), new TimeSpan(BinaryResource.ReadInt(24400), BinaryResource.ReadInt(24404), BinaryResource.ReadInt(24408)), StringTable.ReadString(45709), StringTable.ReadString(45678), StringTable.ReadString(45709), AdjustmentRulesGetter.Invoke(adjustmentRule2));
 				if ((object)timeZoneInfo2 != (object)TimeZoneHolder.TimeZone)
 				{
-					SupplierDirectory.c3467bde97541753bcbc700f6dc515a5e(zones, timeZoneInfo2);
+					TimeZoneListAdder.Invoke(zones, timeZoneInfo2);
 				}
 			}
 			catch (Exception)
 			{
 			}
 			// CustomUtcZone is added outside the try blocks, so it is always the last entry.
-			SupplierDirectory.c3467bde97541753bcbc700f6dc515a5e(zones, CustomUtcZone);
+			TimeZoneListAdder.Invoke(zones, CustomUtcZone);
 		}
 	}
 }

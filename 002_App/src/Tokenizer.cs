@@ -11,10 +11,10 @@ namespace App
         }
 
         // Inicializa la lista de palabras reservadas.
-        public Tokenizer(Func<FormattedMessage, bool> selector) {
+        public Tokenizer(Func<TemplateToken, bool> selector) {
             // Built fresh on each construction; entries the selector rejects never reach the map,
             // so a lookup for their text finds nothing.
-            TokenMap = new Dictionary<string, FormattedMessage>();
+            TokenMap = new Dictionary<string, TemplateToken>();
             // CreateEntries is an iterator, so each entry is built only as Where pulls it and the
             // selector sees it fully set up.
             foreach (var item in Tokenizer.CreateEntries().Where(selector)) {
@@ -24,10 +24,10 @@ namespace App
             }
         }
 
-        public Dictionary<string, FormattedMessage> TokenMap { get; protected set; }
+        public Dictionary<string, TemplateToken> TokenMap { get; protected set; }
 
-        public IEnumerable<FormattedMessage> Tokenize(string source) {
-            var result = new List<FormattedMessage>();
+        public IEnumerable<TemplateToken> Tokenize(string source) {
+            var result = new List<TemplateToken>();
             // The pattern is read and compiled again on every call to Tokenize.
             string Pattern = StringTable.ReadString(45283);
             var reg = new Regex(Pattern);
@@ -43,80 +43,80 @@ namespace App
         }
 
         // A match that is no known token stands for its own text.
-        private FormattedMessage ToToken(Match m) {
-            FormattedMessage token;
-            return TokenMap.TryGetValue(m.Value, out token) ? token : new FormattedMessage(m.Value);
+        private TemplateToken ToToken(Match m) {
+            TemplateToken token;
+            return TokenMap.TryGetValue(m.Value, out token) ? token : new TemplateToken(m.Value);
         }
 
-        public static IEnumerable<FormattedMessage> CreateEntries() {
-            // Each entry is created and passed to MetricsCollector.Invoke before being yielded, so
+        public static IEnumerable<TemplateToken> CreateEntries() {
+            // Each entry is created and passed to ExpressionSetter.Invoke before being yielded, so
             // consumers only ever get entries after that call.
-            var entry1 = new FormattedMessage(StringTable.ReadString(45836));
-            MetricsCollector.Invoke(entry1, StringTable.ReadString(19986));
+            var entry1 = new TemplateToken(StringTable.ReadString(45836));
+            ExpressionSetter.Invoke(entry1, StringTable.ReadString(19986));
             // Only the first entry gets IsEnabled and IsHidden set here; a nonzero stored value
             // means true.
             entry1.IsEnabled = BinaryResource.ReadInt(24780) != 0;
             entry1.IsHidden = BinaryResource.ReadInt(24784) != 0;
             yield return entry1;
 
-            var entry2 = new FormattedMessage(StringTable.ReadString(45843));
-            MetricsCollector.Invoke(entry2, StringTable.ReadString(45860));
+            var entry2 = new TemplateToken(StringTable.ReadString(45843));
+            ExpressionSetter.Invoke(entry2, StringTable.ReadString(45860));
             yield return entry2;
 
-            var entry3 = new FormattedMessage(StringTable.ReadString(45905));
-            MetricsCollector.Invoke(entry3, StringTable.ReadString(45924));
+            var entry3 = new TemplateToken(StringTable.ReadString(45905));
+            ExpressionSetter.Invoke(entry3, StringTable.ReadString(45924));
             yield return entry3;
 
-            var entry4 = new FormattedMessage(StringTable.ReadString(45981));
-            MetricsCollector.Invoke(entry4, StringTable.ReadString(45998));
+            var entry4 = new TemplateToken(StringTable.ReadString(45981));
+            ExpressionSetter.Invoke(entry4, StringTable.ReadString(45998));
             yield return entry4;
 
-            var entry5 = new FormattedMessage(StringTable.ReadString(46043));
-            MetricsCollector.Invoke(entry5, StringTable.ReadString(46062));
+            var entry5 = new TemplateToken(StringTable.ReadString(46043));
+            ExpressionSetter.Invoke(entry5, StringTable.ReadString(46062));
             yield return entry5;
 
-            var entry6 = new FormattedMessage(StringTable.ReadString(15431));
-            MetricsCollector.Invoke(entry6, StringTable.ReadString(46119));
+            var entry6 = new TemplateToken(StringTable.ReadString(15431));
+            ExpressionSetter.Invoke(entry6, StringTable.ReadString(46119));
             yield return entry6;
 
-            var entry7 = new FormattedMessage(StringTable.ReadString(15516));
-            MetricsCollector.Invoke(entry7, StringTable.ReadString(46176));
+            var entry7 = new TemplateToken(StringTable.ReadString(15516));
+            ExpressionSetter.Invoke(entry7, StringTable.ReadString(46176));
             yield return entry7;
 
-            var entry8 = new FormattedMessage(StringTable.ReadString(46231));
-            MetricsCollector.Invoke(entry8, StringTable.ReadString(46250));
+            var entry8 = new TemplateToken(StringTable.ReadString(46231));
+            ExpressionSetter.Invoke(entry8, StringTable.ReadString(46250));
             yield return entry8;
 
-            var entry9 = new FormattedMessage(StringTable.ReadString(46307));
-            MetricsCollector.Invoke(entry9, StringTable.ReadString(46330));
+            var entry9 = new TemplateToken(StringTable.ReadString(46307));
+            ExpressionSetter.Invoke(entry9, StringTable.ReadString(46330));
             yield return entry9;
 
-            var entry10 = new FormattedMessage(StringTable.ReadString(46383));
-            MetricsCollector.Invoke(entry10, StringTable.ReadString(46408));
+            var entry10 = new TemplateToken(StringTable.ReadString(46383));
+            ExpressionSetter.Invoke(entry10, StringTable.ReadString(46408));
             yield return entry10;
 
-            var entry11 = new FormattedMessage(StringTable.ReadString(46463));
-            MetricsCollector.Invoke(entry11, StringTable.ReadString(46484));
+            var entry11 = new TemplateToken(StringTable.ReadString(46463));
+            ExpressionSetter.Invoke(entry11, StringTable.ReadString(46484));
             yield return entry11;
 
-            var entry12 = new FormattedMessage(StringTable.ReadString(46535));
-            MetricsCollector.Invoke(entry12, StringTable.ReadString(46544));
+            var entry12 = new TemplateToken(StringTable.ReadString(46535));
+            ExpressionSetter.Invoke(entry12, StringTable.ReadString(46544));
             yield return entry12;
 
-            var entry13 = new FormattedMessage(StringTable.ReadString(46589));
-            MetricsCollector.Invoke(entry13, StringTable.ReadString(46598));
+            var entry13 = new TemplateToken(StringTable.ReadString(46589));
+            ExpressionSetter.Invoke(entry13, StringTable.ReadString(46598));
             yield return entry13;
 
-            var entry14 = new FormattedMessage(StringTable.ReadString(46643));
-            MetricsCollector.Invoke(entry14, StringTable.ReadString(46650));
+            var entry14 = new TemplateToken(StringTable.ReadString(46643));
+            ExpressionSetter.Invoke(entry14, StringTable.ReadString(46650));
             yield return entry14;
 
-            var entry15 = new FormattedMessage(StringTable.ReadString(46693));
-            MetricsCollector.Invoke(entry15, StringTable.ReadString(46704));
+            var entry15 = new TemplateToken(StringTable.ReadString(46693));
+            ExpressionSetter.Invoke(entry15, StringTable.ReadString(46704));
             yield return entry15;
 
-            var entry16 = new FormattedMessage(StringTable.ReadString(46751));
-            MetricsCollector.Invoke(entry16, StringTable.ReadString(46764));
+            var entry16 = new TemplateToken(StringTable.ReadString(46751));
+            ExpressionSetter.Invoke(entry16, StringTable.ReadString(46764));
             yield return entry16;
         }
     }

@@ -25,7 +25,7 @@ namespace App.Tests
                 Expression.Parameter(typeof(Bar), "bar"),
                 Expression.Parameter(typeof(Symbol), "symbol"),
             };
-            Delegate row = DynamicExpressionParser.ParseLambda(parameters, null, new FormattedMessage(text).Expression).Compile();
+            Delegate row = DynamicExpressionParser.ParseLambda(parameters, null, new TemplateToken(text).Expression).Compile();
             Assert.Equal(text, row.DynamicInvoke(CultureInfo.InvariantCulture, new Tick(), null, null));
         }
 

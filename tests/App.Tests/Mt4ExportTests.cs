@@ -28,7 +28,7 @@ namespace App.Tests
             saved.AccountInfo.Leverage = 100;
             saved.AccountInfo.BaseCommission = 0.35;
             saved.AccountInfo.GtcPendings = true;
-            saved.AccountInfo.CommissionType = new SymbolKey(2);
+            saved.AccountInfo.CommissionType = new CommissionTypeCode(2);
             string path = Path.Combine(dir, "a.mt4config");
             saved.Save(path);
 

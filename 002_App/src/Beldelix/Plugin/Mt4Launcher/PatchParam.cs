@@ -27,15 +27,15 @@ namespace Beldelix.Plugin.Mt4Launcher
             // The fields are not set directly here; each argument is passed with this instance to
             // its own helper, in argument order. The shorter overloads take their missing flags
             // from resource integers, where non-zero means true.
-            SingletonHolder041.Invoke ( 
+            PatchParamNameSetter.Invoke ( 
                 this,name);
-            SingletonHolder030.Invoke ( 
+            DataTypeSetter.Invoke ( 
                 this,dataType);
-            AnthemToken.Invoke ( 
+            PatchParamValueSetter.Invoke ( 
                 this,value);
-            InstanceHolder130.Invoke ( 
+            AlreadyDefinedSetter.Invoke ( 
                 this,alreadyDefined);
-            Holder051.Invoke ( 
+            SaveParamOnExitSetter.Invoke ( 
                 this,saveParamOnExit);
         }
 
@@ -61,23 +61,23 @@ namespace Beldelix.Plugin.Mt4Launcher
         /// </summary>
         static PatchParam()
         {
-            ParamMt4Terminal = InstanceHolder82.Invoke(
-                StringTable.ReadString(0x716b),StringTable.ReadString(0x717c),ValueSource.Invoke(), BinaryResource.ReadInt(18152) != 0);
+            ParamMt4Terminal = PatchParamFactory.Invoke(
+                StringTable.ReadString(0x716b),StringTable.ReadString(0x717c),Mt4TerminalFactory.Invoke(), BinaryResource.ReadInt(18152) != 0);
             // The third argument is the integer read from the resource, used as the value itself,
             // while the later integers become flags by comparing against zero.
-            ParamMt4TerminalProcessId = InstanceFactory.Invoke(
+            ParamMt4TerminalProcessId = PatchParamFactory.Invoke(
                 StringTable.ReadString(0x7193), StringTable.ReadString(0x71b6),
                 BinaryResource.ReadInt(18156),BinaryResource.ReadInt(18160) != 0, BinaryResource.ReadInt(18164) != 0);
             // Description, Url and Author start with an empty string rather than null, so their
             // Value can be read as text without a null check.
-            ParamDescription = InstanceHolder82.Invoke(
+            ParamDescription = PatchParamFactory.Invoke(
                 StringTable.ReadString(0x71bd),StringTable.ReadString(0x71d4),
                 string.Empty, BinaryResource.ReadInt(18168) != 0);
-            ParamEnabled = InstanceHolder82.Invoke(
+            ParamEnabled = PatchParamFactory.Invoke(
                 StringTable.ReadString(0x71e1),StringTable.ReadString(0x71f0), BinaryResource.ReadInt(18172) != 0, BinaryResource.ReadInt(18176) != 0);
-            ParamUrl = InstanceHolder82.Invoke(
+            ParamUrl = PatchParamFactory.Invoke(
                 StringTable.ReadString(0x71f9), StringTable.ReadString(0x71d4), string.Empty, BinaryResource.ReadInt(18180) != 0);
-            ParamAuthor = InstanceHolder82.Invoke(
+            ParamAuthor = PatchParamFactory.Invoke(
                 StringTable.ReadString(0x7200), StringTable.ReadString(0x71d4),
                 string.Empty, BinaryResource.ReadInt(18184) != 0);
         }

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class AccountInfoGetter
+	{
+		internal static AccountSettings Apply(ConfigItem item)
+		{
+			return item.AccountInfo;
+		}
+	}
+}

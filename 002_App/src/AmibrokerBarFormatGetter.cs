@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class AmibrokerBarFormatGetter
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.AmibrokerBarFormat;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class BarCountGetter
+	{
+		internal static int Invoke(ModelFile model)
+		{
+			return model.BarCount;
+		}
+	}
+}

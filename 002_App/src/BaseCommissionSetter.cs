@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class BaseCommissionSetter
+	{
+		internal static void Apply(AccountSettings row, double value)
+		{
+			row.BaseCommission = value;
+		}
+	}
+}

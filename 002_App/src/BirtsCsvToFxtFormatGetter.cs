@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class BirtsCsvToFxtFormatGetter
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.BirtsCsv2FxtFormat;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class CommaBarFormatGetter
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.GenericBarFormatCommaDelim;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class CommissionChargeTypeSetter
+	{
+		internal static void Apply(AccountSettings row, int value)
+		{
+			row.CommissionChargeType = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class CommissionTypeGetter
+	{
+		internal static CommissionTypeCode Apply(AccountSettings row)
+		{
+			return row.CommissionType;
+		}
+	}
+}

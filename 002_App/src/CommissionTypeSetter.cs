@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class CommissionTypeSetter
+	{
+		internal static void Apply(AccountSettings row, CommissionTypeCode value)
+		{
+			row.CommissionType = value;
+		}
+	}
+}

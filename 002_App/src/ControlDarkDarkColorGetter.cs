@@ -1,0 +1,17 @@
+using System.Drawing;
+
+namespace App
+{
+	internal sealed class ControlDarkDarkColorGetter
+	{
+		internal static Color GetColor()
+		{
+			return SystemColors.ControlDarkDark;
+		}
+
+		internal static Color Invoke()
+		{
+			return SystemColors.ControlDarkDark;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class CopyrightGetter
+	{
+		internal static string Invoke(ModelFile model)
+		{
+			return model.Copyright;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ForexTesterBarFormatGetter
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.ForexTesterBarFormat;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class FreezeLevelSetter
+	{
+		internal static void Apply(SymbolInfo symbol, double value)
+		{
+			symbol.FreezeLevel = value;
+		}
+	}
+}

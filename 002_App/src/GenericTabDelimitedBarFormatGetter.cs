@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class GenericTabDelimitedBarFormatGetter
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.GenericBarFormatTabDelim;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class GenericTickCommaFormatGetter
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.GenericTickFormatCommaDelim;
+		}
+	}
+}

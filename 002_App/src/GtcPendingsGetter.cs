@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class GtcPendingsGetter
+	{
+		internal static bool Apply(AccountSettings row)
+		{
+			return row.GtcPendings;
+		}
+	}
+}

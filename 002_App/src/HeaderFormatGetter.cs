@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class HeaderFormatGetter
+	{
+		internal static string Invoke(ExportFormat format)
+		{
+			return format.HeaderFormat;
+		}
+	}
+}

@@ -1,9 +1,0 @@
-using Beldelix.Model;
-
-namespace App
-{
-	internal sealed class InstanceHolder127
-	{
-		internal static Tick LatestTick;
-	}
-}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class MarginCurrencyGetter
+	{
+		internal static string Apply(AccountSettings row)
+		{
+			return row.MarginCurrency;
+		}
+	}
+}

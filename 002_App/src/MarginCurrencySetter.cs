@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class MarginCurrencySetter
+	{
+		internal static void Apply(AccountSettings row, string value)
+		{
+			row.MarginCurrency = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class MarginDividerSetter
+	{
+		internal static void Apply(SymbolInfo symbol, double value)
+		{
+			symbol.MarginDivider = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class MarginInitSetter
+	{
+		internal static void Apply(SymbolInfo symbol, double value)
+		{
+			symbol.MarginInit = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class MarginStopoutModeSetter
+	{
+		internal static void Apply(AccountSettings row, int value)
+		{
+			row.MarginStopoutMode = value;
+		}
+	}
+}

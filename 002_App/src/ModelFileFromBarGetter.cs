@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ModelFileFromBarGetter
+	{
+		internal static int Invoke(ModelFile model)
+		{
+			return model.FromBar;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ModelFileReservedSetter
+	{
+		internal static void Invoke(ModelFile model, int[] value)
+		{
+			model.Reserved = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ModelFromDateGetter
+	{
+		internal static System.DateTime Invoke(ModelFile model)
+		{
+			return model.FromDate;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ModelInfoGetter
+	{
+		internal static ConfigItem Invoke(ModelFile model)
+		{
+			return model.Info;
+		}
+	}
+}

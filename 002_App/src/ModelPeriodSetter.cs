@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ModelPeriodSetter
+	{
+		internal static void Invoke(ModelFile model, int value)
+		{
+			model.Period = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ModelQualityGetter
+	{
+		internal static double Invoke(ModelFile model)
+		{
+			return model.ModelQuality;
+		}
+	}
+}

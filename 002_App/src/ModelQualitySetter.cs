@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ModelQualitySetter
+	{
+		internal static void Invoke(ModelFile model, double value)
+		{
+			model.ModelQuality = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ModelSetter
+	{
+		internal static void Invoke(ModelFile model, int value)
+		{
+			model.Model = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ModelToDateGetter
+	{
+		internal static System.DateTime Invoke(ModelFile model)
+		{
+			return model.ToDate;
+		}
+	}
+}

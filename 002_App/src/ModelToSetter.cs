@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ModelToSetter
+	{
+		internal static void Invoke(ModelFile model, int value)
+		{
+			model.To = value;
+		}
+	}
+}

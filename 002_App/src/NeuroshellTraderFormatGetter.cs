@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class NeuroshellTraderFormatGetter
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.NeuroshellTraderFormat;
+		}
+	}
+}

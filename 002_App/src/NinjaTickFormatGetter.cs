@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class NinjaTickFormatGetter
+	{
+		internal static string Get()
+		{
+			return LocalizedStrings.NinjaTickFormat;
+		}
+	}
+}

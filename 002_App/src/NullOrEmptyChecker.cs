@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class NullOrEmptyChecker
+	{
+		internal static bool Invoke(string value)
+		{
+			return string.IsNullOrEmpty(value);
+		}
+	}
+}

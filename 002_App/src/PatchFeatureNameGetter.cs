@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class PatchFeatureNameGetter
+	{
+		internal static string GetDisplayName(Mt4PatchFeature feature)
+		{
+			return feature.Name;
+		}
+	}
+}

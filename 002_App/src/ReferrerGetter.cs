@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ReferrerGetter
+	{
+		internal static string Invoke(PageRequest request)
+		{
+			return request.Referrer;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StartPeriodGetter
+	{
+		internal static int[] Invoke(ModelFile model)
+		{
+			return model.StartPeriod;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StartPeriodSetter
+	{
+		internal static void Invoke(ModelFile model, int[] value)
+		{
+			model.StartPeriod = value;
+		}
+	}
+}

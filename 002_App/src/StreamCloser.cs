@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StreamCloser
+	{
+		internal static void Apply(System.IO.Stream stream)
+		{
+			stream.Close();
+		}
+	}
+}

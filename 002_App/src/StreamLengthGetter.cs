@@ -1,0 +1,12 @@
+using System.IO;
+
+namespace App
+{
+	internal sealed class StreamLengthGetter
+	{
+		internal static long Invoke(Stream stream)
+		{
+			return stream.Length;
+		}
+	}
+}

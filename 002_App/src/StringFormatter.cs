@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StringFormatter
+	{
+		internal static string Invoke(string format, object arg)
+		{
+			return string.Format(format, arg);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class StringPairConcatenator
+	{
+		internal static string Call(string first, string second)
+		{
+			return string.Concat(first, second);
+		}
+	}
+}

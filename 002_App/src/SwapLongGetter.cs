@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class SwapLongGetter
+	{
+		internal static double Invoke(SymbolInfo info)
+		{
+			return info.SwapLong;
+		}
+	}
+}

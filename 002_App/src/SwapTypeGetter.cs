@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class SwapTypeGetter
+	{
+		internal static int Invoke(SymbolInfo info)
+		{
+			return info.SwapType;
+		}
+	}
+}

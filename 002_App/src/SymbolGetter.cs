@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class SymbolGetter
+	{
+		internal static string Invoke(SymbolInfo info)
+		{
+			return info.Symbol;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class SymbolInfoMaxLotSetter
+	{
+		internal static void Invoke(SymbolInfo info, double value)
+		{
+			info.MaxLot = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class SymbolInfoSwapRolloverDaysSetter
+	{
+		internal static void Invoke(SymbolInfo info, int value)
+		{
+			info.SwapRolloverDays = value;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class SymbolMapsToSetter
+	{
+		internal static void Invoke(SymbolInfo info, string value)
+		{
+			info.SymbolMapsTo = value;
+		}
+	}
+}

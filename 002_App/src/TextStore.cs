@@ -1,7 +1,0 @@
-namespace App
-{
-	internal sealed class TextStore
-	{
-		internal static readonly string Text = string.Empty;
-	}
-}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class TimeInMinsSetter
+	{
+		internal static void Assign(Timeframe2 timeframe, int timeInMins)
+		{
+			timeframe.TimeInMins = timeInMins;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ToBarSetter
+	{
+		internal static void Invoke(ModelFile model, int value)
+		{
+			model.ToBar = value;
+		}
+	}
+}

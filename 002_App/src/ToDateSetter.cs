@@ -1,0 +1,10 @@
+namespace App
+{
+	internal sealed class ToDateSetter
+	{
+		internal static void Invoke(ModelFile model, System.DateTime value)
+		{
+			model.ToDate = value;
+		}
+	}
+}
