@@ -5,11 +5,11 @@ namespace App
 	internal sealed class ExportFileDataFormTypeHandle
 	{
 		/// <summary>
-		/// Returns the runtime handle for ExportForm2.
+		/// Returns the runtime handle for ExportFileDataForm.
 		/// </summary>
 		internal static RuntimeTypeHandle GetCd08Handle()
 		{
-			return typeof(ExportForm2).TypeHandle;
+			return typeof(ExportFileDataForm).TypeHandle;
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace App
 
         private void OnConnectClick(object sender, EventArgs m)
         {
-            using (Mt4ExportForm exportForm = new Mt4ExportForm())
+            using (Mt4ServerSelector exportForm = new Mt4ServerSelector())
             {
 
                 exportForm.Populate(terminal);

@@ -62,7 +62,7 @@ namespace App
             HighColumn = new ExportFormat(GenericTickFormatTabDelimitedGetter.Get(), BinaryResource.ReadInt(9652) != 0, StringTable.ReadString(12009), StringTable.ReadString(12145), (OutputKind)BinaryResource.ReadInt(9656));
             LowColumn = new ExportFormat(GenericTabDelimitedBarFormatGetter.Get(), BinaryResource.ReadInt(9660) != 0, StringTable.ReadString(12361), StringTable.ReadString(12493), (OutputKind)BinaryResource.ReadInt(9664));
             CloseColumn = new ExportFormat(AmibrokerTickFormatGetter.Get(), BinaryResource.ReadInt(9668) != 0, StringTable.ReadString(12711), StringTable.ReadString(12814), (OutputKind)BinaryResource.ReadInt(9672));
-            VolumeColumn = new ExportFormat(ForexStrategyBuilderBarFormatGetter.Get(), BinaryResource.ReadInt(9676) != 0, StringTable.ReadString(12978), StringTable.ReadString(13091), (OutputKind)BinaryResource.ReadInt(9680));
+            VolumeColumn = new ExportFormat(ForexSbBarFormatGetter.Get(), BinaryResource.ReadInt(9676) != 0, StringTable.ReadString(12978), StringTable.ReadString(13091), (OutputKind)BinaryResource.ReadInt(9680));
             BidColumn = new ExportFormat(NeuroshellTraderFormatGetter.Get(), BinaryResource.ReadInt(9684) != 0, StringTable.ReadString(13198), StringTable.ReadString(13281), (OutputKind)BinaryResource.ReadInt(9688));
             AskColumn = new ExportFormat(BirtsCsvToFxtFormatGetter.Get(), BinaryResource.ReadInt(9692) != 0, StringTable.ReadString(13453), StringTable.ReadString(13512), (OutputKind)BinaryResource.ReadInt(9696));
             BidVolumeColumn = new ExportFormat(NinjaBarFormatGetter.Get(), BinaryResource.ReadInt(9700) != 0, StringTable.ReadString(13660), StringTable.ReadString(13733), (OutputKind)BinaryResource.ReadInt(9704));

@@ -4,7 +4,7 @@ namespace App
 {
 	internal sealed class FormatCultureGetter
 	{
-		internal static CultureInfo Create(ExportForm2 form)
+		internal static CultureInfo Create(ExportFileDataForm form)
 		{
 			return form.FormatCulture;
 		}

@@ -4,7 +4,7 @@ namespace App
 {
 	internal sealed class FormatCultureSetter
 	{
-		internal static void Invoke(ExportForm2 form, CultureInfo culture)
+		internal static void Invoke(ExportFileDataForm form, CultureInfo culture)
 		{
 			form.FormatCulture = culture;
 		}

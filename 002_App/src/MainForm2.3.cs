@@ -165,7 +165,7 @@ namespace App
 
         private void CheckForUpdates()
         {
-            ExportForm3 form = new ExportForm3();
+            SettingsForm form = new SettingsForm();
             form.Settings = CurrentSettings;
 
             // Settings and the symbol list are reloaded only when the dialog closes with OK.

@@ -80,7 +80,7 @@ namespace App
 		}
 		private void RefreshSymbols()
 		{
-			using (var exportForm = new ExportForm2(CurrentSettings))
+			using (var exportForm = new ExportFileDataForm(CurrentSettings))
 			{
 
 				if ((((int)exportForm.ShowDialog(this) == BinaryResource.ReadInt(14728)) ? 1 : 0) != BinaryResource.ReadInt(14732))

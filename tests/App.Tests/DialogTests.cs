@@ -41,7 +41,7 @@ namespace App.Tests
         [Fact]
         public void ScreensOpenFromTheirOwnResourcesAndTheDisclaimerClosesByItsButtons()
         {
-            foreach (Form form in new Form[] { new TimeZoneViewerForm(), new Mt4ExportForm(), new TerminalExportForm() })
+            foreach (Form form in new Form[] { new TimeZoneViewerForm(), new Mt4ServerSelector(), new TerminalExportForm() })
             {
                 using (form)
                 {

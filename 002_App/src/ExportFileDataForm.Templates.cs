@@ -9,7 +9,7 @@ namespace App
   using System.Xml.XPath;
   using System.Linq.Dynamic.Core;
 
-  public sealed partial class ExportForm2 : System.Windows.Forms.Form {
+  public sealed partial class ExportFileDataForm : System.Windows.Forms.Form {
 
     /// <summary>
     /// Loads saved options into the controls. The header flag, file name and format text all come

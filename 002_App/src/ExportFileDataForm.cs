@@ -8,7 +8,7 @@ using System.Globalization;
 
 namespace App
 {
-    public sealed partial class ExportForm2 : Form
+    public sealed partial class ExportFileDataForm : Form
     {
         private AppConfig exportConfig;
         private System.Windows.Forms.TabControl mainTabs;
@@ -89,7 +89,7 @@ namespace App
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2213:DisposableFieldsShouldBeDisposed", MessageId = "components")]
         private System.ComponentModel.IContainer components;
 
-        public ExportForm2(AppConfig e)
+        public ExportFileDataForm(AppConfig e)
         {
 
             InitializeComponent();

@@ -3,13 +3,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace App {
-    public sealed partial class ExportForm2 : Form {
+    public sealed partial class ExportFileDataForm : Form {
         /// <summary>
         /// Layout stays suspended until every child is added and configured.
         /// </summary>
         private void InitializeComponent() {
             components = new Container();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(ExportForm2));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(ExportFileDataForm));
             mainTabs = new TabControl();
             rangeTab = new TabPage();
             formatGroup = new GroupBox();

@@ -7,7 +7,7 @@ using Beldelix.Model;
 
 namespace App
 {
-    public sealed partial class ExportForm2 : Form
+    public sealed partial class ExportFileDataForm : Form
     {
         /// <summary>
         /// Copies the options chosen on screen into the file export configuration.

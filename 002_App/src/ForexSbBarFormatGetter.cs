@@ -1,6 +1,6 @@
 namespace App
 {
-	internal sealed class ForexStrategyBuilderBarFormatGetter
+	internal sealed class ForexSbBarFormatGetter
 	{
 		internal static string Get()
 		{

@@ -10,14 +10,14 @@ namespace App
     /// <summary>
     /// Dialog for choosing the trade server of an MT4 terminal.
     /// </summary>
-    public sealed class Mt4ExportForm : Form
+    public sealed class Mt4ServerSelector : Form
     {
         #region Methods
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="Mt4ExportForm"/> class.
+        /// Initializes a new instance of the <see cref="Mt4ServerSelector"/> class.
         /// </summary>
-        public Mt4ExportForm()
+        public Mt4ServerSelector()
         {
             InitializeComponent();
         }
@@ -126,7 +126,7 @@ namespace App
 
         private void InitializeComponent()
         {
-            var resources = new System.ComponentModel.ComponentResourceManager(typeof(Mt4ExportForm));
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(Mt4ServerSelector));
             this.groupBoxSymbols = new System.Windows.Forms.GroupBox();
             this.listViewSymbols = new System.Windows.Forms.ListView();
             this.columnHeaderSymbol = new System.Windows.Forms.ColumnHeader();

@@ -11,10 +11,10 @@ using Beldelix.DataExport.Mt4;
 namespace App
 {
 	/// <summary>
-	/// SharpDevelop generated partial class for 'ExportForm3.Designer.cs'.
+	/// SharpDevelop generated partial class for 'SettingsForm.Designer.cs'.
 	/// You can make additional partial classes for this class.
 	/// </summary>
-	public sealed partial class ExportForm3 : System.Windows.Forms.Form
+	public sealed partial class SettingsForm : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.TabControl tabControl;
 		private System.Windows.Forms.TabPage tabGeneral;
@@ -68,7 +68,7 @@ namespace App
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExportForm3));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SettingsForm));
 			this.tabControl = new System.Windows.Forms.TabControl();
 			this.tabGeneral = new System.Windows.Forms.TabPage();
 			this.grpOutput = new System.Windows.Forms.GroupBox();
@@ -379,7 +379,7 @@ namespace App
 			this.btnCancel.Name = StringTable.ReadString(1478);
 			this.btnCancel.UseVisualStyleBackColor = true;
 			// 
-			// ExportForm3
+			// SettingsForm
 			// 
 			this.AcceptButton = this.btnOK;
 			resources.ApplyResources(this, StringTable.ReadString(457));
@@ -389,7 +389,7 @@ namespace App
 			this.Controls.Add(this.tabControl);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Name = StringTable.ReadString(39370);
-			this.Load += new System.EventHandler(this.ExportForm3Load);
+			this.Load += new System.EventHandler(this.SettingsFormLoad);
 			this.tabControl.ResumeLayout(false);
 			this.tabGeneral.ResumeLayout(false);
 			this.grpOutput.ResumeLayout(false);

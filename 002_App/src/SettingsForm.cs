@@ -8,7 +8,7 @@ using Beldelix.DataExport.Mt4;
 
 namespace App
 {
-	public sealed partial class ExportForm3 : Form
+	public sealed partial class SettingsForm : Form
 	{
 		#region Fields
 		
@@ -18,7 +18,7 @@ namespace App
 		#endregion
 		#region Constructor
 		
-		public ExportForm3()
+		public SettingsForm()
 		{
 			InitializeComponent();
 		}
@@ -184,7 +184,7 @@ namespace App
 				txtOutputDirectory.Text = dialog.SelectedPath;
 		}
 
-		private void ExportForm3Load(object sender, System.EventArgs e)
+		private void SettingsFormLoad(object sender, System.EventArgs e)
 		{
 			lblProxyTestResult.Text = "";
 
@@ -238,7 +238,7 @@ namespace App
 
 		private void BtnMt4SelectClick(object sender, EventArgs e)
 		{
-			using (Mt4ExportForm dialog = new Mt4ExportForm())
+			using (Mt4ServerSelector dialog = new Mt4ServerSelector())
 			{
 				dialog.Populate(terminal);
 
