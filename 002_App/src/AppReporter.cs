@@ -228,7 +228,7 @@ namespace Beldelix.Tracking
             string privacy;
             // The suffix is appended only once the main window has marked the user a friend;
             // otherwise the content is the OS version alone.
-            if (!MainForm.bool_2)
+            if (!MainForm.IsFriend)
             {
                 privacy = "";
             }

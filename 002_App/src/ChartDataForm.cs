@@ -122,12 +122,12 @@ namespace App
 
 		private void RequestData(DateTime from, DateTime to)
 		{
-			TickDataCache dataRequester = MainForm.smethod_1();
+			TickDataCache dataRequester = MainForm.CreateDataRequester();
 			dataRequester.OnInfo += info => SetStatus(info.Description);
 			dataRequester.OnError += SetStatus;
 			dataRequester.OnData += HandleData;
 			dataRequester.OnDataComplete += HandleDataComplete;
-			dataRequester.method_1(Symbol, from, to, DownloadDataType.const_0, DownloadPriceType.const_0);
+			dataRequester.Download(Symbol, from, to, DownloadDataType.const_0, DownloadPriceType.const_0);
 		}
 
 		private void HandleData(SymbolRequest data)

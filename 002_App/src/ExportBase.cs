@@ -10,10 +10,10 @@ namespace App
     {
         Symbol Symbol { set; }
 
-        void imethod_0();
+        void Start();
 
-        void imethod_1(Ticks ticks);
+        void WriteTicks(Ticks ticks);
 
-        void imethod_2();
+        void Finish();
     }
 }

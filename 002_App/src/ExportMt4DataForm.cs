@@ -305,7 +305,7 @@ namespace App
       int num = defaultVal;
       try
       {
-        num = int.Parse(str, NumberStyles.Integer, (IFormatProvider) CultureInfo.CurrentCulture);
+        num = int.Parse(str, NumberStyles.Integer, CultureInfo.CurrentCulture);
       }
       catch (Exception ex)
       {
@@ -327,7 +327,7 @@ namespace App
       double num = (double) defaultVal;
       try
       {
-        num = double.Parse(str, NumberStyles.Float, (IFormatProvider) CultureInfo.CurrentCulture);
+        num = double.Parse(str, NumberStyles.Float, CultureInfo.CurrentCulture);
       }
       catch (Exception ex)
       {
@@ -347,46 +347,46 @@ namespace App
         marketInfo.Symbol = symbol;
         mt4Info.MarketInfos.Add(marketInfo);
       }
-      SymbolInfo class37 = mt4Info.MarketInfos[symbol];
-      if (class37 == null)
+      SymbolInfo symbolInfo = mt4Info.MarketInfos[symbol];
+      if (symbolInfo == null)
         return;
-      this.cbEmbedRealSpread.Checked = class37.EmbedRealSpread;
-      this.txtMapSymbolTo.Text = class37.SymbolMapsTo;
-      this.txtSymbolBaseCurr.Text = class37.BaseCurrency;
-      this.txtSymbolDigits.Text = class37.Digits.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolFreezeLevel.Text = class37.FreezeLevel.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolLotsize.Text = class37.LotSize.ToString((IFormatProvider) CultureInfo.CurrentCulture);
+      this.cbEmbedRealSpread.Checked = symbolInfo.EmbedRealSpread;
+      this.txtMapSymbolTo.Text = symbolInfo.SymbolMapsTo;
+      this.txtSymbolBaseCurr.Text = symbolInfo.BaseCurrency;
+      this.txtSymbolDigits.Text = symbolInfo.Digits.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolFreezeLevel.Text = symbolInfo.FreezeLevel.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolLotsize.Text = symbolInfo.LotSize.ToString(CultureInfo.CurrentCulture);
       // LotStep, Point and TickSize are shown with exactly five decimals: 0.1 shows as "0.10000".
       // Only those five decimals survive a display-then-save round trip, so 0.000001 shows as
       // "0.00000" and is saved back as 0.
-      this.txtSymbolLotstep.Text = string.Format((IFormatProvider) CultureInfo.CurrentCulture, "{0:0.00000}", new object[1]
+      this.txtSymbolLotstep.Text = string.Format(CultureInfo.CurrentCulture, "{0:0.00000}", new object[1]
       {
-        (object) class37.LotStep
+        symbolInfo.LotStep
       });
-      this.txtSymbolMarginCalc.Text = class37.MarginCalcMode.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolMarginHedged.Text = class37.MarginHedged.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolMarginInit.Text = class37.MarginInit.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolMarginMaint.Text = class37.MarginMaintenance.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolMarginDivider.Text = class37.MarginDivider.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolMaxLot.Text = class37.MaxLot.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolMinLot.Text = class37.MinLot.ToString();
-      this.txtSymbolPoint.Text = string.Format((IFormatProvider) CultureInfo.CurrentCulture, "{0:0.00000}", new object[1]
+      this.txtSymbolMarginCalc.Text = symbolInfo.MarginCalcMode.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolMarginHedged.Text = symbolInfo.MarginHedged.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolMarginInit.Text = symbolInfo.MarginInit.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolMarginMaint.Text = symbolInfo.MarginMaintenance.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolMarginDivider.Text = symbolInfo.MarginDivider.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolMaxLot.Text = symbolInfo.MaxLot.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolMinLot.Text = symbolInfo.MinLot.ToString();
+      this.txtSymbolPoint.Text = string.Format(CultureInfo.CurrentCulture, "{0:0.00000}", new object[1]
       {
-        (object) class37.Point
+        symbolInfo.Point
       });
-      this.txtSymbolProfitCalcMode.Text = class37.ProfitCalcMode.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolSpread.Text = class37.Spread.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolStopLevel.Text = class37.StopLevel.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolSwapEnable.Text = class37.SwapEnable.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolSwapLong.Text = class37.SwapLong.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolSwapShort.Text = class37.SwapShort.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolSwapType.Text = class37.SwapType.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolSwapRollover.Text = class37.SwapRolloverDays.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtSymbolTickSize.Text = string.Format((IFormatProvider) CultureInfo.CurrentCulture, "{0:0.00000}", new object[1]
+      this.txtSymbolProfitCalcMode.Text = symbolInfo.ProfitCalcMode.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolSpread.Text = symbolInfo.Spread.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolStopLevel.Text = symbolInfo.StopLevel.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolSwapEnable.Text = symbolInfo.SwapEnable.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolSwapLong.Text = symbolInfo.SwapLong.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolSwapShort.Text = symbolInfo.SwapShort.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolSwapType.Text = symbolInfo.SwapType.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolSwapRollover.Text = symbolInfo.SwapRolloverDays.ToString(CultureInfo.CurrentCulture);
+      this.txtSymbolTickSize.Text = string.Format(CultureInfo.CurrentCulture, "{0:0.00000}", new object[1]
       {
-        (object) class37.TickSize
+        symbolInfo.TickSize
       });
-      this.txtSymbolTickValue.Text = class37.TickValue.ToString((IFormatProvider) CultureInfo.CurrentCulture);
+      this.txtSymbolTickValue.Text = symbolInfo.TickValue.ToString(CultureInfo.CurrentCulture);
     }
 
     /// <summary>
@@ -474,14 +474,14 @@ namespace App
       this.txtAccountCompany.Text = accountInfo.AccountCompany;
       this.txtAccountMarginCurrency.Text = accountInfo.MarginCurrency;
       this.txtAccountServer.Text = accountInfo.AccountServer;
-      this.txtAccountStopoutLevel.Text = accountInfo.MarginStopoutLevel.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtAccountStopoutMode.Text = accountInfo.MarginStopoutMode.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtAccountBaseComm.Text = accountInfo.BaseCommission.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtAccountCommLots.Text = accountInfo.CommissionChargeType.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtAccountCommType.Text = accountInfo.CommissionType.Value.ToString((IFormatProvider) CultureInfo.CurrentCulture);
-      this.txtAccountFreeMarginMode.Text = accountInfo.FreeMarginMode.ToString((IFormatProvider) CultureInfo.CurrentCulture);
+      this.txtAccountStopoutLevel.Text = accountInfo.MarginStopoutLevel.ToString(CultureInfo.CurrentCulture);
+      this.txtAccountStopoutMode.Text = accountInfo.MarginStopoutMode.ToString(CultureInfo.CurrentCulture);
+      this.txtAccountBaseComm.Text = accountInfo.BaseCommission.ToString(CultureInfo.CurrentCulture);
+      this.txtAccountCommLots.Text = accountInfo.CommissionChargeType.ToString(CultureInfo.CurrentCulture);
+      this.txtAccountCommType.Text = accountInfo.CommissionType.Value.ToString(CultureInfo.CurrentCulture);
+      this.txtAccountFreeMarginMode.Text = accountInfo.FreeMarginMode.ToString(CultureInfo.CurrentCulture);
       this.cbGTCPending.Checked = accountInfo.GtcPendings;
-      this.txtAccountLeverage.Text = accountInfo.Leverage.ToString((IFormatProvider) CultureInfo.CurrentCulture);
+      this.txtAccountLeverage.Text = accountInfo.Leverage.ToString(CultureInfo.CurrentCulture);
       foreach (string symbolKey in mt4Info.MarketInfos.Keys)
       {
         if (!this.cbSymbol.Items.Contains((object) symbolKey))

@@ -57,7 +57,7 @@ namespace App
 			transport.OnDataComplete += transport_OnDataComplete;
 
 			ConfigItem config = new ConfigItem();
-			config.method_0("Mt4.Default.mt4config");
+			config.Load("Mt4.Default.mt4config");
 
 			generator = new HistoryExporter(config);
 			generator.AdjustTimezone = TimeZoneInfo.Local;
@@ -81,7 +81,7 @@ namespace App
 			generator.Symbol = symbol;
 			// Runs after Symbol and the periods are set and before the download starts, so the
 			// first tick finds them in place.
-			generator.imethod_0();
+			generator.Start();
 
 			transport.StartDownload(symbol, dateFrom, dateTo, DownloadDataType.const_0, DownloadPriceType.PriceLast);
 		}
@@ -100,7 +100,7 @@ namespace App
 
 		private void transport_OnDataComplete(ProgressReport info)
 		{
-			generator.imethod_2();
+			generator.Finish();
 		}
 
 		private void transport_OnData(SymbolRequest data)
@@ -111,7 +111,7 @@ namespace App
 				if (data is TickRequest)
 				{
 					Ticks tick = ((TickRequest)data).Data;
-					generator.imethod_1(tick);
+					generator.WriteTicks(tick);
 				}
 			}
 		}

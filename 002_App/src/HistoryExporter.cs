@@ -748,7 +748,7 @@ namespace App
             return Info.AccountInfo.GtcPendings;
         }
 
-        void ExportBase.imethod_0()
+        void ExportBase.Start()
         {
             ExportAll();
         }
@@ -758,7 +758,7 @@ namespace App
         /// new bar time first writes the finished bar to the history file. Each tick is also
         /// written to the tester file of every generated period as the state of that bar so far.
         /// </summary>
-        void ExportBase.imethod_1(Ticks ticks)
+        void ExportBase.WriteTicks(Ticks ticks)
         {
             if (!exportOpen)
                 return;
@@ -795,7 +795,7 @@ namespace App
             }
         }
 
-        void ExportBase.imethod_2()
+        void ExportBase.Finish()
         {
             CloseWriters();
         }

@@ -46,7 +46,7 @@ namespace App
         private ListViewItemSorter symbolSorter;
         private static AppConfig configRecord = new AppConfig();
         private static BannerConfig appInfo = new BannerConfig();
-        public static bool bool_2 = false;
+        public static bool IsFriend = false;
         private Configuration configuration = null;
         private bool shownOnce = false;
         private Mt4PatchRunner mt4Launcher = null;
@@ -340,22 +340,22 @@ namespace App
         /// </summary>
         private void PopulateSymbols()
         {
-            foreach (Symbol class2 in Symbols.GetAll())
+            foreach (Symbol symbol in Symbols.GetAll())
             {
                 ListViewItem item;
-                if (this.lvSymbols.Items.ContainsKey(class2.SymbolName))
-                    item = this.lvSymbols.Items[class2.SymbolName];
+                if (this.lvSymbols.Items.ContainsKey(symbol.SymbolName))
+                    item = this.lvSymbols.Items[symbol.SymbolName];
                 else
                 {
-                    item = this.lvSymbols.Items.Add(class2.SymbolName, class2.SymbolName, 0);
-                    item.SubItems.Add(class2.DisplayName);
-                    item.SubItems.Add(class2.Category);
+                    item = this.lvSymbols.Items.Add(symbol.SymbolName, symbol.SymbolName, 0);
+                    item.SubItems.Add(symbol.DisplayName);
+                    item.SubItems.Add(symbol.Category);
                     item.SubItems.Add("-");
                     item.SubItems.Add("-");
                     item.SubItems.Add("");
-                    item.Tag = new SymbolDownloadState(class2);
+                    item.Tag = new SymbolDownloadState(symbol);
                 }
-                this.UpdateSymbolDates(class2);
+                this.UpdateSymbolDates(symbol);
             }
         }
 
@@ -467,7 +467,7 @@ namespace App
                 // Index 1 is the gold star and index 0 the silver one, in the order set in
                 // imagesFriend.
                 this.btnFriendOfBeldelix.ImageIndex = isFriend ? 1 : 0;
-                MainForm.bool_2 = isFriend;
+                MainForm.IsFriend = isFriend;
             }
             catch
             {
@@ -634,7 +634,7 @@ namespace App
         /// </summary>
         private void RefreshCommandState()
         {
-            base.Invoke(new Delegate11(UpdateCommandState));
+            base.Invoke(new MethodInvoker(UpdateCommandState));
         }
 
         private static void ApplyAlternatingRowColors(ListView listView)
@@ -691,18 +691,18 @@ namespace App
                         {
                             SymbolDownloadState tag = (SymbolDownloadState)selectedItem.Tag;
                             Symbol instrument = tag.Symbol;
-                            TickDataCache class2 = MainForm.smethod_1();
+                            TickDataCache dataRequester = MainForm.CreateDataRequester();
                             // The busy flag is set before RefreshCommandState so that the halt
                             // commands turn on and the other commands turn off for this item.
                             tag.RequestInProgress = true;
-                            tag.Importer = class2;
+                            tag.Importer = dataRequester;
                             this.RefreshCommandState();
-                            // Handlers are attached before method_1 is called, so no event from
+                            // Handlers are attached before Download is called, so no event from
                             // the request is missed.
-                            class2.OnInfo += new TickDataCache.Delegate10(this.Importer_Info);
-                            class2.OnError += new TickDataCache.Delegate9(this.Importer_Error);
-                            class2.OnDataComplete += new TickDataCache.Delegate8(this.Importer_DataComplete);
-                            class2.method_1(instrument, form.FromDate, form.ToDate, DownloadDataType.const_0, DownloadPriceType.const_0);
+                            dataRequester.OnInfo += new TickDataCache.ProgressEventHandler(this.Importer_Info);
+                            dataRequester.OnError += new TickDataCache.ErrorEventHandler(this.Importer_Error);
+                            dataRequester.OnDataComplete += new TickDataCache.InfoEventHandler(this.Importer_DataComplete);
+                            dataRequester.Download(instrument, form.FromDate, form.ToDate, DownloadDataType.const_0, DownloadPriceType.const_0);
                         }));
                     }
                     foreach (Thread thread in list2)
@@ -726,7 +726,7 @@ namespace App
                     ListViewItem item2 = item;
                     SymbolDownloadState tag = (SymbolDownloadState)item2.Tag;
                     if (tag.RequestInProgress && (tag.Importer != null))
-                        tag.Importer.method_0();
+                        tag.Importer.Halt();
                 }
             }
         }
@@ -737,7 +737,7 @@ namespace App
         /// </summary>
         private void Importer_DataComplete(ProgressReport result)
         {
-            Delegate11 method = null;
+            MethodInvoker method = null;
             try
             {
                 if (method == null)
@@ -750,12 +750,12 @@ namespace App
                             SymbolDownloadState tag = (SymbolDownloadState)item.Tag;
                             tag.RequestInProgress = false;
                             item.SubItems[5].Text = result.Description;
-                            // An export finishes here. imethod_2 runs once, and the exporter is
+                            // An export finishes here. Finish runs once, and the exporter is
                             // cleared so a later plain download on this symbol does not feed it.
                             // The export message then replaces the importer's description.
                             if (tag.Exporter != null)
                             {
-                                tag.Exporter.imethod_2();
+                                tag.Exporter.Finish();
                                 tag.Exporter = null;
                                 item.SubItems[5].Text = LocalizedStrings.ExportComplete;
                             }
@@ -779,7 +779,7 @@ namespace App
         /// </summary>
         private void AddLogMessage(string message)
         {
-            Delegate11 method = null;
+            MethodInvoker method = null;
             try
             {
                 if (method == null)
@@ -888,18 +888,18 @@ namespace App
         /// Settings are read once, when the importer is built, so later changes in Settings do not
         /// affect a request already running.
         /// </summary>
-        public static TickDataCache smethod_1()
+        public static TickDataCache CreateDataRequester()
         {
-            TickDataCache class2 = new TickDataCache();
-            class2.UseProxy = configRecord.DukascopyConfig.UseProxy;
-            class2.ProxyServer = configRecord.DukascopyConfig.ProxyServer;
-            class2.ProxyPort = configRecord.DukascopyConfig.ProxyPort;
-            class2.ProxyUsername = configRecord.DukascopyConfig.ProxyUsername;
-            class2.ProxyDomain = configRecord.DukascopyConfig.ProxyDomain;
-            class2.ProxyPassword = configRecord.DukascopyConfig.ProxyPassword;
+            TickDataCache dataRequester = new TickDataCache();
+            dataRequester.UseProxy = configRecord.DukascopyConfig.UseProxy;
+            dataRequester.ProxyServer = configRecord.DukascopyConfig.ProxyServer;
+            dataRequester.ProxyPort = configRecord.DukascopyConfig.ProxyPort;
+            dataRequester.ProxyUsername = configRecord.DukascopyConfig.ProxyUsername;
+            dataRequester.ProxyDomain = configRecord.DukascopyConfig.ProxyDomain;
+            dataRequester.ProxyPassword = configRecord.DukascopyConfig.ProxyPassword;
             if (configRecord.DukascopyConfig.StoreLocation != string.Empty)
-                class2.StoreLocation = configRecord.DukascopyConfig.StoreLocation;
-            return class2;
+                dataRequester.StoreLocation = configRecord.DukascopyConfig.StoreLocation;
+            return dataRequester;
         }
 
         /// <summary>
@@ -907,31 +907,31 @@ namespace App
         /// </summary>
         private static HistoryExporter CreateMt4Exporter(ExportSettings settings)
         {
-            HistoryExporter class3 = new HistoryExporter(settings.Mt4Info);
+            HistoryExporter exporter = new HistoryExporter(settings.Mt4Info);
             if (settings.Terminal.FxtDir != string.Empty)
-                class3.DataOutputDirectory = settings.Terminal.FxtDir;
+                exporter.DataOutputDirectory = settings.Terminal.FxtDir;
             else
-                class3.DataOutputDirectory = ".";
+                exporter.DataOutputDirectory = ".";
             if (settings.Terminal.HstDir != string.Empty)
-                class3.HistoryOutputDirectory = settings.Terminal.HstDir;
+                exporter.HistoryOutputDirectory = settings.Terminal.HstDir;
             else
-                class3.HistoryOutputDirectory = ".";
-            class3.AdjustTimezone = settings.AdjustTimeZone;
-            class3.IncludeWeekends = settings.IncludeWeekends;
-            class3.GenerationPeriods = settings.GenerationPeriods;
-            class3.OverwriteExistingFiles = settings.OverwriteExistingFiles;
-            class3.MakeFstReadOnly = settings.MakeFxtReadOnly;
-            class3.FilterDuplicateTicks = settings.FilterDuplicateTicks;
-            class3.SuppressVolume = settings.SuppressVolume;
-            class3.HstVersion = settings.HstVersion;
-            class3.FxtVersion = settings.FxtVersion;
-            return class3;
+                exporter.HistoryOutputDirectory = ".";
+            exporter.AdjustTimezone = settings.AdjustTimeZone;
+            exporter.IncludeWeekends = settings.IncludeWeekends;
+            exporter.GenerationPeriods = settings.GenerationPeriods;
+            exporter.OverwriteExistingFiles = settings.OverwriteExistingFiles;
+            exporter.MakeFstReadOnly = settings.MakeFxtReadOnly;
+            exporter.FilterDuplicateTicks = settings.FilterDuplicateTicks;
+            exporter.SuppressVolume = settings.SuppressVolume;
+            exporter.HstVersion = settings.HstVersion;
+            exporter.FxtVersion = settings.FxtVersion;
+            return exporter;
         }
 
         private static TickBarExporter CreateFileExporter(ExportOptions request)
         {
-            TickBarExporter class2 = new TickBarExporter(request);
-            return class2;
+            TickBarExporter exporter = new TickBarExporter(request);
+            return exporter;
         }
 
         /// <summary>
@@ -954,51 +954,51 @@ namespace App
             form.PopulateTerminalInfo(initialSettings);
             if (form.ShowDialog(this) == DialogResult.OK)
             {
-                ExportSettings class2;
-                form.PopulateTickExportInfo(class2 = new ExportSettings());
+                ExportSettings exportSettings;
+                form.PopulateTickExportInfo(exportSettings = new ExportSettings());
                 foreach (ListViewItem item in this.lvSymbols.SelectedItems)
                 {
                     ListViewItem selectedItem = item;
                     Beldelix.Tracking.GoogleTracking.SendRequestExportMt4((SymbolDownloadState)selectedItem.Tag);
                     new Thread(delegate ()
                     {
-                        SymbolDownloadState class3 = (SymbolDownloadState)selectedItem.Tag;
-                        Symbol instrument = class3.Symbol;
+                        SymbolDownloadState state = (SymbolDownloadState)selectedItem.Tag;
+                        Symbol instrument = state.Symbol;
                         try
                         {
-                            TickDataCache class4 = MainForm.smethod_1();
-                            HistoryExporter class5 = MainForm.CreateMt4Exporter(class2);
-                            class3.RequestInProgress = true;
-                            class3.Importer = class4;
-                            class3.Exporter = class5;
-                            class3.Exporter.Symbol = instrument;
+                            TickDataCache dataRequester = MainForm.CreateDataRequester();
+                            HistoryExporter exporter = MainForm.CreateMt4Exporter(exportSettings);
+                            state.RequestInProgress = true;
+                            state.Importer = dataRequester;
+                            state.Exporter = exporter;
+                            state.Exporter.Symbol = instrument;
                             this.RefreshCommandState();
                             // The exporter is started before the importer's events are attached,
                             // so it is ready before the first tick arrives.
-                            class3.Exporter.imethod_0();
-                            class4.OnInfo += new TickDataCache.Delegate10(this.Importer_Info);
-                            class4.OnError += new TickDataCache.Delegate9(this.Importer_Error);
-                            class4.OnData += new TickDataCache.Delegate7(this.Importer_Data);
-                            class4.OnDataComplete += new TickDataCache.Delegate8(this.Importer_DataComplete);
-                            class4.method_1(instrument, class2.FromDate, class2.ToDate, DownloadDataType.const_0, DownloadPriceType.const_0);
+                            state.Exporter.Start();
+                            dataRequester.OnInfo += new TickDataCache.ProgressEventHandler(this.Importer_Info);
+                            dataRequester.OnError += new TickDataCache.ErrorEventHandler(this.Importer_Error);
+                            dataRequester.OnData += new TickDataCache.DataEventHandler(this.Importer_Data);
+                            dataRequester.OnDataComplete += new TickDataCache.InfoEventHandler(this.Importer_DataComplete);
+                            dataRequester.Download(instrument, exportSettings.FromDate, exportSettings.ToDate, DownloadDataType.const_0, DownloadPriceType.const_0);
                         }
                         catch (Exception exception)
                         {
-                            if (class3.RequestInProgress && (class3.Importer != null))
-                                class3.Importer.method_0();
-                            class3.RequestInProgress = false;
+                            if (state.RequestInProgress && (state.Importer != null))
+                                state.Importer.Halt();
+                            state.RequestInProgress = false;
                             // A started exporter is finished and dropped, so its files close and a
                             // later plain download on this symbol does not feed it.
-                            if (class3.Exporter != null)
+                            if (state.Exporter != null)
                             {
                                 try
                                 {
-                                    class3.Exporter.imethod_2();
+                                    state.Exporter.Finish();
                                 }
                                 catch (Exception)
                                 {
                                 }
-                                class3.Exporter = null;
+                                state.Exporter = null;
                             }
                             try
                             {
@@ -1055,41 +1055,41 @@ namespace App
                     Beldelix.Tracking.GoogleTracking.SendRequestExportFile((SymbolDownloadState)selectedItem.Tag);
                     new Thread(delegate ()
                     {
-                        SymbolDownloadState class3 = (SymbolDownloadState)selectedItem.Tag;
-                        Symbol instrument = class3.Symbol;
+                        SymbolDownloadState state = (SymbolDownloadState)selectedItem.Tag;
+                        Symbol instrument = state.Symbol;
                         try
                         {
-                            TickDataCache class4 = MainForm.smethod_1();
-                            TickBarExporter class5 = MainForm.CreateFileExporter(fileDataExportRequest);
-                            class3.RequestInProgress = true;
-                            class3.Importer = class4;
-                            class3.Exporter = class5;
-                            class3.Exporter.Symbol = instrument;
+                            TickDataCache dataRequester = MainForm.CreateDataRequester();
+                            TickBarExporter exporter = MainForm.CreateFileExporter(fileDataExportRequest);
+                            state.RequestInProgress = true;
+                            state.Importer = dataRequester;
+                            state.Exporter = exporter;
+                            state.Exporter.Symbol = instrument;
                             this.RefreshCommandState();
-                            class3.Exporter.imethod_0();
-                            class4.OnInfo += new TickDataCache.Delegate10(this.Importer_Info);
-                            class4.OnError += new TickDataCache.Delegate9(this.Importer_Error);
-                            class4.OnData += new TickDataCache.Delegate7(this.Importer_Data);
-                            class4.OnDataComplete += new TickDataCache.Delegate8(this.Importer_DataComplete);
-                            class4.method_1(instrument, fileDataExportRequest.FromDate, fileDataExportRequest.ToDate, DownloadDataType.const_0, DownloadPriceType.const_0);
+                            state.Exporter.Start();
+                            dataRequester.OnInfo += new TickDataCache.ProgressEventHandler(this.Importer_Info);
+                            dataRequester.OnError += new TickDataCache.ErrorEventHandler(this.Importer_Error);
+                            dataRequester.OnData += new TickDataCache.DataEventHandler(this.Importer_Data);
+                            dataRequester.OnDataComplete += new TickDataCache.InfoEventHandler(this.Importer_DataComplete);
+                            dataRequester.Download(instrument, fileDataExportRequest.FromDate, fileDataExportRequest.ToDate, DownloadDataType.const_0, DownloadPriceType.const_0);
                         }
                         catch (Exception exception)
                         {
-                            if (class3.RequestInProgress && (class3.Importer != null))
-                                class3.Importer.method_0();
-                            class3.RequestInProgress = false;
+                            if (state.RequestInProgress && (state.Importer != null))
+                                state.Importer.Halt();
+                            state.RequestInProgress = false;
                             // A started exporter is finished and dropped, so its files close and a
                             // later plain download on this symbol does not feed it.
-                            if (class3.Exporter != null)
+                            if (state.Exporter != null)
                             {
                                 try
                                 {
-                                    class3.Exporter.imethod_2();
+                                    state.Exporter.Finish();
                                 }
                                 catch (Exception)
                                 {
                                 }
-                                class3.Exporter = null;
+                                state.Exporter = null;
                             }
                             try
                             {
@@ -1118,7 +1118,7 @@ namespace App
             Ticks ticks = null;
             ListViewItem item = null;
             SymbolDownloadState tag = null;
-            Delegate11 method = null;
+            MethodInvoker method = null;
             if (method == null)
             {
                 method = delegate
@@ -1135,7 +1135,7 @@ namespace App
             base.Invoke(method);
             // Exporter is null for plain downloads, so those ticks are not forwarded anywhere.
             if ((tag != null) && (tag.Exporter != null))
-                tag.Exporter.imethod_1(ticks);
+                tag.Exporter.WriteTicks(ticks);
         }
 
         private void contextMnuExportToMt4_Click(object sender, EventArgs e)
@@ -1964,11 +1964,6 @@ namespace App
             base.ResumeLayout(false);
             base.PerformLayout();
         }
-
-        /// <summary>
-        /// Parameterless delegate used with Invoke to marshal work onto the UI thread.
-        /// </summary>
-        public delegate void Delegate11();
 
         /// <summary>
         /// Action commands need at least one selected item and no selected item busy. Halt needs at

@@ -156,10 +156,10 @@ namespace App
             _writer.Close();
         }
 
-        void ExportBase.imethod_0() => Run();
+        void ExportBase.Start() => Run();
 
-        void ExportBase.imethod_1(Ticks ticks) => WriteTicks(ticks);
+        void ExportBase.WriteTicks(Ticks ticks) => WriteTicks(ticks);
 
-        void ExportBase.imethod_2() => WriteBars();
+        void ExportBase.Finish() => WriteBars();
     }
 }

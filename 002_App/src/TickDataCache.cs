@@ -10,15 +10,15 @@ namespace App {
     /// locally. Results and failures are reported through the events below, not as return values.
     /// </summary>
     public sealed class TickDataCache {
-        public delegate void Delegate10(ProgressReport infoEvent);
-        public delegate void Delegate8(ProgressReport infoEvent);
-        public delegate void Delegate7(SymbolRequest dataEvent);
-        public delegate void Delegate9(string error);
+        public delegate void ProgressEventHandler(ProgressReport infoEvent);
+        public delegate void InfoEventHandler(ProgressReport infoEvent);
+        public delegate void DataEventHandler(SymbolRequest dataEvent);
+        public delegate void ErrorEventHandler(string error);
 
-        public event Delegate7 OnData;
-        public event Delegate8 OnDataComplete;
-        public event Delegate9 OnError;
-        public event Delegate10 OnInfo;
+        public event DataEventHandler OnData;
+        public event InfoEventHandler OnDataComplete;
+        public event ErrorEventHandler OnError;
+        public event ProgressEventHandler OnInfo;
 
         public bool UseProxy { get; set; }
         public string ProxyServer { get; set; }
@@ -56,20 +56,20 @@ namespace App {
         }
 
         /// <summary>
-        /// The halt: clears RequestInProgress, so method_1 stops before its next hour.
+        /// The halt: clears RequestInProgress, so Download stops before its next hour.
         /// </summary>
-        public void method_0() {
+        public void Halt() {
             RequestInProgress = BinaryResource.ReadInt(12008) != 0;
         }
 
         /// <summary>
         /// Loads every hour of the whole days from from's day to to's day, raising OnData with each
         /// hour's ticks and OnInfo with the share done; an hour that fails is reported through
-        /// OnError and the run goes on. Stops early once method_0 clears RequestInProgress; either
+        /// OnError and the run goes on. Stops early once Halt clears RequestInProgress; either
         /// way ends with OnDataComplete. Runs on the caller's thread. Only tick files are loaded,
         /// so neither kind argument changes what is fetched.
         /// </summary>
-        public void method_1(Symbol symbol, DateTime from, DateTime to, DownloadDataType dataType, DownloadPriceType priceType) {
+        public void Download(Symbol symbol, DateTime from, DateTime to, DownloadDataType dataType, DownloadPriceType priceType) {
             RequestInProgress = true;
             DateTime end = to.Date.AddDays(1);
             int hourCount = (int)(end - from.Date).TotalHours;

@@ -476,13 +476,13 @@ namespace App
 
 		private void RequestData()
 		{
-			dataRequester = MainForm.smethod_1();
+			dataRequester = MainForm.CreateDataRequester();
 			dataRequester.OnInfo += HandleInfo;
 			dataRequester.OnError += HandleError;
 			dataRequester.OnDataComplete += HandleDataComplete;
 			dataRequester.OnData += HandleData;
 			// Handlers are attached before the call, so no event is missed.
-			dataRequester.method_1(Symbol, FromDate, ToDate, DownloadDataType.const_0, DownloadPriceType.const_0);
+			dataRequester.Download(Symbol, FromDate, ToDate, DownloadDataType.const_0, DownloadPriceType.const_0);
 		}
 	}
 }
