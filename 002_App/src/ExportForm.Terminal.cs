@@ -98,24 +98,24 @@ namespace App
             // This call runs before any preset is added for the include checkboxes below.
             SingletonHolder089.Invoke(Holder081.Invoke(settings));
             int comment;
-            // Each include checkbox adds at most one Timeframe2 preset, always in the order
+            // Each include checkbox adds at most one Mt4Timeframe preset, always in the order
             // Preset01 to Preset08.
             var skip = (ChannelSlot.Invoke(includeSessionCheck) ? 1 : 0) == BinaryResource.ReadInt(13084);
-            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Timeframe2.Preset01);
+            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Mt4Timeframe.Preset01);
             skip = (ChannelSlot.Invoke(includeSymbolCheck) ? 1 : 0) == BinaryResource.ReadInt(13088);
-            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Timeframe2.Preset02);
+            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Mt4Timeframe.Preset02);
             skip = (ChannelSlot.Invoke(includeFlagsCheck) ? 1 : 0) == BinaryResource.ReadInt(13092);
-            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Timeframe2.Preset03);
+            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Mt4Timeframe.Preset03);
             skip = (ChannelSlot.Invoke(includeAskCheck) ? 1 : 0) == BinaryResource.ReadInt(13096);
-            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Timeframe2.Preset04);
+            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Mt4Timeframe.Preset04);
             skip = (ChannelSlot.Invoke(includeBidCheck) ? 1 : 0) == BinaryResource.ReadInt(13100);
-            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Timeframe2.Preset05);
+            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Mt4Timeframe.Preset05);
             skip = (ChannelSlot.Invoke(includeSpreadCheck) ? 1 : 0) == BinaryResource.ReadInt(13104);
-            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Timeframe2.Preset06);
+            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Mt4Timeframe.Preset06);
             skip = (ChannelSlot.Invoke(includeVolumeCheck) ? 1 : 0) == BinaryResource.ReadInt(13108);
-            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Timeframe2.Preset07);
+            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Mt4Timeframe.Preset07);
             skip = (ChannelSlot.Invoke(includeTimeCheck) ? 1 : 0) == BinaryResource.ReadInt(13112);
-            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Timeframe2.Preset08);
+            if (!skip) StaticHolder125.Invoke(Holder081.Invoke(settings), Mt4Timeframe.Preset08);
             // Credentials are applied to terminal before it is read for the settings on the next
             // line.
             ApplyTerminalCredentials(terminal);

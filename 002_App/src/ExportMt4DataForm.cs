@@ -774,21 +774,21 @@ namespace App
       // when no timeframe is ticked.
       tickExportInfo.GenerationPeriods.Clear();
       if (this.cbGenTimeframeM1.Checked)
-        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset01);
+        tickExportInfo.GenerationPeriods.Add(Mt4Timeframe.Preset01);
       if (this.cbGenTimeframeM5.Checked)
-        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset02);
+        tickExportInfo.GenerationPeriods.Add(Mt4Timeframe.Preset02);
       if (this.cbGenTimeframeM15.Checked)
-        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset03);
+        tickExportInfo.GenerationPeriods.Add(Mt4Timeframe.Preset03);
       if (this.cbGenTimeframeM30.Checked)
-        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset04);
+        tickExportInfo.GenerationPeriods.Add(Mt4Timeframe.Preset04);
       if (this.cbGenTimeframeH1.Checked)
-        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset05);
+        tickExportInfo.GenerationPeriods.Add(Mt4Timeframe.Preset05);
       if (this.cbGenTimeframeH4.Checked)
-        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset06);
+        tickExportInfo.GenerationPeriods.Add(Mt4Timeframe.Preset06);
       if (this.cbGenTimeframeDaily.Checked)
-        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset07);
+        tickExportInfo.GenerationPeriods.Add(Mt4Timeframe.Preset07);
       if (this.cbGenTimeframeWeekly.Checked)
-        tickExportInfo.GenerationPeriods.Add(Timeframe2.Preset08);
+        tickExportInfo.GenerationPeriods.Add(Mt4Timeframe.Preset08);
       // Typed folder paths are written into the terminal before Copy is called, so manual
       // edits to the folder boxes take effect.
       this.SetMt4Paths(this.mt4Terminal);

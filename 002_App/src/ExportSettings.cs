@@ -8,7 +8,7 @@ namespace App
     {
         public TimeZoneInfo AdjustTimeZone { get; set; }
         public Mt4Terminal Terminal { get; set; }
-        public List<Timeframe2> GenerationPeriods { get; set; }
+        public List<Mt4Timeframe> GenerationPeriods { get; set; }
         public ConfigItem Mt4Info { get; set; }
 
         public DateTime FromDate { get; set; }
@@ -31,7 +31,7 @@ namespace App
         /// </summary>
         public ExportSettings()
         {
-            GenerationPeriods = new List<Timeframe2>();
+            GenerationPeriods = new List<Mt4Timeframe>();
             Mt4Info = new ConfigItem();
             Terminal = new Mt4Terminal();
 

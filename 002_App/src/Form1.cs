@@ -69,14 +69,14 @@ namespace App
 			// Only the ticked timeframes are generated; with none ticked the list stays empty.
 			generator.GenerationPeriods.Clear();
 
-			if (cbGenTimeframeM1.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_M1); }
-			if (cbGenTimeframeM5.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_M5); }
-			if (cbGenTimeframeM15.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_M15); }
-			if (cbGenTimeframeM30.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_M30); }
-			if (cbGenTimeframeH1.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_H1); }
-			if (cbGenTimeframeH4.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_H4); }
-			if (cbGenTimeframeDaily.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_D1); }
-			if (cbGenTimeframeWeekly.Checked) { generator.GenerationPeriods.Add(Timeframe2.PERIOD_W1); }
+			if (cbGenTimeframeM1.Checked) { generator.GenerationPeriods.Add(Mt4Timeframe.PERIOD_M1); }
+			if (cbGenTimeframeM5.Checked) { generator.GenerationPeriods.Add(Mt4Timeframe.PERIOD_M5); }
+			if (cbGenTimeframeM15.Checked) { generator.GenerationPeriods.Add(Mt4Timeframe.PERIOD_M15); }
+			if (cbGenTimeframeM30.Checked) { generator.GenerationPeriods.Add(Mt4Timeframe.PERIOD_M30); }
+			if (cbGenTimeframeH1.Checked) { generator.GenerationPeriods.Add(Mt4Timeframe.PERIOD_H1); }
+			if (cbGenTimeframeH4.Checked) { generator.GenerationPeriods.Add(Mt4Timeframe.PERIOD_H4); }
+			if (cbGenTimeframeDaily.Checked) { generator.GenerationPeriods.Add(Mt4Timeframe.PERIOD_D1); }
+			if (cbGenTimeframeWeekly.Checked) { generator.GenerationPeriods.Add(Mt4Timeframe.PERIOD_W1); }
 
 			generator.Symbol = symbol;
 			// Runs after Symbol and the periods are set and before the download starts, so the

@@ -12,7 +12,7 @@ namespace App
     public sealed class HistoryExporter : ExportBase
     {
         // Periods
-        public Timeframe2[] Periods;
+        public Mt4Timeframe[] Periods;
 
         // Tester file header values
         int version;
@@ -65,21 +65,21 @@ namespace App
         int[] reserved;
 
         // Output files
-        Dictionary<Timeframe2, FileInfo> hstFiles;
-        Dictionary<Timeframe2, BinaryWriter> hstWriters;
-        Dictionary<Timeframe2, FileInfo> fxtFiles;
-        Dictionary<Timeframe2, BinaryWriter> fxtWriters;
+        Dictionary<Mt4Timeframe, FileInfo> hstFiles;
+        Dictionary<Mt4Timeframe, BinaryWriter> hstWriters;
+        Dictionary<Mt4Timeframe, FileInfo> fxtFiles;
+        Dictionary<Mt4Timeframe, BinaryWriter> fxtWriters;
         bool exportOpen;
 
         // Bar formation
-        Dictionary<Timeframe2, DateTime> barTimes;
-        Dictionary<Timeframe2, double> barOpens;
-        Dictionary<Timeframe2, double> barHighs;
-        Dictionary<Timeframe2, double> barLows;
-        Dictionary<Timeframe2, double> barCloses;
-        Dictionary<Timeframe2, double> barVolumes;
-        Dictionary<Timeframe2, double> barSpreads;
-        Dictionary<Timeframe2, long> barCounts;
+        Dictionary<Mt4Timeframe, DateTime> barTimes;
+        Dictionary<Mt4Timeframe, double> barOpens;
+        Dictionary<Mt4Timeframe, double> barHighs;
+        Dictionary<Mt4Timeframe, double> barLows;
+        Dictionary<Mt4Timeframe, double> barCloses;
+        Dictionary<Mt4Timeframe, double> barVolumes;
+        Dictionary<Mt4Timeframe, double> barSpreads;
+        Dictionary<Mt4Timeframe, long> barCounts;
         DateTime firstTickTime;
         DateTime lastTickTime;
         DayOfWeek lastDayOfWeek;
@@ -96,7 +96,7 @@ namespace App
         int spreadPadding;
         HstFormatVersion hstVersion;
         FxtFormatVersion fxtVersion;
-        List<Timeframe2> generationPeriods;
+        List<Mt4Timeframe> generationPeriods;
         TimeZoneInfo adjustTimezone;
 
         public HistoryExporter(ConfigItem info)
@@ -104,16 +104,16 @@ namespace App
             // The array length and the slot for each preset come from stored values. A preset
             // index outside that length throws IndexOutOfRangeException while the object is being
             // built.
-            Timeframe2[] periods = new Timeframe2[BinaryResource.ReadInt(10772)];
-            periods[BinaryResource.ReadInt(10776)] = Timeframe2.Preset01;
-            periods[BinaryResource.ReadInt(10780)] = Timeframe2.Preset02;
-            periods[BinaryResource.ReadInt(10784)] = Timeframe2.Preset03;
-            periods[BinaryResource.ReadInt(10788)] = Timeframe2.Preset04;
-            periods[BinaryResource.ReadInt(10792)] = Timeframe2.Preset05;
-            periods[BinaryResource.ReadInt(10796)] = Timeframe2.Preset06;
-            periods[BinaryResource.ReadInt(10800)] = Timeframe2.Preset07;
-            periods[BinaryResource.ReadInt(10804)] = Timeframe2.Preset08;
-            periods[BinaryResource.ReadInt(10808)] = Timeframe2.Preset09;
+            Mt4Timeframe[] periods = new Mt4Timeframe[BinaryResource.ReadInt(10772)];
+            periods[BinaryResource.ReadInt(10776)] = Mt4Timeframe.Preset01;
+            periods[BinaryResource.ReadInt(10780)] = Mt4Timeframe.Preset02;
+            periods[BinaryResource.ReadInt(10784)] = Mt4Timeframe.Preset03;
+            periods[BinaryResource.ReadInt(10788)] = Mt4Timeframe.Preset04;
+            periods[BinaryResource.ReadInt(10792)] = Mt4Timeframe.Preset05;
+            periods[BinaryResource.ReadInt(10796)] = Mt4Timeframe.Preset06;
+            periods[BinaryResource.ReadInt(10800)] = Mt4Timeframe.Preset07;
+            periods[BinaryResource.ReadInt(10804)] = Mt4Timeframe.Preset08;
+            periods[BinaryResource.ReadInt(10808)] = Mt4Timeframe.Preset09;
             Periods = periods;
 
             version = BinaryResource.ReadInt(10812);
@@ -146,19 +146,19 @@ namespace App
             setTo = BinaryResource.ReadInt(10940);
             freezeLevel = BinaryResource.ReadInt(10944);
 
-            hstFiles = new Dictionary<Timeframe2, FileInfo>();
-            hstWriters = new Dictionary<Timeframe2, BinaryWriter>();
-            fxtFiles = new Dictionary<Timeframe2, FileInfo>();
-            fxtWriters = new Dictionary<Timeframe2, BinaryWriter>();
+            hstFiles = new Dictionary<Mt4Timeframe, FileInfo>();
+            hstWriters = new Dictionary<Mt4Timeframe, BinaryWriter>();
+            fxtFiles = new Dictionary<Mt4Timeframe, FileInfo>();
+            fxtWriters = new Dictionary<Mt4Timeframe, BinaryWriter>();
             exportOpen = BinaryResource.ReadInt(10948) != 0;
-            barTimes = new Dictionary<Timeframe2, DateTime>();
-            barOpens = new Dictionary<Timeframe2, double>();
-            barHighs = new Dictionary<Timeframe2, double>();
-            barLows = new Dictionary<Timeframe2, double>();
-            barCloses = new Dictionary<Timeframe2, double>();
-            barVolumes = new Dictionary<Timeframe2, double>();
-            barSpreads = new Dictionary<Timeframe2, double>();
-            barCounts = new Dictionary<Timeframe2, long>();
+            barTimes = new Dictionary<Mt4Timeframe, DateTime>();
+            barOpens = new Dictionary<Mt4Timeframe, double>();
+            barHighs = new Dictionary<Mt4Timeframe, double>();
+            barLows = new Dictionary<Mt4Timeframe, double>();
+            barCloses = new Dictionary<Mt4Timeframe, double>();
+            barVolumes = new Dictionary<Mt4Timeframe, double>();
+            barSpreads = new Dictionary<Mt4Timeframe, double>();
+            barCounts = new Dictionary<Mt4Timeframe, long>();
             firstTickTime = DateTime.MinValue;
             lastTickTime = DateTime.MinValue;
             lastDayOfWeek = (DayOfWeek)BinaryResource.ReadInt(10952);
@@ -194,7 +194,7 @@ namespace App
         public int SpreadPadding { get { return spreadPadding; } set { spreadPadding = value; } }
         public HstFormatVersion HstVersion { get { return hstVersion; } set { hstVersion = value; } }
         public FxtFormatVersion FxtVersion { get { return fxtVersion; } set { fxtVersion = value; } }
-        public List<Timeframe2> GenerationPeriods { get { return generationPeriods; } set { generationPeriods = value; } }
+        public List<Mt4Timeframe> GenerationPeriods { get { return generationPeriods; } set { generationPeriods = value; } }
         public Symbol Symbol { get; set; }
 
         /// <summary>
@@ -257,10 +257,10 @@ namespace App
                         break;
                 }
 
-                Timeframe2[] periods = Periods;
+                Mt4Timeframe[] periods = Periods;
                 for (int i = BinaryResource.ReadInt(9800); i < periods.Length; i += BinaryResource.ReadInt(9868))
                 {
-                    Timeframe2 period = periods[i];
+                    Mt4Timeframe period = periods[i];
                     string path = string.Format(StringTable.ReadString(14816), HistoryOutputDirectory, symbolName, period.TimeInMins);
                     hstFiles.Add(period, new FileInfo(path));
 
@@ -295,7 +295,7 @@ namespace App
 
                 // Tester files follow GenerationPeriods, not Periods. The constructor copies
                 // Periods into this list, but it can be replaced with any subset.
-                foreach (Timeframe2 period in GenerationPeriods)
+                foreach (Mt4Timeframe period in GenerationPeriods)
                 {
                     string path = string.Format(StringTable.ReadString(14993), DataOutputDirectory, symbolName, period.TimeInMins);
                     fxtFiles.Add(period, new FileInfo(path));
@@ -327,10 +327,10 @@ namespace App
                 // opened, then the exception is raised again.
                 exportOpen = BinaryResource.ReadInt(9888) != 0;
 
-                Timeframe2[] periods = Periods;
+                Mt4Timeframe[] periods = Periods;
                 for (int i = BinaryResource.ReadInt(9892); i < periods.Length; i += BinaryResource.ReadInt(9900))
                 {
-                    Timeframe2 period = periods[i];
+                    Mt4Timeframe period = periods[i];
                     bool skip = hstWriters.ContainsKey(period)
                         ? hstWriters[period] == null
                         : BinaryResource.ReadInt(9896) != 0;
@@ -338,7 +338,7 @@ namespace App
                         hstWriters[period].Close();
                 }
 
-                foreach (Timeframe2 period in GenerationPeriods)
+                foreach (Mt4Timeframe period in GenerationPeriods)
                 {
                     bool skip = fxtWriters.ContainsKey(period)
                         ? fxtWriters[period] == null
@@ -484,7 +484,7 @@ namespace App
         {
             // WriteHstBar emits the bar still being formed for each period. That last bar is never
             // closed by a following one, so it would be lost without this call.
-            foreach (Timeframe2 period in hstWriters.Keys)
+            foreach (Mt4Timeframe period in hstWriters.Keys)
             {
                 BinaryWriter writer = hstWriters[period];
                 WriteHstBar(period);
@@ -492,7 +492,7 @@ namespace App
                 writer.Close();
             }
 
-            foreach (Timeframe2 period in fxtWriters.Keys)
+            foreach (Mt4Timeframe period in fxtWriters.Keys)
             {
                 BinaryWriter writer = fxtWriters[period];
                 // Seeks back into the tester header, which was written before any ticks. The bar
@@ -531,7 +531,7 @@ namespace App
         /// </summary>
         private void WriteFxtHeaders()
         {
-            foreach (Timeframe2 period in GenerationPeriods)
+            foreach (Mt4Timeframe period in GenerationPeriods)
             {
                 // Periods without a tester writer are skipped. Every period that has one is
                 // written with the same stored start bar.
@@ -543,7 +543,7 @@ namespace App
             }
         }
 
-        private void WriteFxtHeader(BinaryWriter writer, Timeframe2 period, int startBar)
+        private void WriteFxtHeader(BinaryWriter writer, Mt4Timeframe period, int startBar)
         {
             // These are shared fields, not per-period state. periodMinutes, fromBar and the
             // startPeriods slot are overwritten just before each header is written, so header
@@ -637,10 +637,10 @@ namespace App
             for (int i = BinaryResource.ReadInt(10664); i < padding.Length; i += BinaryResource.ReadInt(10672))
                 padding[i] = BinaryResource.ReadInt(10668);
 
-            Timeframe2[] periods = Periods;
+            Mt4Timeframe[] periods = Periods;
             for (int i = BinaryResource.ReadInt(10676); i < periods.Length; i += BinaryResource.ReadInt(10708))
             {
-                Timeframe2 period = periods[i];
+                Mt4Timeframe period = periods[i];
                 // Every entry of Periods needs a writer here. ExportAll opens one for each, and a
                 // missing one would throw KeyNotFoundException.
                 BinaryWriter writer = hstWriters[period];
@@ -658,7 +658,7 @@ namespace App
         /// <summary>
         /// Writes the current bar of a period in the older history format.
         /// </summary>
-        private void WriteHstBar400(Timeframe2 period)
+        private void WriteHstBar400(Mt4Timeframe period)
         {
             // Periods without a history writer are skipped silently. The bar dictionaries still
             // hold values for them.
@@ -679,7 +679,7 @@ namespace App
         /// <summary>
         /// Writes the current bar of a period in the newer history format.
         /// </summary>
-        private void WriteHstBar401(Timeframe2 period)
+        private void WriteHstBar401(Mt4Timeframe period)
         {
             if ((hstWriters.ContainsKey(period) ? 1 : 0) != BinaryResource.ReadInt(10740))
             {
@@ -771,7 +771,7 @@ namespace App
                     firstTickTime = time;
                 lastTickTime = time;
                 lastPrice = tick.Bid;
-                foreach (Timeframe2 period in Periods)
+                foreach (Mt4Timeframe period in Periods)
                 {
                     DateTime barTime = BarStart(time, period.TimeInMins);
                     if (barTimes[period] != barTime)
@@ -815,6 +815,6 @@ namespace App
 
         private delegate void TickWriter(BinaryWriter stream, SpreadCandle candle);
 
-        private delegate void PeriodHandler(Timeframe2 period);
+        private delegate void PeriodHandler(Mt4Timeframe period);
     }
 }

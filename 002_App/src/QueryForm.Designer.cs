@@ -183,28 +183,28 @@ namespace App {
             System.DateTime to = BoxToken.Invoke(this.toDatePicker);
             SingletonHolder089.Invoke(InstanceHolder49.Invoke(this.exporter));
             if (((ChannelSlot.Invoke(this.timeframeCheckBox1) ? 1 : 0) != BinaryResource.ReadInt(13780))) {
-                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Timeframe2.Preset01);
+                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Mt4Timeframe.Preset01);
             }
             if (((ChannelSlot.Invoke(this.timeframeCheckBox2) ? 1 : 0) != BinaryResource.ReadInt(13784))) {
-                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Timeframe2.Preset02);
+                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Mt4Timeframe.Preset02);
             }
             if (((ChannelSlot.Invoke(this.timeframeCheckBox3) ? 1 : 0) != BinaryResource.ReadInt(13788))) {
-                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Timeframe2.Preset03);
+                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Mt4Timeframe.Preset03);
             }
             if (((ChannelSlot.Invoke(this.timeframeCheckBox4) ? 1 : 0) != BinaryResource.ReadInt(13792))) {
-                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Timeframe2.Preset04);
+                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Mt4Timeframe.Preset04);
             }
             if (((ChannelSlot.Invoke(this.timeframeCheckBox5) ? 1 : 0) != BinaryResource.ReadInt(13796))) {
-                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Timeframe2.Preset05);
+                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Mt4Timeframe.Preset05);
             }
             if (((ChannelSlot.Invoke(this.timeframeCheckBox6) ? 1 : 0) != BinaryResource.ReadInt(13800))) {
-                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Timeframe2.Preset06);
+                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Mt4Timeframe.Preset06);
             }
             if (((ChannelSlot.Invoke(this.timeframeCheckBox7) ? 1 : 0) != BinaryResource.ReadInt(13804))) {
-                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Timeframe2.Preset07);
+                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Mt4Timeframe.Preset07);
             }
             if (((ChannelSlot.Invoke(this.timeframeCheckBox8) ? 1 : 0) != BinaryResource.ReadInt(13808))) {
-                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Timeframe2.Preset08);
+                StaticHolder125.Invoke(InstanceHolder49.Invoke(this.exporter), Mt4Timeframe.Preset08);
             }
             SymbolAssigner.Invoke(this.exporter, symbol);
             this.exporter.ExportAll();

@@ -40,7 +40,7 @@ namespace App
 		}
 	}
 
-	public sealed class Timeframe2
+	public sealed class Mt4Timeframe
 	{
 		private int timeInMins;
 
@@ -50,7 +50,7 @@ namespace App
 		/// The constructor assigns through TimeframeNameSetter and TimeInMinsSetter rather than
 		/// through the setters.
 		/// </summary>
-		public Timeframe2(string e, int m)
+		public Mt4Timeframe(string e, int m)
 		{
 			TimeframeNameSetter.Assign(this, e);
 			TimeInMinsSetter.Assign(this, m);
@@ -58,25 +58,25 @@ namespace App
 
 		/// <summary>
 		/// Static fields are initialised in declaration order, so StringTable and BinaryResource
-		/// must be readable before first use of Timeframe2.
+		/// must be readable before first use of Mt4Timeframe.
 		/// </summary>
-		public static Timeframe2 Preset01 = new Timeframe2(StringTable.ReadString(14617), BinaryResource.ReadInt(9748));
+		public static Mt4Timeframe Preset01 = new Mt4Timeframe(StringTable.ReadString(14617), BinaryResource.ReadInt(9748));
 
-		public static Timeframe2 Preset02 = new Timeframe2(StringTable.ReadString(14636), BinaryResource.ReadInt(9752));
+		public static Mt4Timeframe Preset02 = new Mt4Timeframe(StringTable.ReadString(14636), BinaryResource.ReadInt(9752));
 
-		public static Timeframe2 Preset03 = new Timeframe2(StringTable.ReadString(14655), BinaryResource.ReadInt(9756));
+		public static Mt4Timeframe Preset03 = new Mt4Timeframe(StringTable.ReadString(14655), BinaryResource.ReadInt(9756));
 
-		public static Timeframe2 Preset04 = new Timeframe2(StringTable.ReadString(14676), BinaryResource.ReadInt(9760));
+		public static Mt4Timeframe Preset04 = new Mt4Timeframe(StringTable.ReadString(14676), BinaryResource.ReadInt(9760));
 
-		public static Timeframe2 Preset05 = new Timeframe2(StringTable.ReadString(14697), BinaryResource.ReadInt(9764));
+		public static Mt4Timeframe Preset05 = new Mt4Timeframe(StringTable.ReadString(14697), BinaryResource.ReadInt(9764));
 
-		public static Timeframe2 Preset06 = new Timeframe2(StringTable.ReadString(14716), BinaryResource.ReadInt(9768));
+		public static Mt4Timeframe Preset06 = new Mt4Timeframe(StringTable.ReadString(14716), BinaryResource.ReadInt(9768));
 
-		public static Timeframe2 Preset07 = new Timeframe2(StringTable.ReadString(14735), BinaryResource.ReadInt(9772));
+		public static Mt4Timeframe Preset07 = new Mt4Timeframe(StringTable.ReadString(14735), BinaryResource.ReadInt(9772));
 
-		public static Timeframe2 Preset08 = new Timeframe2(StringTable.ReadString(14760), BinaryResource.ReadInt(9776));
+		public static Mt4Timeframe Preset08 = new Mt4Timeframe(StringTable.ReadString(14760), BinaryResource.ReadInt(9776));
 
-		public static Timeframe2 Preset09 = new Timeframe2(StringTable.ReadString(14787), BinaryResource.ReadInt(9780));
+		public static Mt4Timeframe Preset09 = new Mt4Timeframe(StringTable.ReadString(14787), BinaryResource.ReadInt(9780));
 
 		public int TimeInMins
 		{

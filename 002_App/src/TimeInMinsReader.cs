@@ -2,7 +2,7 @@ namespace App
 {
 	internal sealed class TimeInMinsReader
 	{
-		internal static int ReadMinutes(Timeframe2 timeframe)
+		internal static int ReadMinutes(Mt4Timeframe timeframe)
 		{
 			return timeframe.TimeInMins;
 		}

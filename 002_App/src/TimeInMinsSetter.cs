@@ -2,7 +2,7 @@ namespace App
 {
 	internal sealed class TimeInMinsSetter
 	{
-		internal static void Assign(Timeframe2 timeframe, int timeInMins)
+		internal static void Assign(Mt4Timeframe timeframe, int timeInMins)
 		{
 			timeframe.TimeInMins = timeInMins;
 		}

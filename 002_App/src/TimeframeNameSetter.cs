@@ -2,7 +2,7 @@ namespace App
 {
 	internal sealed class TimeframeNameSetter
 	{
-		internal static void Assign(Timeframe2 timeframe, string name)
+		internal static void Assign(Mt4Timeframe timeframe, string name)
 		{
 			timeframe.Name = name;
 		}
