@@ -53,7 +53,7 @@ namespace App
 		/// <summary>
 		/// Inflates the body that ReadArchive read.
 		/// </summary>
-		private static byte[] ca3cf0dbb44a5a0c4f2517ef30d44be59(ref EntryHeader header, ref byte[] data)
+		private static byte[] InflateBody(ref EntryHeader header, ref byte[] data)
 		{
 			MemoryStream memoryStream = new MemoryStream(data);
 			return DecompressPayload(ref memoryStream);
@@ -89,7 +89,7 @@ namespace App
 				}
 				// Hands the header and the raw bytes on for processing, and replaces data with the
 				// result.
-				data = ca3cf0dbb44a5a0c4f2517ef30d44be59(ref header, ref data);
+				data = InflateBody(ref header, ref data);
 				return data;
 			}
 			finally
